@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 //PROJECT
 using LORVAVEX.MINETRA.Satelites.Facturak.MasterLayer;
-using LORVAVEX.PROCNASA.GLOBAL;
+using static LORVAVEX.PROCNASA.GLOBAL;
 using LORVAVEX.MINETRA.CoreFoundation.EntityObjects;
 using LORVAVEX.MINETRA.WinForms.Common.Forms;
 using LORVAVEX.MINETRA.WinForms.Common.Classes;

@@ -19,7 +19,7 @@ using LORVAVEX.PROCNASA;
 using System.IO;
 using LORVAVEX.PROCNASA.BusinessLayer;
 using System.Linq;
-using LORVAVEX.PROCNASA.GLOBAL;
+using static LORVAVEX.PROCNASA.GLOBAL;
 
 
 #endregion

@@ -14,7 +14,7 @@ using LORVAVEX.PROCNASA.Controls;
 using LORVAVEX.PROCNASA.BackgroundTask;
 using LORVAVEX.PROCNASA.DataAccess;
 //Generales
-using LORVAVEX.PROCNASA.GLOBAL;
+using static LORVAVEX.PROCNASA.GLOBAL;
 using LORVAVEX.PROCNASA.Classes;
 using LORVAVEX.MINETRA.Satelites.Facturak.EntityLayer;
 using LORVAVEX.MINETRA.Satelites.Facturak.BusinessLayer;

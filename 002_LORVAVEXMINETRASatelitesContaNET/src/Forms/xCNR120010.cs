@@ -12,6 +12,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraSplashScreen;
 using LORVAVEX.MINETRA.WinForms.Common.Classes;
 using LORVAVEX.PROCNASA.BusinessLayer;
+using CLS_Excel = LORVAVEX.PROCNASA.BusinessLayer.CLS_Excel;
 using LORVAVEX.MINETRA.Satelites.Facturak.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.Facturak.DataLayer;

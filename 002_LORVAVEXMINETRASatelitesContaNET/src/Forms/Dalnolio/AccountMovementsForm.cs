@@ -10,7 +10,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
     using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.EstadosDeCuenta;
     using LORVAVEX.EVRERA.BackgroundTask;
     using LORVAVEX.EVRERA.Controls;
-    using LORVAVEX.EVRERA.GLOBAL;
+    using static LORVAVEX.EVRERA.GLOBAL;
     using LORVAVEX.MINETRA.WinForms;
 
 

@@ -9,7 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 using DevExpress.XtraLayout;
 using DevExpress.XtraWizard;
-using LORVAVEX.PROCNASA.GLOBAL;
+using static LORVAVEX.PROCNASA.GLOBAL;
 using LORVAVEX.PROCNASA.BackgroundTask;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.EstadosDeCuenta;
 using LORVAVEX.PROCNASA.Controls;

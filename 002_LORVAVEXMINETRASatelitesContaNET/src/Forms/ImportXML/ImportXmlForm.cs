@@ -20,7 +20,7 @@ using LORVAVEX.MINETRA.WinForms;
 using LORVAVEX.MINETRA.WinForms.Common.Classes;
 using LORVAVEX.MINETRA.WinForms.eBook;
 using LORVAVEX.EFactura.XMLValidacionAPI;
-using LORVAVEX.PROCNASA.GLOBAL;
+using static LORVAVEX.PROCNASA.GLOBAL;
 using System;
 using System.Collections.Generic;
 using System.Data;

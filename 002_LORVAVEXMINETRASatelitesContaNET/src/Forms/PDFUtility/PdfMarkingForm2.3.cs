@@ -275,7 +275,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                             {
                                 var templates = MarkingPDFBAL.LoadTemplates();
 
-                                PdfStatementsForm frmSearchTemplates = new PdfStatementsForm
+                                frmSearchTemplates = new PdfStatementsForm
                                 {
                                     DataTableFiles = MarkingPDFBAL.dtFiles,
                                     SearchTemplates = templates,

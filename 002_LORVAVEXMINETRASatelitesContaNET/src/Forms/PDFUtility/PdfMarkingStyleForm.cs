@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils.Menu;
 using LORVAVEX.MINETRA.WinForms;
+using RowStyle = LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer.PDFUtility.RowStyle;
 
 namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
 {
