@@ -1,0 +1,184 @@
+// LORVAVEX business layer (ContaNET core): SAT electronic-accounting data (catálogo, balanza,
+// pólizas, auxiliares, códigos agrupadores). Periods: mes is text ("3" or "03"), anio an int.
+using System;
+using System.Data;
+using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer;
+
+namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
+{
+    /// <summary>Journal entries (book ContaNET_NewPolizasSAT) and CFDI/UUID audit helpers.</summary>
+    public class CLS_PolizasSAT_BAL
+    {
+        public DataTable GetSimpleHelpTable(string mes, int anio)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetSimpleHelpTable: póliza lines of ContaNET_NewPolizasSAT for MesPeriodo/AnioPeriodo."); }
+
+        public DataTable GetSimpleHelpTableFolioPolizas(string mes, int anio)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetSimpleHelpTableFolioPolizas: distinct póliza folios (NumUnIdenPol, NumUnIdenParti, Concepto, Fecha...) of the period."); }
+
+        public DataTable GetPolForReport(string mes, int anio)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetPolForReport: póliza lines of the period for the auxiliary-folio report."); }
+
+        public CLS_PLZ_PolizasEntity GetPolizasObject(DataTable polizas, string mes, int anio, DataTable uuidsAsignados)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetPolizasObject: build the Pólizas del periodo entity from the lines, adding manually assigned UUIDs."); }
+
+        public DataTable GetPoliciesWithBalance(string mes, int anio)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetPoliciesWithBalance: póliza lines with account balances to rebuild book AuxiliarDeCuentas."); }
+
+        public DataTable GetSimpleHelpTableInnsistInfo(string mes, int anio)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetSimpleHelpTableInnsistInfo: NumCuenta, USUARIO, Cargos, Creditos totals of the period."); }
+
+        public DataTable GetSimpleHelpTablePolizasbyNUMUNIDENPOL(string mes, int anio, string numUnIdenPol)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetSimpleHelpTablePolizasbyNUMUNIDENPOL: lines of one póliza of the period."); }
+
+        public bool GetUUIDInPolizabyFolPolFolPar(string mes, int anio, string uuid, string folioPoliza, string folioPartida)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetUUIDInPolizabyFolPolFolPar: true when the UUID is already on that póliza/partida."); }
+
+        public bool FolioPolizaExists(string mes, int anio, int folioPoliza, int folioPartida)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.FolioPolizaExists: true when the póliza (and partida, 0 = any) exists in the period."); }
+
+        public DataTable ObtenerInfoPolizasUnif(string mes, int anio)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.ObtenerInfoPolizasUnif: one row per póliza (NumUnIdenPol, Concepto, Fecha) for the F4 help."); }
+
+        public bool isKeyProcessed(int anio, int mes)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.isKeyProcessed: true when asignarPorKEY already ran for the period."); }
+
+        public bool isAllImported(int anio, int mes, DataTable uuids)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.isAllImported: true when every UUID of the table is already in ContanetAMR_UUIDsSob."); }
+
+        public DataTable GetResultsForKeys(int anio, string mes, bool porPeriodo, bool preview)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetResultsForKeys: matching results (or preview) of the key assignment for the period."); }
+
+        public void UpdateBulk(string bookName)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.UpdateBulk: post-process rows bulk-inserted into the book (folio counters, derived columns)."); }
+
+        /// <summary>Runs on the worker thread; reports PROGRESS (DictionaryList), SHOWRESULTKEYS, SHOWMSSG and
+        /// FINALLY through the callback.</summary>
+        public void asignarPorKEY(int ejercicio, int periodo, LORVAVEX.PROCNASA.BackgroundTask.CLS_BackgroundCallBack callBack)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.asignarPorKEY: assign SAT UUIDs to póliza lines by key for the period, reporting through the callback."); }
+
+        public string GetGenericXMLAud(string uuid)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetGenericXMLAud: CFDI XML text of the UUID from AuditaNET."); }
+
+        public DataRow GetEntityObjectByFilterInAuditaNET(string filter)
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetEntityObjectByFilterInAuditaNET: first gMaestraSAT row (OrigenSAT, NUM_DOC) matching the filter, or null."); }
+
+        public void VaciarTabla()
+        { throw new NotImplementedException("CLS_PolizasSAT_BAL.VaciarTabla: empty book ContaNET_NewPolizasSAT."); }
+    }
+
+    /// <summary>SAT chart of accounts per period (book ContaNET_CatalogoSAT).</summary>
+    public class CLS_CatalogoSAT_BAL
+    {
+        public DataTable GetSimpleHelpTable(string mes, int anio)
+        { throw new NotImplementedException("CLS_CatalogoSAT_BAL.GetSimpleHelpTable: CodigoAgrupSAT, NumCuenta, DescripcionCuenta, NivelCuenta, Naturaleza, Num_doc of the period."); }
+
+        public DataTable GetSimpleHelpTableForReport(string mes, int anio)
+        { throw new NotImplementedException("CLS_CatalogoSAT_BAL.GetSimpleHelpTableForReport: catalogue of the period for the grouping-code report."); }
+
+        public object GetCodigoAgrupByNumCta(string numCta, string mes, int anio)
+        { throw new NotImplementedException("CLS_CatalogoSAT_BAL.GetCodigoAgrupByNumCta: CodigoAgrupSAT of the account in the period (DBNull when none)."); }
+
+        public void UpdateCodAgrupCat(int numDoc, string codAgrup, string nombreCtaEnCat)
+        { throw new NotImplementedException("CLS_CatalogoSAT_BAL.UpdateCodAgrupCat: set CodigoAgrupSAT (and description) of catalogue row NUM_DOC."); }
+
+        public bool LoadCtasEnBalanzaINNSIST(string mes, string anio)
+        { throw new NotImplementedException("CLS_CatalogoSAT_BAL.LoadCtasEnBalanzaINNSIST: load the accounts of the INNSIST balance into the catalogue."); }
+    }
+
+    /// <summary>Trial balance per period (book ContaNET_BalanzaSAT).</summary>
+    public class CLS_BalanzaSAT_BAL
+    {
+        public DataTable GetSimpleHelpTable(string mes, int anio)
+        { throw new NotImplementedException("CLS_BalanzaSAT_BAL.GetSimpleHelpTable: NumCuenta, SaldoInicial, Cargos, Creditos, SaldoFinal, Certificado, noCertificado, Sello, USUARIO of the period."); }
+
+        public DataTable GetSimpleHelpTableBalWithCodAgrup(string mes, int anio)
+        { throw new NotImplementedException("CLS_BalanzaSAT_BAL.GetSimpleHelpTableBalWithCodAgrup: balance joined with grouping codes (Código Agrupador SAT, Nombre Código Agrupador, Cuenta, ..., Nivel)."); }
+
+        public DataTable GetSimpleHelpTableBalWithCodAgrupMayor(string mes, int anio)
+        { throw new NotImplementedException("CLS_BalanzaSAT_BAL.GetSimpleHelpTableBalWithCodAgrupMayor: same as BalWithCodAgrup plus CodigoAgrupadorMayor."); }
+
+        public bool LoadBalanzaINNSISTNiv3(string mes, string anio)
+        { throw new NotImplementedException("CLS_BalanzaSAT_BAL.LoadBalanzaINNSISTNiv3: load the level-3 INNSIST balance of the period into ContaNET_BalanzaSAT."); }
+    }
+
+    /// <summary>SAT grouping-code catalogue.</summary>
+    public class CLS_CodAgrupadorCuentasSAT_BAL
+    {
+        public DataTable GetSimpleHelpTable()
+        { throw new NotImplementedException("CLS_CodAgrupadorCuentasSAT_BAL.GetSimpleHelpTable: SAT grouping codes (CodigoAgrupadorSAT, NombreCuentaSAT)."); }
+    }
+
+    /// <summary>AMR account catalogue (INNSIST account → grouping code).</summary>
+    public class CLS_ContanetAMR_Catalago_BAL
+    {
+        public DataTable GetSimpleHelpTableCatAMR()
+        { throw new NotImplementedException("CLS_ContanetAMR_Catalago_BAL.GetSimpleHelpTableCatAMR: NumCuentaInnsis, CodigoAgrupador, DescripcionCuen."); }
+    }
+
+    /// <summary>Auxiliary folio report (book ContaNET_AuxFolios) and its Zalbeno variant.</summary>
+    public class CLS_AuxiliarDeFoliosBAL
+    {
+        public DataTable GetSimpleHelpTable(string mes, int anio)
+        { throw new NotImplementedException("CLS_AuxiliarDeFoliosBAL.GetSimpleHelpTable: ContaNET_AuxFolios rows of the period."); }
+
+        public CLS_RepAux_RepAuxFol AuxFoliosEntity(DataTable auxFolios)
+        { throw new NotImplementedException("CLS_AuxiliarDeFoliosBAL.AuxFoliosEntity: build the Auxiliar de folios entity with its detail from the rows."); }
+
+        public DataTable GetSimpleHelpTable4Report(string mes, int anio)
+        { throw new NotImplementedException("CLS_AuxiliarDeFoliosBAL.GetSimpleHelpTable4Report: ContaNET_AuxFolios rows of the period for the import report grid."); }
+
+        public bool UpdateAuxFolNumPolDate(string mes, int anio)
+        { throw new NotImplementedException("CLS_AuxiliarDeFoliosBAL.UpdateAuxFolNumPolDate: fill póliza number/date of imported aux-folio rows from the pólizas."); }
+
+        public DataTable GetAuxFoliosZalbeno(string mes, int anio, string rfc, int idProyectoZalbeno)
+        { throw new NotImplementedException("CLS_AuxiliarDeFoliosBAL.GetAuxFoliosZalbeno: aux-folio rows of the Zalbeno project for the period and RFC."); }
+
+        public CLS_RepAux_RepAuxFol AuxFoliosZalbenoEntity(DataTable dt, string rfc, string numOrden, string numTramite, string tipoSolicitud, string mes, int anio)
+        { throw new NotImplementedException("CLS_AuxiliarDeFoliosBAL.AuxFoliosZalbenoEntity: header of the Zalbeno auxiliary-folio report."); }
+
+        public CLS_RepAux_DetAuxFol AuxFoliosZalbenoEntity_det(DataTable dt)
+        { throw new NotImplementedException("CLS_AuxiliarDeFoliosBAL.AuxFoliosZalbenoEntity_det: detail of the Zalbeno auxiliary-folio report."); }
+    }
+
+    /// <summary>Auxiliary account report (book AuxiliarDeCuentas).</summary>
+    public class CLS_AuxiliarDeCuentasBAL
+    {
+        public DataTable GetSimpleHelpTable(string mes, int anio)
+        { throw new NotImplementedException("CLS_AuxiliarDeCuentasBAL.GetSimpleHelpTable: AuxiliarDeCuentas rows of the period."); }
+
+        public CLS_AuxCts_AuxiliarCtas GetEntityObjectByDt(DataTable auxCtas)
+        { throw new NotImplementedException("CLS_AuxiliarDeCuentasBAL.GetEntityObjectByDt: build the Auxiliar de cuentas entity from the rows."); }
+    }
+
+    /// <summary>SAT XML writer, version 1.1 (Anexo 24). Each method returns the serialized XML.</summary>
+    public class CLS_ContabilidadHandlerBAL
+    {
+        public byte[] GeneraXMLCatalogo(CLS_CatalogoEntity catalogo)
+        { throw new NotImplementedException("CLS_ContabilidadHandlerBAL.GeneraXMLCatalogo: serialize Catálogo de cuentas 1.1."); }
+        public byte[] GeneraXMLBalanza(CLS_BalanzaEntity balanza)
+        { throw new NotImplementedException("CLS_ContabilidadHandlerBAL.GeneraXMLBalanza: serialize Balanza de comprobación 1.1."); }
+        public byte[] GeneraXMLPolizas(CLS_PLZ_PolizasEntity polizas)
+        { throw new NotImplementedException("CLS_ContabilidadHandlerBAL.GeneraXMLPolizas: serialize Pólizas del periodo 1.1."); }
+        public byte[] GeneraXMLRepAux(CLS_RepAux_RepAuxFol auxFol)
+        { throw new NotImplementedException("CLS_ContabilidadHandlerBAL.GeneraXMLRepAux: serialize Auxiliar de folios 1.1."); }
+        public byte[] GeneraXMLRepAuxCuentas(CLS_AuxCts_AuxiliarCtas auxCtas)
+        { throw new NotImplementedException("CLS_ContabilidadHandlerBAL.GeneraXMLRepAuxCuentas: serialize Auxiliar de cuentas 1.1."); }
+        public byte[] GeneraXMLRepAuxZalbeno(CLS_RepAux_RepAuxFol auxFol, CLS_RepAux_DetAuxFol detalle)
+        { throw new NotImplementedException("CLS_ContabilidadHandlerBAL.GeneraXMLRepAuxZalbeno: serialize Auxiliar de folios 1.1 from Zalbeno header + detail."); }
+    }
+
+    /// <summary>SAT XML writer, version 1.3 (Anexo 24).</summary>
+    public class CLS_ContabilidadHandler13BAL
+    {
+        public byte[] GeneraXMLCatalogo(CLS_CatalogoEntity catalogo)
+        { throw new NotImplementedException("CLS_ContabilidadHandler13BAL.GeneraXMLCatalogo: serialize Catálogo de cuentas 1.3."); }
+        public byte[] GeneraXMLBalanza(CLS_BalanzaEntity balanza)
+        { throw new NotImplementedException("CLS_ContabilidadHandler13BAL.GeneraXMLBalanza: serialize Balanza de comprobación 1.3."); }
+        public byte[] GeneraXMLPolizas(CLS_PLZ_PolizasEntity polizas)
+        { throw new NotImplementedException("CLS_ContabilidadHandler13BAL.GeneraXMLPolizas: serialize Pólizas del periodo 1.3."); }
+        public byte[] GeneraXMLRepAux(CLS_RepAux_RepAuxFol auxFol)
+        { throw new NotImplementedException("CLS_ContabilidadHandler13BAL.GeneraXMLRepAux: serialize Auxiliar de folios 1.3."); }
+        public byte[] GeneraXMLRepAuxCuentas(CLS_AuxCts_AuxiliarCtas auxCtas)
+        { throw new NotImplementedException("CLS_ContabilidadHandler13BAL.GeneraXMLRepAuxCuentas: serialize Auxiliar de cuentas 1.3."); }
+    }
+}
