@@ -21,3 +21,17 @@ CREATE TABLE IF NOT EXISTS Usuarios (
     Activo TINYINT NOT NULL DEFAULT 1
 );
 INSERT IGNORE INTO Usuarios (Login, Password, Nombre) VALUES ('admin', SHA2('admin', 256), 'Administrador');
+
+-- Book ContaNET_ConfigGral: the module's configuration, one row (CLS_GeneralConfigBAL).
+-- Version: 11 = 1.1, 13 = 1.3 (ENUM_Version); ImportProcess: 0 = SAT (ENUM_ImportProcess).
+CREATE TABLE IF NOT EXISTS ContaNET_ConfigGral (
+    Id INT AUTO_INCREMENT PRIMARY KEY,
+    RFCcliente VARCHAR(13) NOT NULL DEFAULT '',
+    PathArchivosXML VARCHAR(260) NOT NULL DEFAULT '',
+    PathImport VARCHAR(260) NOT NULL DEFAULT '',
+    Version INT NOT NULL DEFAULT 13,
+    ImportProcess INT NOT NULL DEFAULT 0,
+    IdProyectoZalbeno INT NOT NULL DEFAULT 0,
+    IdProyectoAuditaNET INT NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ContaNET_ConfigGral (Id) VALUES (1);

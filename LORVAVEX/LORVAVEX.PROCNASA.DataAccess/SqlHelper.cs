@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using MySqlConnector;
 
 namespace LORVAVEX.PROCNASA.DataAccess
@@ -18,9 +19,13 @@ namespace LORVAVEX.PROCNASA.DataAccess
         {
         }
 
+        /// <summary>MariaDB's socket on this machine (Debian's place for it).</summary>
+        public const string LocalSocket = "/run/mysqld/mysqld.sock";
+
         /// <summary>
         /// Opens a connection for a connection string of the launcher's forms. Integrated security
-        /// becomes the operating-system user's own account, without a password.
+        /// becomes the operating-system user's own account: on this machine it goes through
+        /// MariaDB's socket, where the server recognises that user without a password.
         /// </summary>
         public static MySqlConnection CreateConnection(string connectionString)
         {
@@ -42,6 +47,11 @@ namespace LORVAVEX.PROCNASA.DataAccess
             if (integrated)
             {
                 target.UserID = Environment.UserName;
+                if (new[] { "127.0.0.1", "localhost", ".", "(local)" }.Contains(target.Server.ToLowerInvariant()))
+                {
+                    target.Server = LocalSocket;
+                    target.ConnectionProtocol = MySqlConnectionProtocol.UnixSocket;
+                }
             }
             return new MySqlConnection(target.ConnectionString);
         }

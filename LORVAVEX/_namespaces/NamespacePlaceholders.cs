@@ -35,12 +35,10 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.Interfa
 namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.SOAP { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.DataAccessLayer { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.Entities { internal static class NamespacePlaceholder { } }
-namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetForms { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetForms.Forms.CatalogsWindows { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.Satelites.ConteNET.Properties { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.Satelites.Facturak.DataLayer { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.Satelites.Facturak.EntityLayer { internal static class NamespacePlaceholder { } }
-namespace LORVAVEX.MINETRA.Satelites.Facturak.eFacturasWinForms { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.Satelites.eFacturasNET.eFacturasCore.BusinessLayer { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.SatelitesCore.ContaNetXolo.BusinessLayer.BusinessObjects.SATImport { internal static class NamespacePlaceholder { } }
 // UI namespaces (their types come from the UI layer later); declared here so that the imports resolve now.
@@ -48,11 +46,7 @@ namespace LORVAVEX.MINETRA.WinForms { internal static class NamespacePlaceholder
 namespace LORVAVEX.MINETRA.WinForms.Common { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.WinForms.Common.Controls { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.MINETRA.WinForms.Common.Forms { internal static class NamespacePlaceholder { } }
-namespace LORVAVEX.MINETRA.WinForms.eBook { internal static class NamespacePlaceholder { } }
 // LORVAVEX.MINETRA.WinForms.Common.Classes holds CLS_Directory, but the csproj compiles LORVAVEX.MINETRA.WinForms*/**
 // only with the DevExpress stand-in; the placeholder keeps the namespace alive meanwhile.
-namespace LORVAVEX.MINETRA.WinForms.Common.Classes { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.PROCNASA.Utilities.DataHandling.Functions { internal static class NamespacePlaceholder { } }
 namespace LORVAVEX.EVRERA.EntityLayer { internal static class NamespacePlaceholder { } }
-namespace LORVAVEX.PROCNASA.Controls { internal static class NamespacePlaceholder { } }
-namespace LORVAVEX.EVRERA.Controls { internal static class NamespacePlaceholder { } }

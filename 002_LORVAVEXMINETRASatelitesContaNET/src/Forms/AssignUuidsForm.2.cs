@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.Parameters;
 
-using LORVAVEX.MINETRA.Graphics.Reporting;
 using DevExpress.XtraSplashScreen;
 
 #region USING StreamReader

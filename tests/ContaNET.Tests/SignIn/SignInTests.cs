@@ -1,12 +1,11 @@
-// Rules of the launcher's sign-in path (Login and VerifySelectProject), through the classes it calls.
+// Rules of the launcher's sign-in path (Login and VerifySelectProject), run from the launcher.
 using System;
-using LORVAVEX.MINETRA.CoreFoundation.Chk_Net.BusinessLayer;
-using CLS_ProjectInfo = LORVAVEX.MINETRA.CoreFoundation.CHK_NET.EntityObjects.CLS_ProjectInfo;
-using LORVAVEX.MINETRA.CoreFoundation.MinetraLicenseService;
+using System.Windows.Forms;
+using ContaNET.Tests.Launcher;
+using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Classes;
+using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms;
 using LORVAVEX.PROCNASA;
-using LORVAVEX.PROCNASA.BusinessLayer;
 using LORVAVEX.PROCNASA.Classes;
-using LORVAVEX.PROCNASA.DataAccess;
 using Xunit;
 
 namespace ContaNET.Tests.SignIn
@@ -15,42 +14,73 @@ namespace ContaNET.Tests.SignIn
     {
         public SignInTests()
         {
-            GLOBAL.CONFIG = new CLS_Config99("Lorvavex", AppDomain.CurrentDomain.BaseDirectory);
-            GLOBAL.CONFIG.Read();
+            GLOBAL.CONFIG = null;
+        }
+
+        private static string Run(string arguments)
+        {
+            string message;
+            using (new FormCloser(form => { }))
+            {
+                message = new CLS_Execute().ExecuteOption(null, arguments, AppDomain.CurrentDomain.BaseDirectory);
+            }
+            return message;
         }
 
         [Fact]
-        public void OnlyAReachableDatabaseVerifies()
+        public void UnreachableDatabaseIsReported()
         {
-            Assert.True(SqlHelper.VerifyDatabaseConnection(GLOBAL.CONFIG.SystemConnectionString));
-            Assert.False(SqlHelper.VerifyDatabaseConnection("server=127.0.0.1;port=1;uid=contanet;pwd=contanet;database=contanet_sys"));
+            GLOBAL.CONFIG = new CLS_Config99("Lorvavex", AppDomain.CurrentDomain.BaseDirectory)
+            {
+                ProjectName = "Prueba",
+                SystemConnectionString = "server=127.0.0.1;port=1;uid=contanet;pwd=contanet;database=contanet_sys"
+            };
+            Assert.Equal("No fue posible conectarse con los datos de conexion: Prueba", Run("admin admin CN10"));
         }
 
         [Fact]
-        public void UnknownUserOrWrongPasswordDoesNotExist()
+        public void UnknownUserOrWrongPasswordIsRefused()
         {
-            Assert.False(CLS_USUARIO.ExistUsuario_("nadie", "admin"));
-            Assert.False(CLS_USUARIO.ExistUsuario_("admin", "otra"));
-            Assert.True(CLS_USUARIO.ExistUsuario_("admin", "admin"));
-            Assert.Equal("admin", CLS_USUARIO.GetUsuaurioByLogin_("admin").Login);
+            Assert.Equal("El usuario especificado no existe, favor de verificar los datos.", Run("nadie admin CN10"));
+            Assert.Equal("El usuario especificado no existe, favor de verificar los datos.", Run("admin otra CN10"));
+            Assert.Equal(string.Empty, Run("admin admin CN10"));
+            Assert.Equal("admin", GLOBAL.gUsuario.Login);
         }
 
         [Fact]
-        public void ProjectOfProjectsSysIsFound()
+        public void ProjectOfProjectsSysSwitchesTheConnectionStrings()
         {
-            CLS_ProjectInfo project = new CLS_Project().GetProjectFromSys(1);
-            Assert.Equal("contanet_sys", project.EbookDatabase);
-            Assert.True(SqlHelper.VerifyDatabaseConnection(SqlHelper.BuildSQLConnectionString(project.PasswordServer, project.PasswordUser, project.PasswordPassword, project.EbookDatabase)));
+            bool automatic = false, overwrite = false, saveLog = true;
+            string message;
+            using (new FormCloser(form =>
+            {
+                xCNC110013 import = form as xCNC110013;
+                if (import != null)
+                {
+                    automatic = import.IsAutomatic;
+                    overwrite = import.Overwrite;
+                    saveLog = import.SaveLog;
+                }
+            }))
+            {
+                message = new CLS_Execute().ExecuteOption(null, "admin admin CN01 AUTOSTART 1 0 [ProjectId=1]", AppDomain.CurrentDomain.BaseDirectory);
+            }
+            Assert.Equal(string.Empty, message);
+            Assert.True(automatic && overwrite && !saveLog);
+            Assert.Equal("server=127.0.0.1;uid=contanet;pwd=contanet;database=contanet_sys", GLOBAL.CONFIG.SystemConnectionString);
+            Assert.Equal("server=127.0.0.1;uid=contanet;pwd=contanet;database=contanet_estuder", GLOBAL.CONFIG.CONN_STRING_SIST);
+            Assert.Equal("server=127.0.0.1;uid=contanet;pwd=contanet;database=contanet_pass", GLOBAL.CONFIG.CONN_STRING_PASS);
+            Assert.Equal("ContaNET", GLOBAL.CONFIG.CLAVE_SISTEMA);
+
+            Assert.Equal(string.Empty, Run("admin admin CN01 [ProjectId=2]"));
+            Assert.Equal("Persist Security Info=False; Integrated Security=True; Initial Catalog=contanet_sys; Server=127.0.0.1", GLOBAL.CONFIG.SystemConnectionString);
+            Assert.Equal("ContaNET local (seguridad integrada)", GLOBAL.CONFIG.ProjectName);
         }
 
         [Fact]
         public void ProjectMissingFromProjectsSysIsRefusedByTheLicenceService()
         {
-            Assert.Null(new CLS_Project().GetProjectFromSys(999));
-            using (Service service = new Service { AuthSoapHdValue = new AuthSoapHd() })
-            {
-                Assert.Throws<UnauthorizedAccessException>(() => service.GetProject(999));
-            }
+            Assert.Equal("El servicio de licencias rechazó la solicitud del proyecto [999]", Run("admin admin CN01 [ProjectId=999]"));
         }
     }
 }

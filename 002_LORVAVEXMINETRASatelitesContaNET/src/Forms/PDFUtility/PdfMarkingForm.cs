@@ -438,7 +438,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         {
             try
             {
-                PdfStatementFilesForm frmViewPDF = new PdfStatementFilesForm
+                PdfStatementsForm frmViewPDF = new PdfStatementsForm
                 {
                     DataTableFiles = MarkingPDFBAL.dtFiles,
                     SearchTemplates = MarkingPDFBAL.LoadTemplates(),
@@ -471,7 +471,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         {
             try
             {
-                FieldConfigForm frmSearch = new FieldConfigForm();
+                TemplateSettingsForm frmSearch = new TemplateSettingsForm();
                 frmSearch.Fields = Fields;
                 frmSearch.ShowDialog();
                 MarkingPDFBAL.LoadTemplates();
@@ -649,7 +649,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
 
         private void ShowPDFBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            PdfStatementFilesForm frmViewPDF = new PdfStatementFilesForm
+            PdfStatementsForm frmViewPDF = new PdfStatementsForm
             {
                 DataTableFiles = MarkingPDFBAL.dtFiles,
                 SearchTemplates = MarkingPDFBAL.LoadTemplates(),
@@ -890,7 +890,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
 
             try
             {
-                PdfStatementFilesForm frmViewPDF = new PdfStatementFilesForm
+                PdfStatementsForm frmViewPDF = new PdfStatementsForm
                 {
                     SearchTemplates = MarkingPDFBAL.LoadTemplates(),
                     DataTableFiles = MarkingPDFBAL.dtFiles,
@@ -1050,7 +1050,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
 
                             if (ProcessMarked)
                             {
-                                PdfStatementFilesForm frmViewPDF = new PdfStatementFilesForm
+                                PdfStatementsForm frmViewPDF = new PdfStatementsForm
                                 {
                                     DataTableFiles = MarkingPDFBAL.dtFiles,
                                     SearchTemplates = MarkingPDFBAL.LoadTemplates(),

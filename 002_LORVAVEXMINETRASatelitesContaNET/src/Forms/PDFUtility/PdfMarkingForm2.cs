@@ -401,7 +401,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         {
             try
             {
-                FieldConfigurationForm frmConfigFields = new FieldConfigurationForm();
+                TemplateSettingsForm frmConfigFields = new TemplateSettingsForm();
                 frmConfigFields.Fields = Fields;
                 frmConfigFields.ShowDialog();
             }
