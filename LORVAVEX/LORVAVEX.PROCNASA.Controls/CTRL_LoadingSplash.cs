@@ -14,14 +14,17 @@ namespace LORVAVEX.PROCNASA.Controls
     public class CTRL_LoadingSplash : Panel
     {
         /// <summary>
-        /// The look the forms ask for. Each form spells it its own way; all of them come down to a
-        /// marquee that turns into a progress bar once a value is set.
+        /// The look the forms ask for. Each form spells it its own way; the spellings are aliases of
+        /// three looks: a running marquee, a progress bar, and no bar at all. A marquee turns into a
+        /// progress bar once <see cref="SetProgressValue"/> gives it a value.
         /// </summary>
         public enum eLoadingType
         {
-            Default, NONE, Simple, simple, Loading, LOADING, Waiting, WAITING, otherProcess, eltIndefinite,
-            eLineMarquee, eProgressBar, progressbar, SyncMethod, OneBar, eLoadingType_Cube, LabelWithGif,
-            Circle, Circular, NoProgressBar, String, Logo
+            Default = 0, NONE = 0, Simple = 0, simple = 0, Loading = 0, LOADING = 0, Waiting = 0, WAITING = 0,
+            eltIndefinite = 0, eLineMarquee = 0, SyncMethod = 0, eLoadingType_Cube = 0, LabelWithGif = 0,
+            Circle = 0, Circular = 0, Logo = 0,
+            eProgressBar = 1, progressbar = 1, OneBar = 1, otherProcess = 1, String = 1,
+            NoProgressBar = 2
         }
 
         private readonly Label captionLabel = new Label { Dock = DockStyle.Top, Height = 24, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold) };
@@ -64,7 +67,8 @@ namespace LORVAVEX.PROCNASA.Controls
             {
                 captionLabel.Text = caption;
                 descriptionLabel.Text = description;
-                progressBar.Style = ProgressBarStyle.Marquee;
+                progressBar.Value = 0;
+                progressBar.Style = LoadingType == eLoadingType.eProgressBar ? ProgressBarStyle.Continuous : ProgressBarStyle.Marquee;
                 if (Parent != null)
                 {
                     Location = new Point(Math.Max(0, (Parent.ClientSize.Width - Width) / 2), Math.Max(0, (Parent.ClientSize.Height - Height) / 2));

@@ -96,9 +96,7 @@ namespace DevExpress.XtraBars.Navigation
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            var page = e.Control as NavigationPageBase;
-            if (page != null && !Pages.Contains(page)) Pages.Add(page);
-            else if (page != null) ShowSelected();
+            if (e.Control is NavigationPageBase) ShowSelected();
         }
 
         internal void OnPagesChanged(NavigationPageBase added)
@@ -137,8 +135,10 @@ namespace DevExpress.XtraBars.Navigation
 
         private void ShowSelected()
         {
-            foreach (NavigationPageBase page in Pages)
+            foreach (Control c in Controls)
             {
+                var page = c as NavigationPageBase;
+                if (page == null) continue;
                 page.Dock = DockStyle.Fill;
                 page.Visible = page == selectedPage;
             }

@@ -271,6 +271,13 @@ namespace DevExpress.XtraEditors
                 OnUserEditValue(GetItemValue(combo.SelectedIndex));
             };
             combo.TextUpdate += (s, e) => { if (!IsUpdatingDisplay) OnUserEditValue(combo.Text); };
+            combo.TextChanged += (s, e) =>
+            {
+                // Typed text (Mono does not always raise TextUpdate); a text that is the selected item's is not typed.
+                if (IsUpdatingDisplay || !combo.Focused || combo.DropDownStyle != ComboBoxStyle.DropDown) return;
+                if (combo.SelectedIndex >= 0 && combo.Text == combo.GetItemText(combo.SelectedItem)) return;
+                OnUserEditValue(combo.Text);
+            };
             return combo;
         }
 
@@ -467,7 +474,7 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreateInnerControl()
         {
-            var upDown = new NumericUpDown { Minimum = -Limit, Maximum = Limit, TextAlign = HorizontalAlignment.Right };
+            var upDown = new NumericUpDown { Minimum = -Limit, Maximum = Limit };
             upDown.ValueChanged += (s, e) => { if (!IsUpdatingDisplay) OnUserEditValue(upDown.Value); };
             return upDown;
         }
@@ -517,6 +524,9 @@ namespace DevExpress.XtraEditors
             if (upDown == null) return;
             decimal v = Math.Min(upDown.Maximum, Math.Max(upDown.Minimum, ToDecimal(EditValue)));
             if (upDown.Value != v) upDown.Value = v;
+            string text = v.ToString("N" + upDown.DecimalPlaces, CultureInfo.CurrentCulture);
+            if (!upDown.ThousandsSeparator) text = v.ToString("F" + upDown.DecimalPlaces, CultureInfo.CurrentCulture);
+            if (upDown.Text != text) upDown.Text = text;
         }
     }
 

@@ -138,6 +138,7 @@ namespace DevExpress.XtraLayout
             int[] mapY = BuildMap(placed, extent.Height, available.Height, false);
 
             captions.Clear();
+            textScale = ComputeTextScale(placed);
             Point origin = new Point(rootPad.Left + AutoScrollPosition.X, rootPad.Top + AutoScrollPosition.Y);
             int maxRight = 0, maxBottom = 0;
             foreach (var p in placed)
@@ -149,6 +150,26 @@ namespace DevExpress.XtraLayout
             }
             Size min = new Size(maxRight + rootPad.Right, maxBottom + rootPad.Bottom);
             AutoScrollMinSize = AutoScroll && (min.Width > ClientSize.Width || min.Height > ClientSize.Height) ? min : Size.Empty;
+        }
+
+        private double textScale = 1;
+
+        /// <summary>
+        /// How much wider this font draws the captions than the designer measured them (TextSize); caption columns
+        /// widen by that factor so texts are not cut, and stay aligned.
+        /// </summary>
+        private double ComputeTextScale(List<Placed> placed)
+        {
+            double scale = 1;
+            foreach (var p in placed)
+            {
+                var lci = p.Item as LayoutControlItem;
+                if (lci == null || p.Hidden || !lci.TextVisible || string.IsNullOrEmpty(lci.Text) || lci.TextSize.Width <= 0) continue;
+                if (lci.TextAlignMode == TextAlignModeItem.CustomSize || lci.TextLocation == Locations.Top) continue;
+                Font font = lci.AppearanceItemCaption.HasFont ? lci.AppearanceItemCaption.Font : Font;
+                scale = Math.Max(scale, (double)TextRenderer.MeasureText(lci.Text, font).Width / lci.TextSize.Width);
+            }
+            return Math.Min(scale, 1.6);
         }
 
         /// <summary>Flattens the items with their rectangles in root-content coordinates.</summary>
@@ -292,6 +313,7 @@ namespace DevExpress.XtraLayout
                 else
                 {
                     int tw = lci.TextSize.Width > 0 ? lci.TextSize.Width : measured.Width;
+                    if (lci.TextAlignMode != TextAlignModeItem.CustomSize && lci.TextSize.Width > 0) tw = Math.Min((int)Math.Ceiling(tw * textScale), inner.Width / 2);
                     int lineHeight = Math.Min(inner.Height, Math.Max(measured.Height, 20));
                     captions.Add(new Caption { Text = lci.Text, Bounds = new Rectangle(inner.X, inner.Y, tw, lineHeight), Appearance = lci.AppearanceItemCaption, Enabled = lci.IsEnabledInTree, Align = lci.AppearanceItemCaption.TextOptions.HAlignment });
                     controlBounds = Rectangle.FromLTRB(Math.Min(inner.Right, inner.Left + tw + lci.TextToControlDistance), inner.Top, inner.Right, inner.Bottom);
