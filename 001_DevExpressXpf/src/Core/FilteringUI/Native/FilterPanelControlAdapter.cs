@@ -289,6 +289,67 @@ namespace DevExpress.Xpf.Core.FilteringUI.Native {
 		}
 	}
 	/// <summary>
+	/// Same scheme with tags 1 to 5.
+	/// </summary>
+	struct Variant<T1, T2, T3, T4, T5> where T1 : struct where T2 : struct where T3 : struct where T4 : struct where T5 : struct {
+		readonly int type;
+		readonly int value;
+		Variant(int type, int value) {
+			this.type = type;
+			this.value = value;
+		}
+		public static implicit operator Variant<T1, T2, T3, T4, T5>(T1 value) {
+			return new Variant<T1, T2, T3, T4, T5>(1, (int)(object)value);
+		}
+		public static implicit operator Variant<T1, T2, T3, T4, T5>(T2 value) {
+			return new Variant<T1, T2, T3, T4, T5>(2, (int)(object)value);
+		}
+		public static implicit operator Variant<T1, T2, T3, T4, T5>(T3 value) {
+			return new Variant<T1, T2, T3, T4, T5>(3, (int)(object)value);
+		}
+		public static implicit operator Variant<T1, T2, T3, T4, T5>(T4 value) {
+			return new Variant<T1, T2, T3, T4, T5>(4, (int)(object)value);
+		}
+		public static implicit operator Variant<T1, T2, T3, T4, T5>(T5 value) {
+			return new Variant<T1, T2, T3, T4, T5>(5, (int)(object)value);
+		}
+		public T Match<T>(Func<T1, T> t1, Func<T2, T> t2, Func<T3, T> t3, Func<T4, T> t4, Func<T5, T> t5) {
+			switch(type) {
+				case 1:
+					return t1((T1)(object)value);
+				case 2:
+					return t2((T2)(object)value);
+				case 3:
+					return t3((T3)(object)value);
+				case 4:
+					return t4((T4)(object)value);
+				case 5:
+					return t5((T5)(object)value);
+			}
+			throw new InvalidOperationException();
+		}
+		public void Match(Action<T1> t1, Action<T2> t2, Action<T3> t3, Action<T4> t4, Action<T5> t5) {
+			switch(type) {
+				case 1:
+					t1((T1)(object)value);
+					return;
+				case 2:
+					t2((T2)(object)value);
+					return;
+				case 3:
+					t3((T3)(object)value);
+					return;
+				case 4:
+					t4((T4)(object)value);
+					return;
+				case 5:
+					t5((T5)(object)value);
+					return;
+			}
+			throw new InvalidOperationException();
+		}
+	}
+	/// <summary>
 	/// Equality and hashing cover all three fields, so identically named entries that differ in
 	/// kind or predefined status stay distinct.
 	/// </summary>

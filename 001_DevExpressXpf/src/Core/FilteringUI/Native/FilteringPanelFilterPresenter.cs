@@ -362,7 +362,7 @@ namespace DevExpress.Xpf.Core.FilteringUI.Native {
 					context.ColumnDependentElements.Add(propertyContentResult);
 					return new Expression(propertyContentResult.Yield(), 0, 0, 0, 0);
 				},
-				variable: value => {
+				value: value => {
 					// A negative Id means the value is not tied to a column and is shown as it is.
 					// Otherwise, Id indexes the column names gathered by AssignColumns for this
 					// part.
