@@ -1,6 +1,5 @@
-// Stand-in for DevExpress.Data.Filtering (see README): parses the DevExpress criteria language as the
-// forms write it ([Field] = 'x', <>, <, >, Contains([F],'x'), StartsWith, In, Between, Is Null, And/Or/Not...)
-// and evaluates it against a row.
+// Stand-in for DevExpress WinForms (see README): DevExpress.Data.Filtering, a parser and evaluator of the criteria language
+// as the forms write it ([Field] = 'x', <>, <, >, Contains([F],'x'), StartsWith, In, Between, Is Null, And/Or/Not...).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -66,7 +66,6 @@ namespace DevExpress.DataAccess.UI
         public Color AppearanceOperatorColor { get; set; }
         public Color AppearanceValueColor { get; set; }
 
-        public void ApplyFilter() { if (sourceControl is GridControl g && g.MainView is ColumnView v) v.ActiveFilterString = FilterString; }
 
         private void LoadFields()
         {

@@ -15,39 +15,19 @@ using DevExpress.XtraGrid.Views.Base;
 namespace DevExpress.Export
 {
     public enum ClipboardMode { Default, PlainText, Formatted }
-    public enum ExportType { Default, DataAware, WYSIWYG }
 }
 
 namespace DevExpress.XtraPrinting
 {
     public enum TextExportMode { Value, Text }
     public enum XlsxExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
-    public enum XlsExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
 
     public class XlsxExportOptions
     {
         public XlsxExportOptions() { }
         public XlsxExportOptions(TextExportMode textExportMode) { TextExportMode = textExportMode; }
-        public XlsxExportOptions(TextExportMode textExportMode, bool showGridLines) { TextExportMode = textExportMode; ShowGridLines = showGridLines; }
         public XlsxExportMode ExportMode { get; set; }
         public TextExportMode TextExportMode { get; set; }
-        public string SheetName { get; set; } = "Sheet";
-        public bool ShowGridLines { get; set; }
-        public DevExpress.Export.ExportType ExportType { get; set; }
-    }
-
-    public class XlsExportOptions
-    {
-        public XlsExportOptions() { }
-        public XlsExportOptions(TextExportMode textExportMode) { TextExportMode = textExportMode; }
-        public XlsExportMode ExportMode { get; set; }
-        public TextExportMode TextExportMode { get; set; }
-        public string SheetName { get; set; } = "Sheet";
-        public bool ShowGridLines { get; set; }
-    }
-
-    public class PdfExportOptions
-    {
     }
 
     /// <summary>Writes a view's visible columns and its rows (in view order, after filter and sort) to files or paper.</summary>
@@ -116,7 +96,7 @@ namespace DevExpress.XtraPrinting
             PrepareFolder(path);
             using (var wb = new ClosedXML.Excel.XLWorkbook())
             {
-                var ws = wb.Worksheets.Add(string.IsNullOrWhiteSpace(options?.SheetName) ? "Sheet" : options.SheetName);
+                var ws = wb.Worksheets.Add("Sheet");
                 for (int c = 0; c < t.Columns.Count; c++)
                 {
                     var cell = ws.Cell(1, c + 1);
@@ -195,17 +175,6 @@ namespace DevExpress.XtraPrinting
             }
             using (var fs = new FileStream(path, FileMode.Create, FileAccess.Write)) wb.Write(fs);
             wb.Close();
-        }
-
-        public static void ExportToCsv(ColumnView view, string path)
-        {
-            var t = Collect(view);
-            PrepareFolder(path);
-            var sb = new StringBuilder();
-            Func<string, string> q = s => s == null ? string.Empty : (s.IndexOfAny(new[] { ',', '"', '\n', '\r' }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s);
-            sb.AppendLine(string.Join(",", t.Columns.Select(c => q(c.GetCaption()))));
-            foreach (var row in t.Texts) sb.AppendLine(string.Join(",", row.Select(q)));
-            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
         }
 
         /// <summary>Column widths scaled to the printable width, in the unit of that width.</summary>
@@ -438,6 +407,13 @@ namespace DevExpress.XtraPrinting
                 if (File.Exists(path)) return File.ReadAllBytes(path);
                 string plain = Path.Combine(folder, "DejaVuSans.ttf");
                 if (File.Exists(plain)) return File.ReadAllBytes(plain);
+            }
+            // No DejaVu: any TrueType font of the system will do.
+            foreach (string root in new[] { "/usr/share/fonts", "/usr/local/share/fonts" })
+            {
+                if (!Directory.Exists(root)) continue;
+                string any = Directory.GetFiles(root, "*.ttf", SearchOption.AllDirectories).OrderBy(f => f.IndexOf("Sans", StringComparison.OrdinalIgnoreCase) >= 0 ? 0 : 1).FirstOrDefault();
+                if (any != null) return File.ReadAllBytes(any);
             }
             throw new FileNotFoundException("No TrueType font found for PDF export (install fonts-dejavu-core): " + faceName);
         }

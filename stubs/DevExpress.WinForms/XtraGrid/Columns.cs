@@ -40,7 +40,6 @@ namespace DevExpress.XtraGrid.Columns
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public FormatInfo DisplayFormat { get; }
         public OptionsColumn OptionsColumn { get; }
         public OptionsColumnEditForm OptionsEditForm { get; }
@@ -48,8 +47,6 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceCell { get; }
         public AppearanceObject AppearanceHeader { get; }
         public GridColumnSummaryItemCollection Summary { get; }
-        public GridColumnSummaryItem SummaryItem { get { if (Summary.Count == 0) Summary.Add(new GridColumnSummaryItem()); return (GridColumnSummaryItem)Summary[0]; } }
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 
         public string FieldName
         {
@@ -104,14 +101,11 @@ namespace DevExpress.XtraGrid.Columns
             set { sortOrder = value; View?.OnSortChanged(); }
         }
 
-        public int SortIndex { get; set; } = -1;
 
         public void Group() { if (groupIndex < 0) GroupIndex = View == null ? 0 : View.NextGroupIndex(); }
         public void UnGroup() { GroupIndex = -1; }
         public string GetCaption() { return string.IsNullOrEmpty(Caption) ? Views.Base.ColumnView.SplitCaption(FieldName) : Caption; }
-        public string GetTextCaption() { return GetCaption(); }
         public void BestFit() { View?.BestFitColumn(this); }
-        public void ClearFilter() { FilterInfo = ColumnFilterInfo.Empty; }
         public override string ToString() { return GetCaption(); }
     }
 
@@ -122,13 +116,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool AllowSort { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
-        public bool ShowInExpressionEditor { get; set; } = true;
-        public bool Printable { get; set; } = true;
     }
 
     public class OptionsColumnEditForm
@@ -140,7 +128,6 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     /// <summary>The columns of a view, indexed by position or by field name.</summary>
@@ -208,7 +195,6 @@ namespace DevExpress.XtraGrid.Columns
         public int Add(GridColumnSortInfo info) { return List.Add(info); }
         public GridColumnSortInfo Add(GridColumn column, ColumnSortOrder sortOrder) { var i = new GridColumnSortInfo(column, sortOrder); Add(i); return i; }
         public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) List.Add(i); }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { Clear(); AddRange(infos); }
         public void Insert(int index, GridColumnSortInfo info) { List.Insert(index, info); }
         protected override void OnInsertComplete(int index, object value) { view?.OnSortChanged(); }
         protected override void OnRemoveComplete(int index, object value) { view?.OnSortChanged(); }

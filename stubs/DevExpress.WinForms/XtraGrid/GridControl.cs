@@ -18,7 +18,6 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
 
         private object dataSource;
         private string dataMember = string.Empty;
@@ -38,7 +37,6 @@ namespace DevExpress.XtraGrid
         public GridLevelTree LevelTree { get; }
         public RepositoryItemCollection RepositoryItems { get; }
         public ControlNavigator EmbeddedNavigator { get; }
-        public bool UseEmbeddedNavigator { get; set; }
         public object MenuManager { get; set; }
 
         /// <summary>DataTable, DataView, DataSet (with DataMember) or any IList.</summary>
@@ -88,7 +86,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public BaseView FocusedView { get { return DefaultView; } set { } }
 
         internal void OnDataSourceChanged()
         {
@@ -99,7 +96,7 @@ namespace DevExpress.XtraGrid
         public void RefreshDataSource()
         {
             if (InvokeRequired) { Invoke(new Action(RefreshDataSource)); return; }
-            mainView?.OnDataSourceChanged();
+            (mainView as ColumnView)?.RefreshDataSource();
         }
 
         public override void Refresh()
@@ -118,17 +115,13 @@ namespace DevExpress.XtraGrid
 
         public void BeginUpdate() { initCount++; }
         public void EndUpdate() { EndInit(); }
-        public void ForceInitialize() { }
 
         /// <summary>Writes the main view (visible columns, rows in view order) to an .xlsx file.</summary>
         public void ExportToXlsx(string filePath) { ExportToXlsx(filePath, new DevExpress.XtraPrinting.XlsxExportOptions()); }
         public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { ((ColumnView)DefaultView).ExportToXlsx(filePath, options); }
         public void ExportToXls(string filePath) { ((ColumnView)DefaultView).ExportToXls(filePath); }
-        public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options) { ((ColumnView)DefaultView).ExportToXls(filePath); }
         public void ExportToPdf(string filePath) { ((ColumnView)DefaultView).ExportToPdf(filePath); }
-        public void ExportToCsv(string filePath) { ((ColumnView)DefaultView).ExportToCsv(filePath); }
         public void ShowPrintPreview() { ((ColumnView)DefaultView).ShowPrintPreview(); }
-        public void Print() { ((ColumnView)DefaultView).Print(); }
 
         internal void RaiseMouseDown(MouseEventArgs e) { OnMouseDown(e); }
         internal void RaiseMouseUp(MouseEventArgs e) { OnMouseUp(e); }
@@ -171,7 +164,6 @@ namespace DevExpress.XtraGrid
         public string RelationName { get; set; }
         public GridLevelNodeCollection Nodes { get; }
         public GridLevelNode Parent { get; internal set; }
-        public bool HasChildren { get { return Nodes.Count > 0; } }
     }
 
     public class GridLevelTree : GridLevelNode
@@ -220,7 +212,6 @@ namespace DevExpress.XtraGrid
         public string FieldName { get; set; } = string.Empty;
         public string DisplayFormat { get { return displayFormat; } set { displayFormat = value ?? string.Empty; } }
         public object Tag { get; set; }
-        public string Mode { get; set; }
 
         /// <summary>The value computed on the last refresh of the view.</summary>
         public object SummaryValue { get; internal set; }

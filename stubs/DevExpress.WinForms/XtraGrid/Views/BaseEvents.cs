@@ -74,7 +74,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
         public int GroupRowHandle { get; }
-        public bool IsForGroupRow { get { return GroupRowHandle < 0 && GroupRowHandle != GridControl.InvalidRowHandle; } }
     }
 
     /// <summary>A column filter given as a criteria string.</summary>

@@ -63,16 +63,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void EndInit() { if (initCount > 0) initCount--; if (initCount == 0) LayoutChanged(); }
         public void BeginUpdate() { BeginInit(); }
         public void EndUpdate() { EndInit(); }
-        public void BeginDataUpdate() { BeginInit(); }
-        public void EndDataUpdate() { EndInit(); RefreshData(); }
         public bool IsLoading { get { return initCount > 0; } }
 
         public virtual void SaveLayoutToXml(string xmlFile) { }
         public virtual void RestoreLayoutFromXml(string xmlFile) { }
         public virtual void SaveLayoutToStream(System.IO.Stream stream) { }
         public virtual void RestoreLayoutFromStream(System.IO.Stream stream) { }
-        public virtual void SaveLayoutToRegistry(string path) { }
-        public virtual void RestoreLayoutFromRegistry(string path) { }
 
         internal void RaiseClick(EventArgs e) { Click?.Invoke(this, e); }
         internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
@@ -100,8 +96,6 @@ namespace DevExpress.XtraGrid.Views.Base
     /// </summary>
     public abstract class ColumnView : BaseView
     {
-        internal static readonly object NoValue = new object();
-
         private IList list;
         private IBindingList boundList;
         private readonly List<int> rows = new List<int>();              // data row handle -> list index
@@ -178,15 +172,10 @@ namespace DevExpress.XtraGrid.Views.Base
         // ------------------------------------------------------------------ data source
 
         /// <summary>The list the view shows: for a DataTable, its DefaultView (setting RowFilter on it re-filters the grid).</summary>
-        public object DataSource { get { EnsureList(); return list; } }
+        public object DataSource { get { return list; } }
 
         /// <summary>Detail views are bound to their own list instead of the grid's DataSource.</summary>
         internal object DetailDataSource;
-
-        private void EnsureList()
-        {
-            if (list != null || GridControl == null) return;
-        }
 
         internal override void OnDataSourceChanged()
         {
@@ -212,6 +201,17 @@ namespace DevExpress.XtraGrid.Views.Base
             SetFocusedRowCore(first, true);
             RaiseDataSourceChanged();
             surface?.Rebind();
+        }
+
+        /// <summary>Re-reads the data source, keeping focus and selection when it is still the same list.</summary>
+        internal void RefreshDataSource()
+        {
+            object source = IsDetailView ? DetailDataSource : GridControl?.DataSource;
+            object current = null;
+            try { current = source == null ? null : ListBindingHelper.GetList(source, IsDetailView ? string.Empty : GridControl?.DataMember ?? string.Empty); }
+            catch (ArgumentException) { }
+            if (current != null && ReferenceEquals(current, list)) RefreshData();
+            else OnDataSourceChanged();
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
@@ -591,8 +591,6 @@ namespace DevExpress.XtraGrid.Views.Base
             set { ActiveFilterString = CriteriaOperator.ToString(value); }
         }
 
-        public ViewFilter ActiveFilter { get { return new ViewFilter(this); } }
-
         public void ClearColumnsFilter()
         {
             initCount++;
@@ -613,13 +611,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsDataRow(int rowHandle) { EnsureRows(); return rowHandle >= 0 && rowHandle < rows.Count; }
         public bool IsGroupRow(int rowHandle) { EnsureRows(); return GetGroup(rowHandle) != null; }
         public bool IsValidRowHandle(int rowHandle) { return IsDataRow(rowHandle) || IsGroupRow(rowHandle); }
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
         public int GetVisibleIndex(int rowHandle) { EnsureRows(); return display.IndexOf(rowHandle); }
-        public int GetVisibleRowHandle(int visibleIndex) { EnsureRows(); return visibleIndex >= 0 && visibleIndex < display.Count ? display[visibleIndex] : GridControl.InvalidRowHandle; }
 
         /// <summary>Index of the row in the data source list.</summary>
         public int GetDataSourceRowIndex(int rowHandle) { EnsureRows(); return IsDataRow(rowHandle) ? rows[rowHandle] : -1; }
-        public int GetRowHandle(int dataSourceIndex) { EnsureRows(); int h = rows.IndexOf(dataSourceIndex); return h >= 0 ? h : GridControl.InvalidRowHandle; }
         public int GetFocusedDataSourceRowIndex() { return GetDataSourceRowIndex(FocusedRowHandle); }
 
         /// <summary>The list item of a row: a DataRowView for tables, the object itself for lists.</summary>
@@ -655,7 +650,6 @@ namespace DevExpress.XtraGrid.Views.Base
             object value = GetRowCellValue(rowHandle, column);
             return GetDisplayText(column, value, GetDataSourceRowIndex(rowHandle), IsGroupRow(rowHandle) ? rowHandle : GridControl.InvalidRowHandle);
         }
-        public string GetFocusedDisplayText() { return focusedColumn == null ? string.Empty : GetRowCellDisplayText(FocusedRowHandle, focusedColumn); }
         public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
         public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
 
@@ -715,13 +709,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-        public void SetFocusedValue(object value) { if (focusedColumn != null) SetFocusedRowCellValue(focusedColumn, value); }
-        public object GetFocusedValue() { return focusedColumn == null ? null : GetFocusedRowCellValue(focusedColumn); }
-        public object FocusedValue { get { return GetFocusedValue(); } }
 
         internal bool EditingValueModifiedFlag;
         public bool EditingValueModified { get { return EditingValueModifiedFlag; } }
-        public object EditingValue { get { return activeEditor?.EditValue; } set { if (activeEditor != null) activeEditor.EditValue = value; } }
 
         internal void SetRowCellValueCore(int rowHandle, GridColumn column, string fieldName, object value, bool fromEditor)
         {
@@ -771,17 +761,12 @@ namespace DevExpress.XtraGrid.Views.Base
             surface?.InvalidateRows();
         }
 
-        public bool UpdateCurrentRow() { CloseEditor(); return true; }
-        public bool PostEditor() { CloseEditor(); return true; }
-
         /// <summary>Deletes the selected rows (the focused row when single selection) from the data source.</summary>
         public virtual void DeleteSelectedRows()
         {
             var items = GetSelectedRows().Select(GetRow).Where(i => i != null).ToList();
             DeleteItems(items);
         }
-
-        public void DeleteRow(int rowHandle) { var item = GetRow(rowHandle); if (item != null) DeleteItems(new List<object> { item }); }
 
         private void DeleteItems(List<object> items)
         {
@@ -792,14 +777,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 else if (list != null && !list.IsFixedSize && !list.IsReadOnly) list.Remove(item);
             }
             RefreshData();
-        }
-
-        public void AddNewRow()
-        {
-            if (list is IBindingList bl && bl.AllowNew) bl.AddNew();
-            else if (list is DataView dv) dv.AddNew();
-            RefreshData();
-            FocusedRowHandle = DataRowCount - 1;
         }
 
         // ------------------------------------------------------------------ focus and navigation
@@ -818,7 +795,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetFocusedRowCore(int handle, bool silent)
         {
             if (!IsValidRowHandle(handle)) handle = display.Count > 0 && handle != GridControl.InvalidRowHandle ? display[display.Count - 1] : GridControl.InvalidRowHandle;
-            var g = GetGroup(handle);
             if (handle >= 0) ExpandGroupsOf(handle);
             int prev = focusedRowHandle;
             if (prev == handle) return;
@@ -831,7 +807,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 RaiseSelectionChanged(CollectionChangeAction.Refresh, handle);
             }
             surface?.SyncFocus();
-            if (!silent || prev != GridControl.InvalidRowHandle) OnFocusedRowChanged(prev, handle);
+            OnFocusedRowChanged(prev, handle);
         }
 
         protected virtual void OnFocusedRowChanged(int prev, int handle)
@@ -866,16 +842,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public bool IsFirstRow { get { return GetVisibleIndex(FocusedRowHandle) == 0; } }
-        public bool IsLastRow { get { return IsLastVisibleRow; } }
         public bool IsLastVisibleRow { get { EnsureRows(); return display.Count == 0 || GetVisibleIndex(FocusedRowHandle) == display.Count - 1; } }
         public void MoveFirst() { EnsureRows(); if (display.Count > 0) FocusedRowHandle = display[0]; }
-        public void MoveLast() { EnsureRows(); if (display.Count > 0) FocusedRowHandle = display[display.Count - 1]; }
         public void MoveNext() { EnsureRows(); int i = GetVisibleIndex(FocusedRowHandle); if (i + 1 < display.Count) FocusedRowHandle = display[i + 1]; }
-        public void MovePrev() { EnsureRows(); int i = GetVisibleIndex(FocusedRowHandle); if (i > 0) FocusedRowHandle = display[i - 1]; }
-        public void MoveBy(int delta) { EnsureRows(); int i = Math.Max(0, Math.Min(display.Count - 1, GetVisibleIndex(FocusedRowHandle) + delta)); if (display.Count > 0) FocusedRowHandle = display[i]; }
-        public void MakeRowVisible(int rowHandle) { surface?.ScrollTo(rowHandle); }
-        public int TopRowIndex { get; set; }
 
         // ------------------------------------------------------------------ selection
 
@@ -933,12 +902,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public void UnselectRow(int rowHandle) { if (OptionsSelection.MultiSelect) SetRowSelected(rowHandle, false, true); }
-        public void InvertRowSelection(int rowHandle) { if (IsRowSelected(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
-        public void SelectRows(int startRowHandle, int endRowHandle)
-        {
-            for (int h = Math.Min(startRowHandle, endRowHandle); h <= Math.Max(startRowHandle, endRowHandle); h++) SetRowSelected(h, true, false);
-            RaiseSelectionChanged(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
-        }
 
         public void SelectAll()
         {
@@ -1005,9 +968,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual bool ShowGroupedColumns { get { return true; } }
 
-        public GridColumn GetVisibleColumn(int visibleIndex) { var v = GetVisibleColumns(); return visibleIndex >= 0 && visibleIndex < v.Count ? v[visibleIndex] : null; }
-        public List<GridColumn> VisibleColumns { get { return GetVisibleColumns(); } }
-
         /// <summary>Sizes each visible column to its widest text.</summary>
         public virtual void BestFitColumns() { surface?.BestFit(null); foreach (var c in GetVisibleColumns()) if (surface == null) c.Width = MeasureColumn(c); }
         public void BestFitColumns(bool fitMaxRowCount) { BestFitColumns(); }
@@ -1045,8 +1005,6 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int h = g.FirstRow; h < g.FirstRow + g.RowCount; h++) yield return GetItemValue(list[rows[h]], field);
         }
 
-        public void UpdateSummary() { ComputeSummaries(); surface?.InvalidateRows(); }
-
         public void ExpandAllGroups() { groupsExpanded = true; foreach (var g in groups) g.Expanded = true; RebuildDisplayFromGroups(); surface?.Rebind(); }
         public void CollapseAllGroups() { groupsExpanded = false; foreach (var g in groups) g.Expanded = false; RebuildDisplayFromGroups(); ClampFocus(); surface?.Rebind(); }
         public void ExpandGroupRow(int rowHandle) { var g = GetGroup(rowHandle); if (g != null) { g.Expanded = true; RebuildDisplayFromGroups(); surface?.Rebind(); } }
@@ -1057,7 +1015,6 @@ namespace DevExpress.XtraGrid.Views.Base
         // ------------------------------------------------------------------ in-place editing
 
         public BaseEdit ActiveEditor { get { return activeEditor; } }
-        public bool IsEditing { get { return activeEditor != null || (surface?.IsCellEditing ?? false); } }
 
         internal bool CanEdit(GridColumn column)
         {
@@ -1198,10 +1155,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { DevExpress.XtraPrinting.GridExporter.ExportToXlsx(this, filePath, options); }
         public void ExportToXls(string filePath) { DevExpress.XtraPrinting.GridExporter.ExportToXls(this, filePath); }
         public void ExportToPdf(string filePath) { DevExpress.XtraPrinting.GridExporter.ExportToPdf(this, filePath); }
-        public void ExportToCsv(string filePath) { DevExpress.XtraPrinting.GridExporter.ExportToCsv(this, filePath); }
         public void ShowPrintPreview() { DevExpress.XtraPrinting.GridExporter.ShowPrintPreview(this); }
-        public void ShowRibbonPrintPreview() { ShowPrintPreview(); }
-        public void Print() { DevExpress.XtraPrinting.GridExporter.Print(this); }
 
         /// <summary>The rows to print or export: data rows in view order (groups expanded).</summary>
         internal IEnumerable<int> ExportRowHandles() { EnsureRows(); return Enumerable.Range(0, rows.Count); }
@@ -1251,17 +1205,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsVisible { get { for (var p = Parent; p != null; p = p.Parent) if (!p.Expanded) return false; return true; } }
     }
 
-    /// <summary>The view's active filter (criteria of the whole view).</summary>
-    public class ViewFilter
-    {
-        private readonly ColumnView view;
-        internal ViewFilter(ColumnView view) { this.view = view; }
-        public CriteriaOperator Criteria { get { return view.ActiveFilterCriteria; } }
-        public bool IsEmpty { get { return string.IsNullOrEmpty(view.ActiveFilterString); } }
-        public void Clear() { view.ClearColumnsFilter(); }
-        public override string ToString() { return view.ActiveFilterString; }
-    }
-
     public class ColumnViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
@@ -1271,55 +1214,34 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowMousePanning { get; set; }
         public bool AllowSmoothScrolling { get; set; }
         public ScrollVisibility ScrollVisibility { get; set; } = ScrollVisibility.Auto;
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public bool FocusLeaveOnTab { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool AutoExpandAllGroups { get; set; }
-        public bool AllowPixelScrolling { get; set; }
     }
 
     public class ColumnViewOptionsCustomization
     {
         public bool AllowSort { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
-        public bool AllowQuickHideColumns { get; set; } = true;
     }
 
     public class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
     }
 
     public class ColumnViewOptionsFind
     {
         public bool AlwaysVisible { get; set; }
         public bool ShowCloseButton { get; set; } = true;
-        public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public string FindNullPrompt { get; set; }
     }
 
     public class ViewPrintOptions
     {
         public bool PrintFooter { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
         public bool UsePrintStyles { get; set; } = true;
         public bool PrintDetails { get; set; }
         public bool PrintPreview { get; set; }
         public bool ExpandAllDetails { get; set; }
         public bool ExpandAllGroups { get; set; } = true;
         public bool AutoWidth { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
     }
 
     public class ClipboardOptions
@@ -1327,9 +1249,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public DefaultBoolean AllowCopy { get; set; }
         public DefaultBoolean AllowExcelFormat { get; set; }
         public DefaultBoolean AllowHtmlFormat { get; set; }
-        public DefaultBoolean AllowRtfFormat { get; set; }
-        public DefaultBoolean AllowTxtFormat { get; set; }
-        public DefaultBoolean CopyColumnHeaders { get; set; }
         public DevExpress.Export.ClipboardMode ClipboardMode { get; set; }
     }
 
@@ -1337,15 +1256,10 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();

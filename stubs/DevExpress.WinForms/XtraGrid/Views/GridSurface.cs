@@ -165,7 +165,8 @@ namespace DevExpress.XtraGrid.Views.Base
             var sb = new System.Text.StringBuilder();
             sb.Append(view.CheckBoxSelect).Append(GridView?.HasDetails).Append(view.OptionsBehavior.Editable).Append(view.OptionsBehavior.ReadOnly)
               .Append(view.OptionsSelection.MultiSelect).Append(view.OptionsSelection.MultiSelectMode).Append(GridView?.OptionsView.ColumnAutoWidth)
-              .Append(GridView?.OptionsView.ShowIndicator).Append(GridView?.OptionsView.ShowColumnHeaders).Append(GridView?.OptionsView.ShowGroupedColumns);
+              .Append(GridView?.OptionsView.ShowIndicator).Append(GridView?.OptionsView.ShowColumnHeaders).Append(GridView?.OptionsView.ShowGroupedColumns)
+              .Append(ShowsPreview).Append(GridView?.PreviewFieldName);
             foreach (var c in view.GetVisibleColumns())
                 sb.Append('|').Append(c.FieldName).Append(c.Caption).Append(c.ColumnEdit?.GetType().Name).Append(view.CanEdit(c));
             return sb.ToString();
@@ -224,6 +225,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.RowHeadersVisible = GridView?.OptionsView.ShowIndicator ?? true;
                 grid.ColumnHeadersVisible = GridView?.OptionsView.ShowColumnHeaders ?? true;
                 grid.ReadOnly = false;
+                // The preview line (PreviewFieldName) is painted under the cells of each row.
+                grid.RowTemplate.Height = ShowsPreview ? 20 + PreviewHeight : 20;
+                grid.DefaultCellStyle.Padding = ShowsPreview ? new Padding(0, 0, 0, PreviewHeight) : Padding.Empty;
                 UpdateSortGlyphs();
             }
             finally { syncing = false; }
@@ -371,9 +375,21 @@ namespace DevExpress.XtraGrid.Views.Base
             e.Handled = true;
         }
 
+        private const int PreviewHeight = 16;
+
+        private bool ShowsPreview { get { return GridView != null && GridView.OptionsView.ShowPreview && !string.IsNullOrEmpty(GridView.PreviewFieldName); } }
+
         private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             int handle = HandleAt(e.RowIndex);
+            if (handle >= 0 && ShowsPreview)
+            {
+                int previewLeft = grid.RowHeadersVisible ? grid.RowHeadersWidth : 0;
+                var previewRect = new Rectangle(previewLeft + 12, e.RowBounds.Bottom - PreviewHeight - 1, Math.Max(0, grid.DisplayRectangle.Width - previewLeft - 16), PreviewHeight);
+                string preview = Convert.ToString(view.GetRowCellValue(handle, GridView.PreviewFieldName));
+                TextRenderer.DrawText(e.Graphics, preview, grid.Font, previewRect, view.FocusedRowHandle == handle && view.OptionsSelection.EnableAppearanceFocusedRow ? SystemColors.HighlightText : Color.SteelBlue, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                return;
+            }
             if (handle >= 0 || GridView == null) return;
             var g = view.GetGroup(handle);
             if (g == null) return;

@@ -26,7 +26,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
 
     public class RowCellStyleEventArgs : EventArgs
@@ -74,35 +73,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowGroupedColumns { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowAutoFilterRow { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
-        public bool AllowCellMerge { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
     }
-
-    public enum NewItemRowPosition { None, Top, Bottom }
 
     public class GridOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public string CheckBoxSelectorField { get; set; } = string.Empty;
-        public int CheckBoxSelectorColumnWidth { get; set; } = 30;
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public DefaultBoolean EnableAppearanceHotTrackedRow { get; set; }
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInPrintExport { get; set; }
-        public bool UseIndicatorForSelection { get; set; } = true;
     }
 
     public class GridOptionsDetail
@@ -110,13 +94,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowDetailTabs { get; set; } = true;
         public bool AllowExpandEmptyDetails { get; set; }
         public bool EnableMasterViewMode { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
-        public bool SmartDetailExpand { get; set; } = true;
-        public bool AutoZoomDetail { get; set; }
-        public DetailMode DetailMode { get; set; }
     }
-
-    public enum DetailMode { Classic, Embedded, Default }
 
     /// <summary>A table view of rows and columns with groups, footer totals, styles and master-detail.</summary>
     public class GridView : ColumnView
@@ -137,17 +115,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsDetail OptionsDetail { get; }
         public GridGroupSummaryItemCollection GroupSummary { get; }
         public string PreviewFieldName { get; set; } = string.Empty;
-        public int PreviewLineCount { get; set; } = -1;
         public int DetailHeight { get; set; } = 350;
         public DevExpress.XtraTab.TabHeaderLocation DetailTabHeaderLocation { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
-        public int RowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
-        public int LevelIndent { get; set; } = -1;
-        public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
-        public string NewItemRowText { get; set; }
-        public GridColumn PreviewColumn { get; set; }
 
         public event RowStyleEventHandler RowStyle;
         public event RowCellStyleEventHandler RowCellStyle;
@@ -186,15 +157,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return result;
         }
 
-        public void ClearGrouping()
-        {
-            groupCount = 0;
-            foreach (GridColumn c in Columns) c.GroupIndex = -1;
-            OnSortChanged();
-        }
-
-        public void ClearSorting() { SortInfo.Clear(); foreach (GridColumn c in Columns) c.SortOrder = DevExpress.Data.ColumnSortOrder.None; }
-
         /// <summary>Text of a group row: "Column: value (summary, summary)".</summary>
         public string GetGroupRowDisplayText(int rowHandle)
         {
@@ -211,10 +173,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (parts.Count == 0) parts.Add(g.RowCount.ToString());
             return text + " (" + string.Join(", ", parts) + ")";
         }
-
-        public object GetGroupRowValue(int rowHandle) { EnsureRows(); return GetGroup(rowHandle)?.Value; }
-        public int GetChildRowCount(int rowHandle) { EnsureRows(); return GetGroup(rowHandle)?.RowCount ?? 0; }
-        public int GetRowLevel(int rowHandle) { EnsureRows(); var g = GetGroup(rowHandle); return g != null ? g.Level : GetGroupColumns().Count; }
 
         internal override RepositoryItem OnCustomRowCellEdit(int rowHandle, GridColumn column, RepositoryItem item)
         {
@@ -293,7 +251,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal bool HasDetails { get { return !IsDetailView && GridControl != null && GridControl.LevelTree.Nodes.Count > 0 && GetRelationNames().Count > 0; } }
 
-        public int GetRelationCount(int rowHandle) { return IsDataRow(rowHandle) ? GetRelationNames().Count : 0; }
         public string GetRelationName(int rowHandle, int relationIndex) { var n = GetRelationNames(); return relationIndex >= 0 && relationIndex < n.Count ? n[relationIndex] : null; }
         public bool GetMasterRowExpanded(int rowHandle) { return expandedDetails.ContainsKey(rowHandle); }
 
@@ -333,7 +290,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             MasterRowCollapsed?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, 0));
         }
 
-        public void SetMasterRowExpanded(int rowHandle, bool expand) { if (expand) ExpandMasterRow(rowHandle); else CollapseMasterRow(rowHandle); }
         public void CollapseAllDetails() { foreach (var h in expandedDetails.Keys.ToList()) CollapseMasterRow(h); }
 
         /// <summary>The detail view shown for an expanded master row; null when the row is collapsed.</summary>
@@ -341,8 +297,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             return expandedDetails.TryGetValue(rowHandle, out var detail) ? detail : null;
         }
-
-        public BaseView GetVisibleDetailView(int rowHandle) { return GetDetailView(rowHandle, 0); }
 
         private GridView FindTemplate(string relation)
         {
@@ -425,10 +379,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell || HitTest == GridHitTest.CellButton; } }
         public bool InRow { get { return RowHandle != GridControl.InvalidRowHandle && (InRowCell || HitTest == GridHitTest.Row || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.RowGroupButton || HitTest == GridHitTest.RowPreview); } }
         public bool InColumn { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnEdge; } }
-        public bool InColumnPanel { get { return InColumn; } }
-        public bool InGroupRow { get { return RowHandle < 0 && RowHandle != GridControl.InvalidRowHandle; } }
-        public bool InDataRow { get { return RowHandle >= 0 && InRow; } }
-        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
         public bool IsValid { get { return HitTest != GridHitTest.None; } }
     }
 }

@@ -23,9 +23,6 @@ namespace DevExpress.XtraGrid.Views.Layout
         public LayoutViewMode ViewMode { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool ShowViewCaption { get; set; }
-        public bool ShowCardCaption { get; set; } = true;
-        public bool ShowHeaderPanel { get; set; } = true;
-        public bool ShowCardExpandButton { get; set; } = true;
     }
 
     /// <summary>A card view of the rows; shown as a list here, with the same row model as GridView.</summary>
@@ -37,9 +34,6 @@ namespace DevExpress.XtraGrid.Views.Layout
         public LayoutViewOptionsItemText OptionsItemText { get; }
         public LayoutViewCard TemplateCard { get; set; }
         public Size CardMinSize { get; set; }
-        public int CardHorzInterval { get; set; }
-        public int CardVertInterval { get; set; }
-        public string CardCaptionFormat { get; set; }
 
         public event RowCellCustomDrawEventHandler CustomDrawCardFieldValue;
 
@@ -58,7 +52,6 @@ namespace DevExpress.XtraGrid.Views.Layout
     public class LayoutViewOptionsItemText
     {
         public int TextToControlDistance { get; set; }
-        public bool AlignMode { get; set; }
     }
 
     /// <summary>The card template: its fields (layout items).</summary>
@@ -109,7 +102,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public Padding Padding { get; set; }
         public int RowCount { get; set; }
         public int ColumnCount { get; set; }
-        public bool ShowGroupText { get; set; } = true;
     }
 
     public class TileViewOptionsBehavior : ColumnViewOptionsBehavior { }
@@ -129,7 +121,6 @@ namespace DevExpress.XtraGrid.Views.Tile
         public List<TableColumnDefinition> TileColumns { get; }
         public List<TableRowDefinition> TileRows { get; }
         public List<TileViewItemElement> TileTemplate { get; }
-        public GridColumn ColumnSet { get; set; }
         internal protected override GridColumn CreateColumn() { return new TileViewColumn(); }
     }
 
