@@ -22,7 +22,6 @@ namespace LORVAVEX.MINETRA.WinForms
         protected RepositoryItemProgressBar RepositoryItemProgressBar1;
         protected BarStaticItem FormNameBarStaticItem;
         protected BarStaticItem ProgramMessageBarStaticItem;
-        protected RibbonStatusBar GeneralRibbonStatusBar;
 
         /// <summary>False while a form changes its own controls, so that their events do nothing.</summary>
         protected bool bEnableEvents = true;
@@ -38,15 +37,15 @@ namespace LORVAVEX.MINETRA.WinForms
             RepositoryItemProgressBar1 = new RepositoryItemProgressBar();
             FormNameBarStaticItem = new BarStaticItem { Caption = string.Empty };
             ProgramMessageBarStaticItem = new BarStaticItem { Caption = string.Empty };
-            GeneralRibbonStatusBar = new RibbonStatusBar { Ribbon = RibbonControl };
-            GeneralRibbonStatusBar.ItemLinks.Add(FormNameBarStaticItem);
-            GeneralRibbonStatusBar.ItemLinks.Add(ProgramMessageBarStaticItem);
+            RibbonStatusBar statusBar = new RibbonStatusBar { Ribbon = RibbonControl };
+            statusBar.ItemLinks.Add(FormNameBarStaticItem);
+            statusBar.ItemLinks.Add(ProgramMessageBarStaticItem);
 
             SuspendLayout();
             Controls.Add(ClientPanel);
-            Controls.Add(GeneralRibbonStatusBar);
+            Controls.Add(statusBar);
             Ribbon = RibbonControl;
-            StatusBar = GeneralRibbonStatusBar;
+            StatusBar = statusBar;
             ResumeLayout(false);
         }
 

@@ -47,7 +47,7 @@ namespace LORVAVEX.MINETRA
                 sql.Append(i > 0 ? ", " : "").Append("@p").Append(i);
             sql.Append(")");
 
-            using (MySqlConnection connection = new MySqlConnection(connectionString))
+            using (MySqlConnection connection = PROCNASA.DataAccess.SqlHelper.CreateConnection(connectionString))
             {
                 connection.Open();
                 MySqlTransaction transaction = connection.BeginTransaction();

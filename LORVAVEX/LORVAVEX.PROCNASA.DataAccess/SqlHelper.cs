@@ -97,13 +97,7 @@ namespace LORVAVEX.PROCNASA.DataAccess
                         command.Parameters.AddWithValue(Convert.ToString(entry.Key).TrimStart('@'), entry.Value ?? DBNull.Value);
                     }
                 }
-                DataTable table = new DataTable();
-                connection.Open();
-                using (MySqlDataReader reader = command.ExecuteReader())
-                {
-                    table.Load(reader);
-                }
-                return table;
+                return Fill(command);
             }
         }
 
@@ -117,14 +111,20 @@ namespace LORVAVEX.PROCNASA.DataAccess
                 {
                     command.Parameters.AddWithValue((string)nameValuePairs[i], nameValuePairs[i + 1] ?? DBNull.Value);
                 }
-                DataTable table = new DataTable();
-                connection.Open();
-                using (MySqlDataReader reader = command.ExecuteReader())
-                {
-                    table.Load(reader);
-                }
-                return table;
+                return Fill(command);
             }
+        }
+
+        /// <summary>Opens the command's connection and returns the rows it reads.</summary>
+        private static DataTable Fill(MySqlCommand command)
+        {
+            DataTable table = new DataTable();
+            command.Connection.Open();
+            using (MySqlDataReader reader = command.ExecuteReader())
+            {
+                table.Load(reader);
+            }
+            return table;
         }
     }
 }
