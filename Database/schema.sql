@@ -22,16 +22,48 @@ CREATE TABLE IF NOT EXISTS Usuarios (
 );
 INSERT IGNORE INTO Usuarios (Login, Password, Nombre) VALUES ('admin', SHA2('admin', 256), 'Administrador');
 
--- Book ContaNET_ConfigGral: the module's configuration, one row (CLS_GeneralConfigBAL).
--- Version: 11 = 1.1, 13 = 1.3 (ENUM_Version); ImportProcess: 0 = SAT (ENUM_ImportProcess).
-CREATE TABLE IF NOT EXISTS ContaNET_ConfigGral (
+-- The eBook registry: one row per book (CLS_Book.GetBook), the fields of each book's template
+-- (CLS_Template). The books of ContaNET and of its INNSIST/PELRETIA interface are created and
+-- registered by options CN00 and CNCNI from their definitions (LORVAVEX .../Books.xml); run CN00
+-- once on a new database.
+CREATE TABLE IF NOT EXISTS eBook_Books (
     Id INT AUTO_INCREMENT PRIMARY KEY,
-    RFCcliente VARCHAR(13) NOT NULL DEFAULT '',
-    PathArchivosXML VARCHAR(260) NOT NULL DEFAULT '',
-    PathImport VARCHAR(260) NOT NULL DEFAULT '',
-    Version INT NOT NULL DEFAULT 13,
-    ImportProcess INT NOT NULL DEFAULT 0,
-    IdProyectoZalbeno INT NOT NULL DEFAULT 0,
-    IdProyectoAuditaNET INT NOT NULL DEFAULT 0
+    BookName VARCHAR(100) NOT NULL UNIQUE,
+    HeaderTableName VARCHAR(100) NOT NULL,
+    TemplateId INT NOT NULL DEFAULT 0
 );
-INSERT IGNORE INTO ContaNET_ConfigGral (Id) VALUES (1);
+CREATE TABLE IF NOT EXISTS eBook_TemplateFields (
+    TemplateId INT NOT NULL,
+    FieldName VARCHAR(100) NOT NULL,
+    Caption VARCHAR(200) NOT NULL,
+    Position INT NOT NULL,
+    PRIMARY KEY (TemplateId, FieldName)
+);
+
+-- eBook's default book eFact_CompanyInfo (the company's data, CLS_CompaniaBAL), kept by Facturak.
+CREATE TABLE IF NOT EXISTS eFact_CompanyInfo (
+    CVE_BLOQ INT,
+    NUM_DOC INT AUTO_INCREMENT PRIMARY KEY,
+    FHA_ALTA DATETIME,
+    USUARIO VARCHAR(50),
+    RFC VARCHAR(13),
+    RazonSocial VARCHAR(300)
+);
+INSERT INTO eBook_Books (BookName, HeaderTableName) SELECT 'eFact_CompanyInfo', 'eFact_CompanyInfo' FROM DUAL
+    WHERE NOT EXISTS (SELECT 1 FROM eBook_Books WHERE BookName = 'eFact_CompanyInfo');
+UPDATE eBook_Books SET TemplateId = Id WHERE BookName = 'eFact_CompanyInfo';
+INSERT IGNORE INTO eBook_TemplateFields (TemplateId, FieldName, Caption, Position)
+    SELECT Id, 'RFC', 'RFC', 0 FROM eBook_Books WHERE BookName = 'eFact_CompanyInfo'
+    UNION ALL SELECT Id, 'RazonSocial', 'Razón social', 1 FROM eBook_Books WHERE BookName = 'eFact_CompanyInfo';
+
+-- Facturak's certificate settings (one row, Id 1), kept by its certificate screen (option CNCC,
+-- stubs/Facturak).
+CREATE TABLE IF NOT EXISTS eFact_Certificado (
+    Id INT PRIMARY KEY,
+    CertificadoPath VARCHAR(260) NOT NULL,
+    LlavePath VARCHAR(260) NOT NULL,
+    Password VARCHAR(100) NOT NULL,
+    NoCertificado VARCHAR(40) NOT NULL,
+    ValidoDesde DATETIME NOT NULL,
+    ValidoHasta DATETIME NOT NULL
+);

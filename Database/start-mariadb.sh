@@ -1,5 +1,6 @@
 #!/bin/sh
-# Installs MariaDB when it is missing, starts it on this machine and loads the schema.
+# Installs MariaDB when it is missing, starts it on this machine and loads the schema, then the
+# other products' database replacements (the other .sql files).
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 if ! command -v mariadbd >/dev/null 2>&1 && ! command -v mysqld >/dev/null 2>&1; then
@@ -10,3 +11,4 @@ if ! mariadb-admin ping >/dev/null 2>&1; then
     for i in $(seq 1 30); do mariadb-admin ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 mariadb < "$here/schema.sql"
+for f in "$here"/*.sql; do [ "$f" = "$here/schema.sql" ] || mariadb < "$f"; done

@@ -1,5 +1,8 @@
 // LORVAVEX business layer (eBook default books): company data.
 using System;
+using System.Data;
+using LORVAVEX.PROCNASA;
+using LORVAVEX.PROCNASA.DataAccess;
 
 namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.DefaultBooks
 {
@@ -10,7 +13,16 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.DefaultBooks
         /// <summary>Company data from book eFact_CompanyInfo, or null when not configured.</summary>
         public CLS_CompaniaInfo GetCompaniaInfo()
         {
-            throw new NotImplementedException("CLS_CompaniaBAL.GetCompaniaInfo: row of book eFact_CompanyInfo, null when not configured.");
+            DataTable table = SqlHelper.GetTable("SELECT NUM_DOC, RFC, RazonSocial FROM eFact_CompanyInfo WHERE NUM_DOC > 0 ORDER BY NUM_DOC LIMIT 1",
+                GLOBAL.CONFIG.SystemConnectionString);
+            if (table.Rows.Count == 0)
+                return null;
+            return new CLS_CompaniaInfo
+            {
+                Id = Convert.ToInt32(table.Rows[0]["NUM_DOC"]),
+                RFC = Convert.ToString(table.Rows[0]["RFC"]),
+                RazonSocial = Convert.ToString(table.Rows[0]["RazonSocial"])
+            };
         }
     }
 }

@@ -1,7 +1,13 @@
 // LORVAVEX business layer (ContaNET ERP interface INNSIST): pending/assigned CFDI UUIDs and INNSIST settings.
 using System;
 using System.Data;
+using System.Data.Common;
+using System.Linq;
+using System.Text.RegularExpressions;
+using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.EntityLayer.Interfaces.LORVAVEX_INNSIST;
+using LORVAVEX.PROCNASA;
+using LORVAVEX.PROCNASA.DataAccess;
 
 namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfaces.LORVAVEX_INNSIST
 {
@@ -66,20 +72,87 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetExecStoredProcedure: run SP_RPT_REPORTECOMPROBANTES_GMAESTRASAT_2EXCEL with the parameters."); }
     }
 
-    /// <summary>INNSIST connection settings (one row per company).</summary>
+    /// <summary>INNSIST connection settings (one row per company), book ContaNET_ConfigINNSIST that
+    /// option CNCNI creates.</summary>
     public class CLS_GeneralConfigLORVAVEX_INNSIST_BAL
     {
+        private const string BookName = "ContaNET_ConfigINNSIST";
+
         /// <summary>The company's INNSIST settings, or null when there is no INNSIST interface.</summary>
         public CLS_GeneralConfigLORVAVEX_INNSIST_Info GetEntityObject()
-        { throw new NotImplementedException("CLS_GeneralConfigLORVAVEX_INNSIST_BAL.GetEntityObject: INNSIST settings row, null when not configured."); }
+        {
+            if (SqlHelper.GetTable("SELECT 1 FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @name",
+                GLOBAL.CONFIG.SystemConnectionString, "@name", BookName).Rows.Count == 0)
+                return null;
+            DataTable table = GetEntityObjectAll();
+            if (table.Rows.Count == 0)
+                return null;
+            DataRow row = table.Rows[0];
+            return new CLS_GeneralConfigLORVAVEX_INNSIST_Info
+            {
+                Id = Convert.ToInt32(row["NUM_DOC"]),
+                CompanyRFC = Convert.ToString(row["CompanyRFC"]),
+                InnsistServer = Convert.ToString(row["InnsistServer"]),
+                InnsistDataBase = Convert.ToString(row["InnsistDataBase"]),
+                CompanyKey = Convert.ToString(row["CompanyKey"]),
+                Nomina = Convert.ToBoolean(row["Nomina"]) ? 1 : 0,
+                NominaInnsistServer = Convert.ToString(row["NominaInnsistServer"]),
+                NominaInnsistDataBase = Convert.ToString(row["NominaInnsistDataBase"]),
+                NominaInnsistCompanyKey = Convert.ToString(row["NominaInnsistCompanyKey"])
+            };
+        }
 
         public DataTable GetEntityObjectAll()
-        { throw new NotImplementedException("CLS_GeneralConfigLORVAVEX_INNSIST_BAL.GetEntityObjectAll: all settings rows (NUM_DOC, CompanyRFC, InnsistServer, ..., NominaInnsistCompanyKey)."); }
+        {
+            return SqlHelper.GetTable("SELECT NUM_DOC, CompanyRFC, InnsistServer, InnsistDataBase, CompanyKey, Nomina, NominaInnsistServer, "
+                + "NominaInnsistDataBase, NominaInnsistCompanyKey FROM ContaNET_ConfigINNSIST WHERE NUM_DOC > 0 ORDER BY NUM_DOC",
+                GLOBAL.CONFIG.SystemConnectionString);
+        }
 
+        /// <summary>Inserts the settings row (Id 0) or updates row Id.</summary>
         public void Save(CLS_GeneralConfigLORVAVEX_INNSIST_Info info)
-        { throw new NotImplementedException("CLS_GeneralConfigLORVAVEX_INNSIST_BAL.Save: insert or update the settings row."); }
+        {
+            CLS_BookDataset book = new CLS_BookDataset(BookName, "NUM_DOC > 0");
+            DataRow row = book.HeaderTable.Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToInt32(r["NUM_DOC"]) == info.Id);
+            if (row == null)
+            {
+                row = book.HeaderTable.NewRow();
+                book.HeaderTable.Rows.Add(row);
+            }
+            row["CompanyRFC"] = info.CompanyRFC;
+            row["InnsistServer"] = info.InnsistServer;
+            row["InnsistDataBase"] = info.InnsistDataBase;
+            row["CompanyKey"] = info.CompanyKey;
+            row["Nomina"] = info.Nomina == 1;
+            row["NominaInnsistServer"] = info.NominaInnsistServer;
+            row["NominaInnsistDataBase"] = info.NominaInnsistDataBase;
+            row["NominaInnsistCompanyKey"] = info.NominaInnsistCompanyKey;
+            book.Update();
+        }
 
+        /// <summary>The companies of the INNSIST database "[server].[db]" or "[db]" (company or payroll
+        /// database); an unreachable server or unknown database throws.</summary>
         public DataTable ValidateINNSISTConnection(string serverAndDatabase, bool nomina)
-        { throw new NotImplementedException("CLS_GeneralConfigLORVAVEX_INNSIST_BAL.ValidateINNSISTConnection: query the INNSIST database '[server].[db]' (company or payroll) and return its companies."); }
+        {
+            return SqlHelper.GetTable("SELECT CompanyKey, Nombre FROM Empresas", GetConnectionString(serverAndDatabase));
+        }
+
+        /// <summary>Connection string of the INNSIST database "[server].[db]" or "[db]": the system
+        /// database's account on that server (the system database's server when none is given).</summary>
+        internal static string GetConnectionString(string serverAndDatabase)
+        {
+            string[] parts = Regex.Matches(serverAndDatabase ?? "", @"\[([^\]]*)\]").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+            if (parts.Length == 0)
+                throw new ArgumentException("No se ha indicado la base de datos de INNSIST.");
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = GLOBAL.CONFIG.SystemConnectionString };
+            builder.Remove("Initial Catalog");
+            builder["Database"] = parts[parts.Length - 1];
+            if (parts.Length > 1)
+            {
+                builder.Remove("Data Source");
+                builder["Server"] = parts[0];
+            }
+            return builder.ConnectionString;
+        }
     }
 }

@@ -15,5 +15,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
     /// ExecuteAssemblyBookStructure returns a count &gt; 0 when done.</summary>
     public class Chk_LORVAVEX_PELRETIA : CLS_AssemblyStructure
     {
+        protected override string ModuleName
+        {
+            get { return "LORVAVEX_PELRETIA"; }
+        }
     }
 }

@@ -2,6 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer;
+using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer.Bulk;
 
 namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.Bulk
@@ -14,7 +16,9 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.Bulk
         /// <summary>Registers a book once; its Data table gets the book schema.</summary>
         public void Insert(string bookName, int bookId)
         {
-            throw new NotImplementedException("BulkBAL.Insert: register book '" + bookName + "' with an empty Data table having the book's columns.");
+            if (Books.Exists(x => x.BookName == bookName))
+                return;
+            Books.Add(new BulkBookInfo { BookName = bookName, BookId = bookId, Data = new CLS_BookDataset(bookName, "0 > 1").HeaderTable });
         }
 
         /// <summary>Adds a row (created from Data.NewRow()) to the book's pending rows.</summary>
@@ -26,10 +30,12 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.Bulk
             book.Data.Rows.Add(row);
         }
 
-        /// <summary>Writes all pending rows of every registered book.</summary>
+        /// <summary>Writes all pending rows of every registered book (one transaction a book).</summary>
         public void Commit()
         {
-            throw new NotImplementedException("BulkBAL.Commit: insert the pending rows of every registered book in one transaction.");
+            CLS_Book registry = new CLS_Book();
+            foreach (BulkBookInfo book in Books)
+                CLS_BookDataset.Write(registry.GetBook(book.BookName), book.Data);
         }
     }
 }

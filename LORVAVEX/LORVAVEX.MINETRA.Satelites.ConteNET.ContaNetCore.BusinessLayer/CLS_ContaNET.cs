@@ -7,5 +7,9 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
     /// progress through ProgressPercent, OnStatusMessageChange and ProgressTable.</summary>
     public class CLS_ContaNET : CLS_AssemblyStructure
     {
+        protected override string ModuleName
+        {
+            get { return "ContaNET"; }
+        }
     }
 }

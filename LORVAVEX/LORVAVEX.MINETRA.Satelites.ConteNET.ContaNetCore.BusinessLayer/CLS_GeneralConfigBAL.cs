@@ -10,13 +10,13 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
     public class CLS_GeneralConfigBAL
     {
         /// <summary>
-        /// The row of book ContaNET_ConfigGral in the current system database (read at call time,
+        /// The row of book ContaNET_ConfigGral (its folio NUM_DOC as Id) in the current system database (read at call time,
         /// since forms switch it); null when ContaNET is not configured.
         /// </summary>
         public CLS_GeneralConfigEntity GetEntityObject()
         {
             DataTable table = SqlHelper.GetTable(
-                "SELECT Id, RFCcliente, PathArchivosXML, PathImport, Version, ImportProcess, IdProyectoZalbeno, IdProyectoAuditaNET FROM ContaNET_ConfigGral ORDER BY Id LIMIT 1",
+                "SELECT NUM_DOC AS Id, RFCcliente, PathArchivosXML, PathImport, Version, ImportProcess, IdProyectoZalbeno, IdProyectoAuditaNET FROM ContaNET_ConfigGral WHERE NUM_DOC > 0 ORDER BY NUM_DOC LIMIT 1",
                 GLOBAL.CONFIG.SystemConnectionString);
             if (table.Rows.Count == 0)
             {
