@@ -1,0 +1,78 @@
+// Test helper: plays the user at the screen. It answers each message box the program shows (Mono's
+// MessageBoxForm) with the button its answer function names ("Yes", "No", "OK"), keeping the texts,
+// and runs once the action given for the first form of a type that opens (to fill and close it).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ContaNET.Tests.Launcher
+{
+    internal sealed class User : IDisposable
+    {
+        private readonly Timer boxTimer = new Timer { Interval = 200 };
+        private readonly Timer formTimer = new Timer { Interval = 300 };
+        private readonly List<KeyValuePair<Type, Action<Form>>> actions = new List<KeyValuePair<Type, Action<Form>>>();
+        private readonly HashSet<Form> handled = new HashSet<Form>();
+
+        /// <summary>The texts of the message boxes shown so far.</summary>
+        public List<string> Messages { get; } = new List<string>();
+
+        public User(Func<string, string> answer)
+        {
+            boxTimer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && !handled.Contains(f)).ToList())
+                {
+                    handled.Add(box);
+                    string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    Messages.Add(text);
+                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer(text));
+                    if (button != null)
+                        button.PerformClick();
+                    else
+                        box.Close();
+                }
+            };
+            formTimer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !handled.Contains(f)).ToList())
+                {
+                    KeyValuePair<Type, Action<Form>> action = actions.FirstOrDefault(a => a.Key.IsInstanceOfType(form));
+                    if (action.Value != null && form.Visible)
+                    {
+                        handled.Add(form);
+                        action.Value(form);
+                    }
+                }
+            };
+            boxTimer.Start();
+            formTimer.Start();
+        }
+
+        /// <summary>Answers every message box with the same button.</summary>
+        public User(string answer = "OK") : this(text => answer)
+        {
+        }
+
+        /// <summary>Runs the action on the first form of type T that is shown.</summary>
+        public User On<T>(Action<T> action) where T : Form
+        {
+            actions.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), form => action((T)form)));
+            return this;
+        }
+
+        /// <summary>The control of that name in the form.</summary>
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public void Dispose()
+        {
+            boxTimer.Dispose();
+            formTimer.Dispose();
+        }
+    }
+}
