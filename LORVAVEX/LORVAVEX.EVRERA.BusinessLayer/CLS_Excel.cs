@@ -1,4 +1,4 @@
-// LORVAVEX business layer (pending for the lead), foundation (EVRERA business layer): Excel/CSV data helpers.
+// LORVAVEX business layer, foundation (EVRERA business layer): Excel/CSV data helpers, those of PROCNASA.
 using System;
 using System.Data;
 
@@ -14,7 +14,7 @@ namespace LORVAVEX.EVRERA.BusinessLayer
         /// <summary>Rows of a CSV file (first row = column names).</summary>
         public static DataTable GetCSVFileData(string fileName)
         {
-            throw new NotImplementedException("CLS_Excel.GetCSVFileData: read the CSV file into a DataTable, first row as column names.");
+            return LORVAVEX.PROCNASA.BusinessLayer.CLS_Excel.GetCSVFileData(fileName);
         }
     }
 }

@@ -1,9 +1,13 @@
-// LORVAVEX business layer (pending for the lead), foundation (PROCNASA business layer): date parsing, file writing, zip and Excel data helpers.
+// LORVAVEX business layer, foundation (PROCNASA business layer): date parsing, file writing, zip and Excel data helpers.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
 using System.IO.Compression;
+using System.Text;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 
 namespace LORVAVEX.PROCNASA.BusinessLayer
 {
@@ -94,25 +98,106 @@ namespace LORVAVEX.PROCNASA.BusinessLayer
         }
     }
 
-    /// <summary>Excel/CSV data helpers (the grid export lives in LORVAVEX.MINETRA.WinForms.Common.Classes.CLS_Excel).</summary>
+    /// <summary>Excel/CSV data helpers (the grid export lives in LORVAVEX.MINETRA.WinForms.Common.Classes.CLS_Excel).
+    /// Workbooks are read as the text their cells show (SpreadsheetGear), blank cells as DBNull.</summary>
     public static class CLS_Excel
     {
         /// <summary>Sheets of an .xls or .csv file as tables (first row = column names).</summary>
         public static DataSet GetExcelData(string fileName)
         {
-            throw new NotImplementedException("CLS_Excel.GetExcelData: read every sheet of the .xls/.csv file into a DataSet, first row as column names.");
+            if (string.Equals(Path.GetExtension(fileName), ".csv", StringComparison.OrdinalIgnoreCase))
+            {
+                DataSet dataSet = new DataSet();
+                dataSet.Tables.Add(GetCSVFileData(fileName));
+                return dataSet;
+            }
+            return GetExcelDataXLSX(fileName);
         }
 
         /// <summary>Sheets of an .xlsx file as tables (first row = column names).</summary>
         public static DataSet GetExcelDataXLSX(string fileName)
         {
-            throw new NotImplementedException("CLS_Excel.GetExcelDataXLSX: read every sheet of the .xlsx file into a DataSet, first row as column names.");
+            return SpreadsheetGear.Factory.GetWorkbook(fileName, CultureInfo.CurrentCulture).GetDataSet(SpreadsheetGear.Data.GetDataFlags.FormattedText);
         }
 
-        /// <summary>Writes each table of the DataSet as a sheet of directory/fileName.</summary>
+        /// <summary>Rows of a CSV file (first row = column names; fields may be quoted, "" is a quote).</summary>
+        public static DataTable GetCSVFileData(string fileName)
+        {
+            DataTable table = new DataTable(Path.GetFileNameWithoutExtension(fileName));
+            foreach (string line in File.ReadAllLines(fileName))
+            {
+                if (line.Trim().Length == 0)
+                    continue;
+                List<string> fields = SplitCsvLine(line);
+                if (table.Columns.Count == 0)
+                {
+                    foreach (string name in fields)
+                        table.Columns.Add(table.Columns.Contains(name) || name.Length == 0 ? "Column" + (table.Columns.Count + 1) : name);
+                    continue;
+                }
+                for (int i = table.Columns.Count; i < fields.Count; i++)
+                    table.Columns.Add("Column" + (i + 1));
+                DataRow row = table.NewRow();
+                for (int i = 0; i < fields.Count; i++)
+                    row[i] = fields[i].Length == 0 ? (object)DBNull.Value : fields[i];
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
+        private static List<string> SplitCsvLine(string line)
+        {
+            List<string> fields = new List<string>();
+            StringBuilder field = new StringBuilder();
+            bool quoted = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                char c = line[i];
+                if (quoted && c == '"' && i + 1 < line.Length && line[i + 1] == '"')
+                    field.Append(line[++i]);
+                else if (c == '"')
+                    quoted = !quoted;
+                else if (c == ',' && !quoted)
+                {
+                    fields.Add(field.ToString().Trim());
+                    field.Clear();
+                }
+                else
+                    field.Append(c);
+            }
+            fields.Add(field.ToString().Trim());
+            return fields;
+        }
+
+        /// <summary>Writes each table of the DataSet as a sheet (named as the table, its columns as the
+        /// header row) of the Excel 97-2003 workbook directory/fileName.xls.</summary>
         public static void Save2ExcelFile(DataSet data, string directory, string fileName)
         {
-            throw new NotImplementedException("CLS_Excel.Save2ExcelFile: write each table as a sheet of an Excel file in the directory.");
+            HSSFWorkbook workbook = new HSSFWorkbook();
+            foreach (DataTable table in data.Tables)
+            {
+                ISheet sheet = workbook.CreateSheet(string.IsNullOrEmpty(table.TableName) || workbook.GetSheet(table.TableName) != null ? "Hoja" + (workbook.NumberOfSheets + 1) : table.TableName);
+                IRow header = sheet.CreateRow(0);
+                for (int c = 0; c < table.Columns.Count; c++)
+                    header.CreateCell(c).SetCellValue(table.Columns[c].ColumnName);
+                for (int r = 0; r < table.Rows.Count; r++)
+                {
+                    IRow row = sheet.CreateRow(r + 1);
+                    for (int c = 0; c < table.Columns.Count; c++)
+                    {
+                        object value = table.Rows[r][c];
+                        ICell cell = row.CreateCell(c);
+                        if (value is double || value is decimal || value is int || value is long || value is float || value is short)
+                            cell.SetCellValue(Convert.ToDouble(value));
+                        else if (value is DateTime)
+                            cell.SetCellValue(((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss"));
+                        else if (value != DBNull.Value)
+                            cell.SetCellValue(Convert.ToString(value));
+                    }
+                }
+            }
+            using (FileStream file = new FileStream(Path.Combine(directory, fileName + ".xls"), FileMode.Create, FileAccess.Write))
+                workbook.Write(file);
         }
 
         /// <summary>Opens the file with the desktop's associated application.</summary>
