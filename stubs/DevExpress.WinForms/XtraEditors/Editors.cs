@@ -617,6 +617,9 @@ namespace DevExpress.XtraEditors
     {
         private readonly List<RadioButton> radios = new List<RadioButton>();
         private int lastIndex = -1;
+        // The item last chosen (-1 none): items may share a value (designers often leave them all null), so
+        // the chosen index holds while EditValue is still its value; otherwise the index follows EditValue.
+        private int? chosenIndex;
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRadioGroup(); }
         public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
@@ -631,16 +634,39 @@ namespace DevExpress.XtraEditors
 
         public int SelectedIndex
         {
-            get { return Properties.Items.GetItemIndexByValue(EditValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+            get
+            {
+                int index = chosenIndex ?? -2;
+                bool chosen = index == -1 ? EditValue == null : index >= 0 && index < Properties.Items.Count && Equals(Properties.Items[index].Value, EditValue);
+                return chosen ? index : Properties.Items.GetItemIndexByValue(EditValue);
+            }
+            set { Select(value >= 0 && value < Properties.Items.Count ? value : -1, true); }
         }
 
-        protected override void OnEditValueChanged()
+        private void Select(int index, bool refreshDisplay)
+        {
+            chosenIndex = index;
+            object value = index >= 0 ? Properties.Items[index].Value : null;
+            if (Equals(value, EditValue))
+            {
+                RaiseIfChanged();
+                if (refreshDisplay) RefreshDisplay();
+            }
+            else if (refreshDisplay) EditValue = value;
+            else OnUserEditValue(value);
+        }
+
+        private void RaiseIfChanged()
         {
             int index = SelectedIndex;
             bool changed = index != lastIndex;
             lastIndex = index;
             if (changed) Properties.RaiseSelectedIndexChanged(this);
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            RaiseIfChanged();
             base.OnEditValueChanged();
         }
 
@@ -666,7 +692,7 @@ namespace DevExpress.XtraEditors
 
         private void OnUserRadio(int index)
         {
-            OnUserEditValue(Properties.Items[index].Value);
+            Select(index, false);
             RefreshDisplay();
         }
 

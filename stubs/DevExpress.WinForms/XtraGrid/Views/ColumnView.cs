@@ -508,11 +508,6 @@ namespace DevExpress.XtraGrid.Views.Base
         private void BuildDisplay()
         {
             var groupCols = GetGroupColumns();
-            if (groupCols.Count == 0)
-            {
-                for (int h = 0; h < rows.Count; h++) display.Add(h);
-                return;
-            }
             var open = new GroupRowInfo[groupCols.Count];
             for (int h = 0; h < rows.Count; h++)
             {
@@ -536,6 +531,12 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RebuildDisplayFromGroups()
         {
             display.Clear();
+            if (groups.Count == 0)
+            {
+                // Not grouped: expanding or collapsing all groups leaves every row shown.
+                for (int h = 0; h < rows.Count; h++) display.Add(h);
+                return;
+            }
             int lastLevel = groups.Count == 0 ? 0 : groups.Max(g => g.Level);
             foreach (var g in groups)
             {

@@ -91,6 +91,12 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellBeginEdit += OnCellBeginEdit;
             grid.CurrentCellDirtyStateChanged += OnDirtyStateChanged;
             grid.CellClick += OnCellClick;
+            // A click on the row indicator focuses its row.
+            grid.MouseDown += (s, e) =>
+            {
+                var hit = grid.HitTest(e.X, e.Y);
+                if (hit.Type == DataGridViewHitTestType.RowHeader && HandleAt(hit.RowIndex) != GridControl.InvalidRowHandle) view.FocusedRowHandle = HandleAt(hit.RowIndex);
+            };
             grid.CellMouseDown += (s, e) => clickedCurrentCell = grid.CurrentCell != null && grid.CurrentCell.RowIndex == e.RowIndex && grid.CurrentCell.ColumnIndex == e.ColumnIndex;
             grid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             grid.DataError += (s, e) => { e.ThrowException = false; };
