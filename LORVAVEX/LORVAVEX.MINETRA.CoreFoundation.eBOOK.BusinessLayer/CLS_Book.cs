@@ -2,6 +2,11 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.EntityObjects;
 using LORVAVEX.PROCNASA;
 using LORVAVEX.PROCNASA.DataAccess;
@@ -48,16 +53,31 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer
         /// <summary>Stored report definition by name, or null.</summary>
         public CLS_ReportInfo GetReport(string reportName)
         {
-            throw new NotImplementedException("CLS_ReportBAL.GetReport: stored report definition '" + reportName + "' (null when missing).");
+            DataTable table = SqlHelper.GetTable("SELECT Id, ReportName FROM eBook_Reports WHERE ReportName = @name", GLOBAL.CONFIG.SystemConnectionString, "@name", reportName);
+            if (table.Rows.Count == 0)
+                return null;
+            return new CLS_ReportInfo { Id = Convert.ToInt32(table.Rows[0]["Id"]), Name = Convert.ToString(table.Rows[0]["ReportName"]) };
         }
     }
 
     public class CLS_Report
     {
-        /// <summary>Runs a stored report with its parameter values and shows it.</summary>
+        /// <summary>Runs a stored report (eBook_Reports: its procedure takes the parameter values in order)
+        /// and shows its rows in a viewer; mode 0, the only one the callers use, is the screen.</summary>
         public void PerformReport(int reportId, ArrayList parameterValues, int mode)
         {
-            throw new NotImplementedException("CLS_Report.PerformReport: run stored report " + reportId + " with the parameter values and show it in a viewer.");
+            string connectionString = GLOBAL.CONFIG.SystemConnectionString;
+            DataTable report = SqlHelper.GetTable("SELECT ReportName, ProcedureName FROM eBook_Reports WHERE Id = @id", connectionString, "@id", reportId);
+            if (report.Rows.Count == 0)
+                throw new Exception("No se ha encontrado el reporte.");
+            object[] parameters = parameterValues.Cast<object>().SelectMany((value, i) => new[] { "@p" + i, value }).ToArray();
+            DataTable rows = SqlHelper.GetTable("CALL " + eBook.BusinessLayer.CLS_BookDataset.Quote(Convert.ToString(report.Rows[0]["ProcedureName"]))
+                + "(" + string.Join(", ", parameterValues.Cast<object>().Select((value, i) => "@p" + i)) + ")", connectionString, parameters);
+            using (XtraForm viewer = new XtraForm { Text = Convert.ToString(report.Rows[0]["ReportName"]), Size = new Size(900, 500), StartPosition = FormStartPosition.CenterScreen })
+            {
+                viewer.Controls.Add(new GridControl { Name = "ReportgridControl", Dock = DockStyle.Fill, DataSource = rows });
+                viewer.ShowDialog();
+            }
         }
     }
 }

@@ -241,12 +241,16 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
     /// <summary>Simple help lists (two columns of a table).</summary>
     public class CLS_HELP
     {
-        /// <summary>NUM_DOC, Field1 and Field2 of the rows of TableName matching the filter (all when empty).</summary>
+        /// <summary>NUM_DOC, Field1 and Field2 of the rows of TableName matching the filter (all when empty).
+        /// The list has no key, so that callers may drop NUM_DOC.</summary>
         public DataTable GetHelpTable(CLS_TabEstInfo tabEstInfo, string filter)
         {
-            return SqlHelper.GetTable("SELECT NUM_DOC, " + CLS_BookDataset.Quote(tabEstInfo.Field1) + ", " + CLS_BookDataset.Quote(tabEstInfo.Field2)
+            DataTable table = SqlHelper.GetTable("SELECT NUM_DOC, " + CLS_BookDataset.Quote(tabEstInfo.Field1) + ", " + CLS_BookDataset.Quote(tabEstInfo.Field2)
                 + " FROM " + CLS_BookDataset.Quote(tabEstInfo.TableName) + (string.IsNullOrWhiteSpace(filter) ? "" : " WHERE " + filter)
                 + " ORDER BY NUM_DOC", GLOBAL.CONFIG.SystemConnectionString);
+            table.PrimaryKey = null;
+            table.Constraints.Clear();
+            return table;
         }
     }
 

@@ -1,11 +1,13 @@
 // LORVAVEX business layer (ContaNET ERP interface INNSIST): pending/assigned CFDI UUIDs and INNSIST settings.
 using System;
+using System.Collections;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
 using System.Text.RegularExpressions;
 using LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.EntityLayer.Interfaces.LORVAVEX_INNSIST;
+using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.DataLayer;
 using LORVAVEX.PROCNASA;
 using LORVAVEX.PROCNASA.DataAccess;
 
@@ -17,8 +19,12 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         public bool CheckIfBookUUIDSinasignar()
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.CheckIfBookUUIDSinasignar: true when book ContanetAMR_UUIDsSob exists."); }
 
+        /// <summary>True when AuditaNET's book gMaestraSAT is in the system database.</summary>
         public bool CheckIfBookgMaestraSAT()
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.CheckIfBookgMaestraSAT: true when AuditaNET book gMaestraSAT exists."); }
+        {
+            return SqlHelper.GetTable("SELECT 1 FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'gMaestraSAT'",
+                GLOBAL.CONFIG.SystemConnectionString).Rows.Count > 0;
+        }
 
         public DataTable GetSimpleHelpTableUUIDSA(string mes, int anio)
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetSimpleHelpTableUUIDSA: UUIDs of the period with their assignment (UUID_CFDI, NUM_DOC, ..., AnioPoliza, MesPoliza)."); }
@@ -65,11 +71,36 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         public DataRow GetEntityObjectByUUIDInAuditaNET(string uuid)
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetEntityObjectByUUIDInAuditaNET: AuditaNET gMaestraSAT row of the UUID (CanceladoSAT), or null."); }
 
+        /// <summary>AuditaNET vs ContaNET for a period: the CFDIs stamped in it, AUDITANET true and CONTANET true when a
+        /// póliza or ContanetAMR_UUIDsSob holds the UUID; then the UUIDs of the period's pólizas and of ContanetAMR_UUIDsSob
+        /// that AuditaNET lacks (AUDITANET false). PERIODO is the Spanish month name, EJERCICIO the year.</summary>
         public DataTable GetSimpleHelpAuditaNETvsContaNET(string mes, int anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetSimpleHelpAuditaNETvsContaNET: AuditaNET vs ContaNET comparison of the period (UUID, Estatus, RFC, ..., AUDITANET, CONTANET)."); }
+        {
+            const string periodo = "ELT(@mes, 'Enero', 'Febrero', 'Marzo', 'Abril', 'Mayo', 'Junio', 'Julio', 'Agosto', 'Septiembre', 'Octubre', 'Noviembre', 'Diciembre')";
+            string contaNet = "SELECT UUID, RFC, TOTAL, FECHA, AnioPeriodo, MesPeriodo FROM (" + CLS_CargarFacturas_DAL.Polizas + ") c UNION ALL "
+                + "SELECT UUID_CFDI, CompNalRFC, CompNalMontoTot, Fecha, AnioPeriodo, MesPeriodo FROM ContanetAMR_UUIDsSob WHERE UUID_CFDI <> ''";
+            DataTable table = SqlHelper.GetTable("SELECT g.OrigenSAT AS ORIGEN, " + periodo + " AS PERIODO, @anio AS EJERCICIO, g.UUIDSAT AS UUID, 1 AS AUDITANET, "
+                + "g.UUIDSAT IN (SELECT UUID FROM (" + contaNet + ") u) AS CONTANET, g.TipoComprobanteSAT AS TIPOCOMPROBANTE, g.FolioSAT AS FOLIO, "
+                + "g.SerieSAT AS SERIE, g.RFCSAT AS RFC, g.FechaTimbradoSAT AS FECHA, g.TotalSAT AS TOTAL FROM gMaestraSAT g "
+                + "WHERE YEAR(g.FechaTimbradoSAT) = @anio AND MONTH(g.FechaTimbradoSAT) = @mes UNION ALL "
+                + "SELECT 'Indefinido', " + periodo + ", @anio, u.UUID, 0, 1, NULL, NULL, NULL, MIN(u.RFC), MIN(u.FECHA), MIN(u.TOTAL) FROM (" + contaNet + ") u "
+                + "WHERE u.AnioPeriodo = @anio AND u.MesPeriodo = @mes AND u.UUID NOT IN (SELECT UUIDSAT FROM gMaestraSAT) GROUP BY u.UUID ORDER BY AUDITANET DESC, ORIGEN, UUID",
+                GLOBAL.CONFIG.SystemConnectionString, "@anio", anio, "@mes", Convert.ToInt32(mes));
+            DataTable result = table.Clone();
+            result.Columns["AUDITANET"].DataType = typeof(bool);
+            result.Columns["CONTANET"].DataType = typeof(bool);
+            foreach (DataRow row in table.Rows)
+                result.Rows.Add(row.ItemArray);
+            return result;
+        }
 
+        /// <summary>The CFDIs of AuditaNET of a month (Spanish name), origin and type, with their taxes when desglosaImpuestos
+        /// is 1 (SP_RPT_REPORTECOMPROBANTES_GMAESTRASAT_2EXCEL, which CLS_Reports_BAL creates).</summary>
         public DataTable GetExecStoredProcedure(int anio, string nombreMes, string origen, string tipoComprobante, int desglosaImpuestos)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetExecStoredProcedure: run SP_RPT_REPORTECOMPROBANTES_GMAESTRASAT_2EXCEL with the parameters."); }
+        {
+            Hashtable parameters = new Hashtable { { "@ANIO", anio }, { "@MES", nombreMes }, { "@ORIGEN", origen }, { "@TIPOCOMPROBANTE", tipoComprobante }, { "@DESGLOSAIMPUESTOS", desglosaImpuestos } };
+            return SqlHelper.GetTableFromStoredProcedure("SP_RPT_REPORTECOMPROBANTES_GMAESTRASAT_2EXCEL", parameters, GLOBAL.CONFIG.SystemConnectionString, 900);
+        }
     }
 
     /// <summary>INNSIST connection settings (one row per company), book ContaNET_ConfigINNSIST that

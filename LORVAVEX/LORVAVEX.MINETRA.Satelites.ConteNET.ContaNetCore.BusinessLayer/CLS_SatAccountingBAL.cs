@@ -1,8 +1,14 @@
 // LORVAVEX business layer (ContaNET core): SAT electronic-accounting data (catálogo, balanza,
 // pólizas, auxiliares, códigos agrupadores). Periods: mes is text ("3" or "03"), anio an int.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer;
+using LORVAVEX.PROCNASA;
+using LORVAVEX.PROCNASA.BackgroundTask;
+using LORVAVEX.PROCNASA.DataAccess;
 
 namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
 {
@@ -39,14 +45,32 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
         public DataTable ObtenerInfoPolizasUnif(string mes, int anio)
         { throw new NotImplementedException("CLS_PolizasSAT_BAL.ObtenerInfoPolizasUnif: one row per póliza (NumUnIdenPol, Concepto, Fecha) for the F4 help."); }
 
+        /// <summary>True when asignarPorKEY has nothing left to assign in the period (no line waits for its key's UUID).</summary>
         public bool isKeyProcessed(int anio, int mes)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.isKeyProcessed: true when asignarPorKEY already ran for the period."); }
+        {
+            return GetResultsForKeys(anio, mes.ToString(), true, true).Rows.Count == 0;
+        }
 
+        /// <summary>True when every UUID of the table is already in ContanetAMR_UUIDsSob for the period.</summary>
         public bool isAllImported(int anio, int mes, DataTable uuids)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.isAllImported: true when every UUID of the table is already in ContanetAMR_UUIDsSob."); }
+        {
+            string[] lista = uuids.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["UUID"])).Distinct().ToArray();
+            return Convert.ToInt32(SqlHelper.GetTable("SELECT COUNT(DISTINCT UUID_CFDI) FROM ContanetAMR_UUIDsSob WHERE AnioPeriodo = @anio AND MesPeriodo = @mes "
+                + "AND FIND_IN_SET(UUID_CFDI, @uuids) > 0", GLOBAL.CONFIG.SystemConnectionString, "@anio", anio, "@mes", mes, "@uuids", string.Join(",", lista)).Rows[0][0]) == lista.Length;
+        }
 
+        /// <summary>The key assignment of the month (or of the year when porPeriodo is false): póliza lines whose key, the
+        /// CFD/CBB comprobante they cite (CompNalOtrRFC, CFD_CBB_Serie, CFD_CBB_NumFol), is the RFC, serie and folio of one
+        /// valid AuditaNET CFDI. The preview lists the lines still without UUID; the results, those that carry its UUID.</summary>
         public DataTable GetResultsForKeys(int anio, string mes, bool porPeriodo, bool preview)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetResultsForKeys: matching results (or preview) of the key assignment for the period."); }
+        {
+            const string llave = "g.RFCSAT = p.CompNalOtrRFC AND COALESCE(g.SerieSAT, '') = COALESCE(p.CFD_CBB_Serie, '') AND g.FolioSAT = p.CFD_CBB_NumFol AND g.CanceladoSAT = 0";
+            return SqlHelper.GetTable("SELECT p.NUM_DOC, p.NumUnIdenPol AS Poliza, p.NumUnIdenParti AS Partida, p.Fecha, p.Concepto, p.CompNalOtrRFC AS RFC, "
+                + "p.CFD_CBB_Serie AS Serie, p.CFD_CBB_NumFol AS Folio, g.UUIDSAT AS UUID, g.TotalSAT AS Total FROM ContaNET_NewPolizasSAT p JOIN gMaestraSAT g ON " + llave
+                + " WHERE p.AnioPeriodo = @anio AND (@mes = 0 OR p.MesPeriodo = @mes) AND " + (preview ? "COALESCE(p.UUID_CFDI, '') = ''" : "p.UUID_CFDI = g.UUIDSAT")
+                + " AND NOT EXISTS (SELECT 1 FROM gMaestraSAT o WHERE o.NUM_DOC <> g.NUM_DOC AND " + llave.Replace("g.", "o.") + ") ORDER BY p.NumUnIdenPol, p.NumUnIdenParti",
+                GLOBAL.CONFIG.SystemConnectionString, "@anio", anio, "@mes", porPeriodo ? Convert.ToInt32(mes) : 0);
+        }
 
         public void UpdateBulk(string bookName)
         { throw new NotImplementedException("CLS_PolizasSAT_BAL.UpdateBulk: post-process rows bulk-inserted into the book (folio counters, derived columns)."); }
@@ -54,13 +78,45 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
         /// <summary>Runs on the worker thread; reports PROGRESS (DictionaryList), SHOWRESULTKEYS, SHOWMSSG and
         /// FINALLY through the callback.</summary>
         public void asignarPorKEY(int ejercicio, int periodo, LORVAVEX.PROCNASA.BackgroundTask.CLS_BackgroundCallBack callBack)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.asignarPorKEY: assign SAT UUIDs to póliza lines by key for the period, reporting through the callback."); }
+        {
+            try
+            {
+                DataTable pendientes = GetResultsForKeys(ejercicio, periodo.ToString(), true, true);
+                int progreso = 0;
+                foreach (DataRow row in pendientes.Rows)
+                {
+                    callBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "PROGRESS", DictionaryList = new List<DictionaryEntry> { new DictionaryEntry("Progreso", ++progreso), new DictionaryEntry("Total", pendientes.Rows.Count) } });
+                    SqlHelper.GetTable("UPDATE ContaNET_NewPolizasSAT p JOIN gMaestraSAT g ON g.UUIDSAT = @uuid SET p.UUID_CFDI = g.UUIDSAT, p.CompNalRFC = g.RFCSAT, "
+                        + "p.CompNalMontoTotal = g.TotalSAT WHERE p.NUM_DOC = @id", GLOBAL.CONFIG.SystemConnectionString, "@uuid", row["UUID"], "@id", row["NUM_DOC"]);
+                }
+                if (pendientes.Rows.Count > 0)
+                    callBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "SHOWRESULTKEYS" });
+                else
+                    callBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMSSG", MssgGral = "No se encontraron llaves por reemplazar en el periodo seleccionado." });
+            }
+            catch (Exception ex)
+            {
+                callBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMSSG", MssgGral = "asignarPorKEY: " + ex.Message });
+            }
+            finally
+            {
+                callBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "FINALLY" });
+            }
+        }
 
+        /// <summary>The CFDI XML text of the UUID from AuditaNET (gMaestraSAT.XMLSAT), empty when it has none.</summary>
         public string GetGenericXMLAud(string uuid)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetGenericXMLAud: CFDI XML text of the UUID from AuditaNET."); }
+        {
+            DataTable table = SqlHelper.GetTable("SELECT XMLSAT FROM gMaestraSAT WHERE UUIDSAT = @uuid", GLOBAL.CONFIG.SystemConnectionString, "@uuid", uuid);
+            return table.Rows.Count == 0 ? string.Empty : Convert.ToString(table.Rows[0]["XMLSAT"]);
+        }
 
+        /// <summary>The first gMaestraSAT row matching the caller's SQL condition, or null.</summary>
         public DataRow GetEntityObjectByFilterInAuditaNET(string filter)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetEntityObjectByFilterInAuditaNET: first gMaestraSAT row (OrigenSAT, NUM_DOC) matching the filter, or null."); }
+        {
+            DataTable table = SqlHelper.GetTable("SELECT * FROM gMaestraSAT WHERE " + filter + " ORDER BY NUM_DOC LIMIT 1", GLOBAL.CONFIG.SystemConnectionString);
+            return table.Rows.Count == 0 ? null : table.Rows[0];
+        }
 
         public void VaciarTabla()
         { throw new NotImplementedException("CLS_PolizasSAT_BAL.VaciarTabla: empty book ContaNET_NewPolizasSAT."); }

@@ -1,5 +1,7 @@
 // LORVAVEX business layer (Facturak): shared satellite functions.
 using System;
+using System.Data;
+using LORVAVEX.PROCNASA.DataAccess;
 
 namespace LORVAVEX.MINETRA.Satelites.Facturak
 {
@@ -9,7 +11,8 @@ namespace LORVAVEX.MINETRA.Satelites.Facturak
         /// none. A non-empty alert makes the audit screen stop loading and show the text.</summary>
         public static string GetSatelliteAlert(string connectionString, string satellite)
         {
-            throw new NotImplementedException("MOD_Funciones.GetSatelliteAlert: read the alert text stored for satellite '" + satellite + "' (empty when none).");
+            DataTable table = SqlHelper.GetTable("SELECT Alerta FROM Facturak_AlertasSatelite WHERE Satelite = @satellite", connectionString, "@satellite", satellite);
+            return table.Rows.Count == 0 ? string.Empty : Convert.ToString(table.Rows[0]["Alerta"]);
         }
     }
 }
