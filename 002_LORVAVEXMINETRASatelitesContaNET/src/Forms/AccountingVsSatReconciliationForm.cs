@@ -109,10 +109,16 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
 
         private void ExcelbarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (gridView1.DataRowCount > 0)
+            try
+            {
+                if (gridView1.DataRowCount == 0)
+                    throw new Exception("No se han cargado datos para exportar");
                 CLS_Excel.ExportAndOpenExcelFile(gridControl1);
-            else
-                MessageBox.Show("No se han cargado datos para exportar", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         /// <summary>

@@ -243,25 +243,22 @@ namespace ContaNET.Tests.CfdiAudit
         }
 
         [Fact]
-        public void PermissionsRemoveAnOriginFromTheUnpostedInvoices()
+        public void PermissionsRemoveAnOriginFromTheAudit()
         {
             Seed();
+            TestDatabase.Configure();
             TestDatabase.Query("INSERT IGNORE INTO Usuarios (Login, Password, Nombre) VALUES ('auditor11', SHA2('x', 256), 'Auditor')");
             TestDatabase.Query("DELETE FROM Facturak_PermisosAuditaNET WHERE Login = 'auditor11'");
             TestDatabase.Query("INSERT INTO Facturak_PermisosAuditaNET (Login, Permiso) VALUES ('auditor11', 0), ('auditor11', 5)");
             GLOBAL.gUsuario = LORVAVEX.PROCNASA.BusinessLayer.CLS_USUARIO.GetUsuaurioByLogin_("auditor11");
             using (User user = new User())
-            using (xCNR120010 form = new xCNR120010())
+            using (CfdiAuditForm form = new CfdiAuditForm())
             {
                 form.Show();
                 Application.DoEvents();
                 Assert.False(User.Find<CheckEdit>(form, "ProveedorescheckEdit").Enabled);
-                User.Find<SpinEdit>(form, "AnioSpinEdit").EditValue = 2023;
-                form.SearchSimpleButton_Click(null, EventArgs.Empty);
-                GridView grid = Field<GridView>(form, "gridView1");
-                WaitFor(() => grid.DataRowCount > 0);
-                Assert.Equal(NoContabilizada, grid.GetRowCellValue(0, "UUID"));
-                Assert.Equal(1, grid.DataRowCount);
+                GridView grid = Search(form, 2023);
+                Assert.Equal(new[] { "Clientes", "Indefinido", "Recibos de Nómina" }, ((DataView)grid.DataSource).Table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["ORIGEN"])).Distinct());
             }
         }
 
