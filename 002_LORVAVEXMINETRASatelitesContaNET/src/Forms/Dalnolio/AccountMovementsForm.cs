@@ -314,7 +314,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
 
         /// <summary>
         /// Same pattern as ValidateFormMovments: origin is checked first, then the start date, then
-        /// the end date.
+        /// the end date. On failure events are turned back on here, because SearchPTsimpleButton_Click
+        /// has no finally and no worker will run.
         /// </summary>
         private bool ValidateFormWorkPaper()
         {
@@ -340,6 +341,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                bEnableEvents = true;
                 return false;
             }
         }

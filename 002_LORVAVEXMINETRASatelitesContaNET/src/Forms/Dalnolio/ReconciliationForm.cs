@@ -1440,7 +1440,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
             this.ShowInvoiceXMLBarButtonItem.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("ShowInvoiceXMLBarButtonItem.ImageOptions.Image")));
             this.ShowInvoiceXMLBarButtonItem.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("ShowInvoiceXMLBarButtonItem.ImageOptions.LargeImage")));
             this.ShowInvoiceXMLBarButtonItem.Name = "ShowInvoiceXMLBarButtonItem";
-            this.ShowInvoiceXMLBarButtonItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+            this.ShowInvoiceXMLBarButtonItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             this.ShowInvoiceXMLBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowInvoiceXMLBarButtonItem_ItemClick);
             // 
             // ShowPaymentBarButtonItem
