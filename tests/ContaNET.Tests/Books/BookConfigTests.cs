@@ -98,8 +98,11 @@ namespace ContaNET.Tests.Books
         [Fact]
         public void CnCniCreatesTheInterfaceBooksOnYes()
         {
-            TestDatabase.UseSystemDatabase();
-            TestDatabase.Query("DROP TABLE ContaNET_ConfigINNSIST");
+            string connectionString = TestDatabase.CreateEmpty("contanet_test_interface");
+            GLOBAL.CONFIG = new CLS_Config99("Lorvavex", AppDomain.CurrentDomain.BaseDirectory) { SystemConnectionString = connectionString };
+            TestDatabase.Query("CREATE TABLE Usuarios AS SELECT * FROM contanet_sys.Usuarios");
+            TestDatabase.Query("CREATE TABLE eBook_Books LIKE contanet_sys.eBook_Books");
+            TestDatabase.Query("CREATE TABLE eBook_TemplateFields LIKE contanet_sys.eBook_TemplateFields");
             using (User user = new User("Yes"))
             {
                 Assert.Equal(string.Empty, Run("admin admin CNCNI"));
@@ -115,7 +118,7 @@ namespace ContaNET.Tests.Books
             TestDatabase.Query("DELETE FROM ContaNET_ConfigGral");
             using (User user = new User().On<xEBC110014>(form =>
             {
-                User.Find<TextEdit>(form, "RFCclienteTextEdit").Text = "BBB020202BBB";
+                User.Find<TextEdit>(form, "RFCclienteTextEdit").Text = TestDatabase.Rfc;
                 User.Find<TextEdit>(form, "VersionTextEdit").Text = "11";
                 User.Find<SimpleButton>(form, "GuardarSimpleButton").PerformClick();
                 form.Close();
@@ -125,13 +128,13 @@ namespace ContaNET.Tests.Books
                 Assert.Contains("Configuración guardada correctamente.", user.Messages);
             }
             var config = new CLS_GeneralConfigBAL().GetEntityObject();
-            Assert.Equal("BBB020202BBB", config.RFCcliente);
+            Assert.Equal(TestDatabase.Rfc, config.RFCcliente);
             Assert.Equal(11, (int)config.Version);
             using (xEBC110014 editor = new xEBC110014 { BookId = new CLS_Book().GetBook("ContaNET_ConfigGral").Id })
             {
                 editor.Show();
                 Application.DoEvents();
-                Assert.Equal("BBB020202BBB", User.Find<TextEdit>(editor, "RFCclienteTextEdit").Text);
+                Assert.Equal(TestDatabase.Rfc, User.Find<TextEdit>(editor, "RFCclienteTextEdit").Text);
             }
         }
 
@@ -149,7 +152,7 @@ namespace ContaNET.Tests.Books
                 User.Find<TextEdit>(form, "RFCclientetextEdit").Text = "";
                 Click(form, "Guardar");
                 Assert.Equal("El campo [RFC Cliente] es obligatorio.", user.Messages.Last());
-                User.Find<TextEdit>(form, "RFCclientetextEdit").Text = "ddd040404ddd";
+                User.Find<TextEdit>(form, "RFCclientetextEdit").Text = "aaa010101aaa";
                 User.Find<ButtonEdit>(form, "PathArchivosXMLbuttonEdit").Text = "/tmp/xml";
                 User.Find<LookUpEdit>(form, "VersionlookUpEdit").EditValue = 11;
                 User.Find<LookUpEdit>(form, "ProyectoAuditaNETlookUpEdit").EditValue = 1;
@@ -157,7 +160,7 @@ namespace ContaNET.Tests.Books
                 Assert.Equal("Configuración guardada correctamente.", user.Messages.Last());
             }
             var config = new CLS_GeneralConfigBAL().GetEntityObject();
-            Assert.Equal(new object[] { "DDD040404DDD", "/tmp/xml", 11, 1 }, new object[] { config.RFCcliente, config.PathArchivosXML, (int)config.Version, config.IdProyectoAuditaNET });
+            Assert.Equal(new object[] { TestDatabase.Rfc, "/tmp/xml", 11, 1 }, new object[] { config.RFCcliente, config.PathArchivosXML, (int)config.Version, config.IdProyectoAuditaNET });
             Assert.Equal(1L, TestDatabase.Query("SELECT COUNT(*) FROM ContaNET_ConfigGral").Rows[0][0]);
         }
 
@@ -165,13 +168,13 @@ namespace ContaNET.Tests.Books
         public void CnCiSavesTheSettingsAndValidatesTheInnsistDatabase()
         {
             TestDatabase.UseSystemDatabase();
-            TestDatabase.Query("INSERT IGNORE INTO innsist.Empresas (CompanyKey, Nombre) VALUES ('INN', 'Empresa de prueba')");
+            TestDatabase.Query("INSERT IGNORE INTO INNSIST.Empresas (CompanyKey, Nombre) VALUES ('INN', 'Empresa de prueba')");
             CLS_GeneralConfigLORVAVEX_INNSIST_BAL bal = new CLS_GeneralConfigLORVAVEX_INNSIST_BAL();
-            Assert.NotEmpty(bal.ValidateINNSISTConnection("[127.0.0.1].[innsist]", false).Rows);
+            Assert.NotEmpty(bal.ValidateINNSISTConnection("[127.0.0.1].[INNSIST]", false).Rows);
             Assert.Contains("no_existe", Assert.ThrowsAny<Exception>(() => bal.ValidateINNSISTConnection("[127.0.0.1].[no_existe]", false)).Message);
 
             TestDatabase.Query("DELETE FROM ContaNET_ConfigINNSIST");
-            bal.Save(new CLS_GeneralConfigLORVAVEX_INNSIST_Info { CompanyRFC = TestDatabase.Rfc, InnsistServer = "127.0.0.1", InnsistDataBase = "innsist", CompanyKey = "INN", Nomina = 1, NominaInnsistDataBase = "innsist" });
+            bal.Save(new CLS_GeneralConfigLORVAVEX_INNSIST_Info { CompanyRFC = TestDatabase.Rfc, InnsistServer = "127.0.0.1", InnsistDataBase = "INNSIST", CompanyKey = "INN", Nomina = 1, NominaInnsistDataBase = "INNSIST" });
             CLS_GeneralConfigLORVAVEX_INNSIST_Info saved = bal.GetEntityObject();
             saved.CompanyKey = "SIS";
             bal.Save(saved);
