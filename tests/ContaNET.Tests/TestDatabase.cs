@@ -40,14 +40,21 @@ namespace ContaNET.Tests
             return SqlHelper.GetTable(sql, GLOBAL.CONFIG.SystemConnectionString, nameValuePairs);
         }
 
-        /// <summary>A new empty database (dropped first), reached as the operating-system user through
-        /// MariaDB's socket (root, who may create it); returns its connection string.</summary>
-        public static string CreateEmpty(string name)
+        /// <summary>Signs in to a new database (dropped first) that holds only the system database's users and,
+        /// when asked, its empty eBook registry; it is reached as the operating-system user through MariaDB's
+        /// socket (root, who may create it).</summary>
+        public static void UseNewDatabase(string name, bool withRegistry)
         {
-            string connectionString = "Integrated Security=True; Server=127.0.0.1";
-            SqlHelper.GetTable("DROP DATABASE IF EXISTS `" + name + "`", connectionString);
-            SqlHelper.GetTable("CREATE DATABASE `" + name + "`", connectionString);
-            return connectionString + "; Initial Catalog=" + name;
+            string server = "Integrated Security=True; Server=127.0.0.1";
+            SqlHelper.GetTable("DROP DATABASE IF EXISTS `" + name + "`", server);
+            SqlHelper.GetTable("CREATE DATABASE `" + name + "`", server);
+            GLOBAL.CONFIG = new CLS_Config99("Lorvavex", AppDomain.CurrentDomain.BaseDirectory) { SystemConnectionString = server + "; Initial Catalog=" + name };
+            Query("CREATE TABLE Usuarios AS SELECT * FROM contanet_sys.Usuarios");
+            if (withRegistry)
+            {
+                Query("CREATE TABLE eBook_Books LIKE contanet_sys.eBook_Books");
+                Query("CREATE TABLE eBook_TemplateFields LIKE contanet_sys.eBook_TemplateFields");
+            }
         }
     }
 }

@@ -19,7 +19,6 @@ using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.Facturak.eFacturasWinForms;
 using LORVAVEX.MINETRA.WinForms.eBook;
 using LORVAVEX.PROCNASA;
-using LORVAVEX.PROCNASA.Classes;
 using Xunit;
 
 namespace ContaNET.Tests.Books
@@ -39,10 +38,7 @@ namespace ContaNET.Tests.Books
         [Fact]
         public void Cn00CreatesTheBooksOnAnEmptyDatabaseAndAddsBackADroppedColumn()
         {
-            string connectionString = TestDatabase.CreateEmpty("contanet_test_books");
-            GLOBAL.CONFIG = new CLS_Config99("Lorvavex", AppDomain.CurrentDomain.BaseDirectory) { SystemConnectionString = connectionString };
-            TestDatabase.Query("CREATE TABLE eBook_Books LIKE contanet_sys.eBook_Books");
-            TestDatabase.Query("CREATE TABLE eBook_TemplateFields LIKE contanet_sys.eBook_TemplateFields");
+            TestDatabase.UseNewDatabase("contanet_test_books", true);
 
             CLS_ContaNET check = new CLS_ContaNET();
             int percent = 0;
@@ -70,9 +66,7 @@ namespace ContaNET.Tests.Books
             Assert.Contains("[PROGRESS]100", ListenWhileRunning());
 
             // A system database without the eBook registry: the check fails and says why.
-            string connectionString = TestDatabase.CreateEmpty("contanet_test_noregistry");
-            GLOBAL.CONFIG = new CLS_Config99("Lorvavex", AppDomain.CurrentDomain.BaseDirectory) { SystemConnectionString = connectionString };
-            TestDatabase.Query("CREATE TABLE Usuarios AS SELECT * FROM contanet_sys.Usuarios");
+            TestDatabase.UseNewDatabase("contanet_test_noregistry", false);
             Assert.StartsWith("[ERROR]:", ListenWhileRunning());
         }
 
@@ -98,11 +92,7 @@ namespace ContaNET.Tests.Books
         [Fact]
         public void CnCniCreatesTheInterfaceBooksOnYes()
         {
-            string connectionString = TestDatabase.CreateEmpty("contanet_test_interface");
-            GLOBAL.CONFIG = new CLS_Config99("Lorvavex", AppDomain.CurrentDomain.BaseDirectory) { SystemConnectionString = connectionString };
-            TestDatabase.Query("CREATE TABLE Usuarios AS SELECT * FROM contanet_sys.Usuarios");
-            TestDatabase.Query("CREATE TABLE eBook_Books LIKE contanet_sys.eBook_Books");
-            TestDatabase.Query("CREATE TABLE eBook_TemplateFields LIKE contanet_sys.eBook_TemplateFields");
+            TestDatabase.UseNewDatabase("contanet_test_interface", true);
             using (User user = new User("Yes"))
             {
                 Assert.Equal(string.Empty, Run("admin admin CNCNI"));
