@@ -42,6 +42,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
                 BankSearchLookUpEdit.Properties.DisplayMember = "DESCRIPCION";
                 externalAccountStatementsBAL = new CLS_ExternalAccountStatements_BAL();
                 BankSearchLookUpEdit.Properties.DataSource = externalAccountStatementsBAL.GetBank();
+                BankSearchLookUpEdit.Properties.PopulateViewColumns();
+                BankSearchLookUpEdit.Properties.PopupView.Columns["IDBANCO"].Visible = false;
             }
             catch (Exception ex)
             {
@@ -55,6 +57,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
             {
                 AccountNumberSearchLookUpEdit.EditValue = null;
                 AccountNumberSearchLookUpEdit.Properties.DataSource = externalAccountStatementsBAL.GetAccounts(Convert.ToInt32(BankSearchLookUpEdit.EditValue));
+                AccountNumberSearchLookUpEdit.Properties.PopulateViewColumns();
+                AccountNumberSearchLookUpEdit.Properties.PopupView.Columns["IDCUENTA"].Visible = false;
             }
             catch (Exception ex)
             {

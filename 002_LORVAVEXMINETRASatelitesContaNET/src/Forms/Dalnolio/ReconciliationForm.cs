@@ -277,7 +277,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
             }
             catch (Exception ex)
             {
-                throw new Exception("ShowInvoiceXMLBarButtonItem_ItemClick: " + ex.Message);
+                MessageBox.Show("ShowInvoiceXMLBarButtonItem_ItemClick: " + ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
