@@ -29,13 +29,9 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
             book = new CLS_Book().GetBook(bookName);
             if (book == null)
                 throw new InvalidOperationException("El book [" + bookName + "] no existe.");
-            using (MySqlDataAdapter adapter = new MySqlDataAdapter(
-                "SELECT * FROM " + Quote(book.HeaderTableName) + (string.IsNullOrWhiteSpace(filter) ? "" : " WHERE " + filter),
-                SqlHelper.CreateConnection(GLOBAL.CONFIG.SystemConnectionString)))
-            {
-                HeaderTable = new DataTable(book.HeaderTableName);
-                adapter.Fill(HeaderTable);
-            }
+            HeaderTable = SqlHelper.GetTable("SELECT * FROM " + Quote(book.HeaderTableName) + (string.IsNullOrWhiteSpace(filter) ? "" : " WHERE " + filter),
+                GLOBAL.CONFIG.SystemConnectionString);
+            HeaderTable.TableName = book.HeaderTableName;
         }
 
         public string BookName { get; private set; }
@@ -241,16 +237,12 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
     /// <summary>Simple help lists (two columns of a table).</summary>
     public class CLS_HELP
     {
-        /// <summary>NUM_DOC, Field1 and Field2 of the rows of TableName matching the filter (all when empty).
-        /// The list has no key, so that callers may drop NUM_DOC.</summary>
+        /// <summary>NUM_DOC, Field1 and Field2 of the rows of TableName matching the filter (all when empty).</summary>
         public DataTable GetHelpTable(CLS_TabEstInfo tabEstInfo, string filter)
         {
-            DataTable table = SqlHelper.GetTable("SELECT NUM_DOC, " + CLS_BookDataset.Quote(tabEstInfo.Field1) + ", " + CLS_BookDataset.Quote(tabEstInfo.Field2)
+            return SqlHelper.GetTable("SELECT NUM_DOC, " + CLS_BookDataset.Quote(tabEstInfo.Field1) + ", " + CLS_BookDataset.Quote(tabEstInfo.Field2)
                 + " FROM " + CLS_BookDataset.Quote(tabEstInfo.TableName) + (string.IsNullOrWhiteSpace(filter) ? "" : " WHERE " + filter)
                 + " ORDER BY NUM_DOC", GLOBAL.CONFIG.SystemConnectionString);
-            table.PrimaryKey = null;
-            table.Constraints.Clear();
-            return table;
         }
     }
 

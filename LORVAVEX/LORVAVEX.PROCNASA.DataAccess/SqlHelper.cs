@@ -115,14 +115,14 @@ namespace LORVAVEX.PROCNASA.DataAccess
             }
         }
 
-        /// <summary>Opens the command's connection and returns the rows it reads.</summary>
+        /// <summary>The rows the command reads, in a table with no key or other constraint, which callers
+        /// change freely (add rows, drop columns).</summary>
         private static DataTable Fill(MySqlCommand command)
         {
             DataTable table = new DataTable();
-            command.Connection.Open();
-            using (MySqlDataReader reader = command.ExecuteReader())
+            using (MySqlDataAdapter adapter = new MySqlDataAdapter(command))
             {
-                table.Load(reader);
+                adapter.Fill(table);
             }
             return table;
         }
