@@ -182,6 +182,7 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
                     step["Estatus"] = missing.Count == 0 ? "Verificado" : "Columnas agregadas: " + string.Join(", ", missing.Select(c => (string)c.Attribute("Name")));
                 }
                 Register(name, books[i].Elements("Column").ToList(), connectionString);
+                LoadData(books[i]);
                 RaiseProgressPercent((i + 1) * 100 / books.Count);
                 Application.DoEvents();
             }
@@ -201,6 +202,30 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
                     "@field", (string)columns[position].Attribute("Name"),
                     "@caption", (string)columns[position].Attribute("Caption") ?? (string)columns[position].Attribute("Name"),
                     "@position", position, "@name", name);
+        }
+
+        /// <summary>Fills an empty book with the rows of its embedded Data file (one a line, the book's own
+        /// columns in order, separated by '|').</summary>
+        private static void LoadData(XElement definition)
+        {
+            string dataFile = (string)definition.Attribute("Data");
+            CLS_BookDataset book = dataFile == null ? null : new CLS_BookDataset((string)definition.Attribute("Name"), "1 = 1 LIMIT 1");
+            if (book == null || book.HeaderTable.Rows.Count > 0)
+                return;
+            string[] columns = definition.Elements("Column").Select(c => (string)c.Attribute("Name")).ToArray();
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(typeof(BookDefinitions).Assembly.GetManifestResourceStream(dataFile)))
+            {
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    DataRow row = book.HeaderTable.NewRow();
+                    string[] fields = line.Split('|');
+                    for (int i = 0; i < columns.Length && i < fields.Length; i++)
+                        row[columns[i]] = fields[i];
+                    book.HeaderTable.Rows.Add(row);
+                }
+            }
+            book.Update();
         }
 
         private static string Definition(XElement column)

@@ -48,8 +48,16 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
         public DataTable GetResultsForKeys(int anio, string mes, bool porPeriodo, bool preview)
         { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetResultsForKeys: matching results (or preview) of the key assignment for the period."); }
 
+        /// <summary>Completes the eBook columns of the rows bulk-copied into the book (CVE_BLOQ, FHA_ALTA,
+        /// USUARIO); their folios (NUM_DOC) come from the table, and ActualFolio follows them.</summary>
         public void UpdateBulk(string bookName)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.UpdateBulk: post-process rows bulk-inserted into the book (folio counters, derived columns)."); }
+        {
+            var book = new LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer.CLS_Book().GetBook(bookName);
+            LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("UPDATE " + LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.CLS_BookDataset.Quote(book.HeaderTableName) + " SET CVE_BLOQ = COALESCE(NULLIF(CVE_BLOQ, 0), @id), "
+                + "FHA_ALTA = COALESCE(FHA_ALTA, NOW()), USUARIO = COALESCE(NULLIF(USUARIO, ''), @usuario) "
+                + "WHERE CVE_BLOQ IS NULL OR CVE_BLOQ = 0 OR FHA_ALTA IS NULL OR USUARIO IS NULL OR USUARIO = ''",
+                LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString, "@id", book.Id, "@usuario", LORVAVEX.PROCNASA.GLOBAL.gUsuario != null ? LORVAVEX.PROCNASA.GLOBAL.gUsuario.Login : "LORVAVEX");
+        }
 
         /// <summary>Runs on the worker thread; reports PROGRESS (DictionaryList), SHOWRESULTKEYS, SHOWMSSG and
         /// FINALLY through the callback.</summary>
@@ -62,21 +70,31 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
         public DataRow GetEntityObjectByFilterInAuditaNET(string filter)
         { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetEntityObjectByFilterInAuditaNET: first gMaestraSAT row (OrigenSAT, NUM_DOC) matching the filter, or null."); }
 
+        /// <summary>Empties book ContaNET_NewPolizasSAT (every period).</summary>
         public void VaciarTabla()
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.VaciarTabla: empty book ContaNET_NewPolizasSAT."); }
+        {
+            LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("DELETE FROM ContaNET_NewPolizasSAT", LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString);
+        }
     }
 
     /// <summary>SAT chart of accounts per period (book ContaNET_CatalogoSAT).</summary>
     public class CLS_CatalogoSAT_BAL
     {
         public DataTable GetSimpleHelpTable(string mes, int anio)
-        { throw new NotImplementedException("CLS_CatalogoSAT_BAL.GetSimpleHelpTable: CodigoAgrupSAT, NumCuenta, DescripcionCuenta, NivelCuenta, Naturaleza, Num_doc of the period."); }
+        {
+            return LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("SELECT CodigoAgrupSAT, NumCuenta, DescripcionCuenta, NivelCuenta, Naturaleza, NUM_DOC AS Num_doc FROM ContaNET_CatalogoSAT "
+                + "WHERE MesPeriodo = @mes AND AnioPeriodo = @anio ORDER BY NumCuenta", LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString, "@mes", Convert.ToInt32(mes), "@anio", anio);
+        }
 
         public DataTable GetSimpleHelpTableForReport(string mes, int anio)
         { throw new NotImplementedException("CLS_CatalogoSAT_BAL.GetSimpleHelpTableForReport: catalogue of the period for the grouping-code report."); }
 
         public object GetCodigoAgrupByNumCta(string numCta, string mes, int anio)
-        { throw new NotImplementedException("CLS_CatalogoSAT_BAL.GetCodigoAgrupByNumCta: CodigoAgrupSAT of the account in the period (DBNull when none)."); }
+        {
+            DataTable table = LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("SELECT CodigoAgrupSAT FROM ContaNET_CatalogoSAT WHERE NumCuenta = @cuenta AND MesPeriodo = @mes AND AnioPeriodo = @anio "
+                + "ORDER BY NUM_DOC DESC LIMIT 1", LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString, "@cuenta", numCta, "@mes", Convert.ToInt32(mes), "@anio", anio);
+            return table.Rows.Count == 0 ? DBNull.Value : table.Rows[0][0];
+        }
 
         public void UpdateCodAgrupCat(int numDoc, string codAgrup, string nombreCtaEnCat)
         { throw new NotImplementedException("CLS_CatalogoSAT_BAL.UpdateCodAgrupCat: set CodigoAgrupSAT (and description) of catalogue row NUM_DOC."); }
@@ -89,7 +107,10 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
     public class CLS_BalanzaSAT_BAL
     {
         public DataTable GetSimpleHelpTable(string mes, int anio)
-        { throw new NotImplementedException("CLS_BalanzaSAT_BAL.GetSimpleHelpTable: NumCuenta, SaldoInicial, Cargos, Creditos, SaldoFinal, Certificado, noCertificado, Sello, USUARIO of the period."); }
+        {
+            return LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("SELECT NumCuenta, SaldoInicial, Cargos, Creditos, SaldoFinal, Certificado, noCertificado, Sello, USUARIO FROM ContaNET_BalanzaSAT "
+                + "WHERE MesPeriodo = @mes AND AnioPeriodo = @anio ORDER BY NumCuenta", LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString, "@mes", Convert.ToInt32(mes), "@anio", anio);
+        }
 
         public DataTable GetSimpleHelpTableBalWithCodAgrup(string mes, int anio)
         { throw new NotImplementedException("CLS_BalanzaSAT_BAL.GetSimpleHelpTableBalWithCodAgrup: balance joined with grouping codes (Código Agrupador SAT, Nombre Código Agrupador, Cuenta, ..., Nivel)."); }
@@ -104,8 +125,11 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
     /// <summary>SAT grouping-code catalogue.</summary>
     public class CLS_CodAgrupadorCuentasSAT_BAL
     {
+        /// <summary>The SAT's grouping codes (book ContaNET_CodigoAgrupadorSAT, filled by CN00).</summary>
         public DataTable GetSimpleHelpTable()
-        { throw new NotImplementedException("CLS_CodAgrupadorCuentasSAT_BAL.GetSimpleHelpTable: SAT grouping codes (CodigoAgrupadorSAT, NombreCuentaSAT)."); }
+        {
+            return LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("SELECT CodigoAgrupadorSAT, NombreCuentaSAT FROM ContaNET_CodigoAgrupadorSAT ORDER BY NUM_DOC", LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString);
+        }
     }
 
     /// <summary>AMR account catalogue (INNSIST account → grouping code).</summary>

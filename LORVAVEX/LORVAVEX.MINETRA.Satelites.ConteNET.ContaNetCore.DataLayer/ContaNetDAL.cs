@@ -7,14 +7,26 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.DataLayer
     /// <summary>Bulk insert of ContaNET_NewPolizasSAT rows.</summary>
     public class CLS_Import_Bulk_DAL
     {
+        private const string BookName = "ContaNET_NewPolizasSAT";
+
         public int GetRecordCount(int mes, int anio)
-        { throw new NotImplementedException("CLS_Import_Bulk_DAL.GetRecordCount: number of ContaNET_NewPolizasSAT rows in the period."); }
+        {
+            return Convert.ToInt32(LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("SELECT COUNT(*) FROM ContaNET_NewPolizasSAT WHERE MesPeriodo = @mes AND AnioPeriodo = @anio",
+                LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString, "@mes", mes, "@anio", anio).Rows[0][0]);
+        }
 
+        /// <summary>Removes the period's póliza rows, so that the new import replaces them.</summary>
         public void ValidateData(int mes, int anio)
-        { throw new NotImplementedException("CLS_Import_Bulk_DAL.ValidateData: remove/validate existing póliza rows of the period before a new import."); }
+        {
+            LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("DELETE FROM ContaNET_NewPolizasSAT WHERE MesPeriodo = @mes AND AnioPeriodo = @anio",
+                LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString, "@mes", mes, "@anio", anio);
+        }
 
+        /// <summary>Inserts the added rows (a book dataset's HeaderTable) in one transaction.</summary>
         public void Insert(DataTable rows)
-        { throw new NotImplementedException("CLS_Import_Bulk_DAL.Insert: bulk insert the rows into ContaNET_NewPolizasSAT."); }
+        {
+            LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer.CLS_BookDataset.Write(new LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer.CLS_Book().GetBook(BookName), rows);
+        }
     }
 
     /// <summary>Invoices of AuditaNET vs pólizas of ContaNET (direct connection strings).</summary>
