@@ -35,7 +35,7 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
         public string ApplicationPath { get; set; }
 
         /// <summary>Writes the Excel template of a layout ("Polizas", "Balanza" or "Catalogo"): its header
-        /// row in ApplicationPath/Formato{layout}.xls; then opens it.</summary>
+        /// row in ApplicationPath/Formato{layout}.xls; then opens it, when the desktop has an application for it.</summary>
         public void FormatoExcelLayout(string layout)
         {
             DataTable table = new DataTable(layout);
@@ -44,7 +44,14 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
             DataSet data = new DataSet();
             data.Tables.Add(table);
             CLS_Excel.Save2ExcelFile(data, ApplicationPath, "Formato" + layout);
-            CLS_Excel.OpenExcelFile(Path.Combine(ApplicationPath, "Formato" + layout + ".xls"));
+            try
+            {
+                CLS_Excel.OpenExcelFile(Path.Combine(ApplicationPath, "Formato" + layout + ".xls"));
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // No application opens .xls here: the template stays written in ApplicationPath.
+            }
         }
     }
 

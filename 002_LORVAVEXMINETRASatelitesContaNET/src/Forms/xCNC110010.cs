@@ -744,6 +744,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem2;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem4;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem5;
         private DevExpress.XtraEditors.SimpleButton PolizassimpleButton;
         private DevExpress.XtraEditors.SimpleButton BalanzasimpleButton;
         private DevExpress.XtraEditors.SimpleButton CatalogosimpleButton;
@@ -792,6 +793,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
             this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.emptySpaceItem4 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.emptySpaceItem5 = new DevExpress.XtraLayout.EmptySpaceItem();
             ((System.ComponentModel.ISupportInitialize)(this.RibbonControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ClientPanel)).BeginInit();
             this.ClientPanel.SuspendLayout();
@@ -986,7 +988,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
             this.emptySpaceItem1,
             this.emptySpaceItem2,
             this.emptySpaceItem3,
-            this.emptySpaceItem4});
+            this.emptySpaceItem4,
+            this.emptySpaceItem5});
             this.layoutControlGroup1.Name = "Root";
             this.layoutControlGroup1.Size = new System.Drawing.Size(780, 418);
             this.layoutControlGroup1.TextVisible = false;
@@ -1077,7 +1080,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
             this.emptySpaceItem1.AllowHotTrack = false;
             this.emptySpaceItem1.Location = new System.Drawing.Point(375, 0);
             this.emptySpaceItem1.Name = "emptySpaceItem1";
-            this.emptySpaceItem1.Size = new System.Drawing.Size(385, 72);
+            this.emptySpaceItem1.Size = new System.Drawing.Size(385, 24);
             this.emptySpaceItem1.TextSize = new System.Drawing.Size(0, 0);
             // 
             // emptySpaceItem2
@@ -1091,18 +1094,26 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
             // emptySpaceItem3
             // 
             this.emptySpaceItem3.AllowHotTrack = false;
-            this.emptySpaceItem3.Location = new System.Drawing.Point(0, 72);
+            this.emptySpaceItem3.Location = new System.Drawing.Point(375, 24);
             this.emptySpaceItem3.Name = "emptySpaceItem3";
-            this.emptySpaceItem3.Size = new System.Drawing.Size(760, 10);
+            this.emptySpaceItem3.Size = new System.Drawing.Size(385, 24);
             this.emptySpaceItem3.TextSize = new System.Drawing.Size(0, 0);
             // 
             // emptySpaceItem4
             // 
             this.emptySpaceItem4.AllowHotTrack = false;
-            this.emptySpaceItem4.Location = new System.Drawing.Point(760, 82);
+            this.emptySpaceItem4.Location = new System.Drawing.Point(375, 48);
             this.emptySpaceItem4.Name = "emptySpaceItem4";
-            this.emptySpaceItem4.Size = new System.Drawing.Size(0, 78);
+            this.emptySpaceItem4.Size = new System.Drawing.Size(385, 24);
             this.emptySpaceItem4.TextSize = new System.Drawing.Size(0, 0);
+            // 
+            // emptySpaceItem5
+            // 
+            this.emptySpaceItem5.AllowHotTrack = false;
+            this.emptySpaceItem5.Location = new System.Drawing.Point(0, 72);
+            this.emptySpaceItem5.Name = "emptySpaceItem5";
+            this.emptySpaceItem5.Size = new System.Drawing.Size(760, 10);
+            this.emptySpaceItem5.TextSize = new System.Drawing.Size(0, 0);
             // 
             // xCNC110010
             // 

@@ -61,6 +61,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                         MeslookUpEdit.EditValue = periodo.Mes;
                         bEnableEvents = true;
 
+                        log.AppendLine(string.Format("Periodo: Mes {0} y Anio {1}", periodo.Mes, periodo.Anio));
                         PreloadFilesFromDefaultPath();
                         ExecuteImportProcess();
                         MostrarMensajes();
@@ -115,7 +116,6 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                 return;
             }
 
-            log.AppendLine(string.Format("Periodo: Mes {0} y Anio {1}", MeslookUpEdit.EditValue, AniolookUpEdit.EditValue));
             log.AppendLine("CATÁLOGO: " + msjeCatalogo.TrimStart('\r', '\n'));
             log.AppendLine("BALANZA: " + msjeBalanza.TrimStart('\r', '\n'));
             log.AppendLine("PÓLIZAS: " + msjePolizas.TrimStart('\r', '\n'));

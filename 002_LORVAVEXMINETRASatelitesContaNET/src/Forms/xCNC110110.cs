@@ -144,6 +144,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
             new DevExpress.XtraEditors.Controls.RadioGroupItem("CT", "Catálogo de Cuentas"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem("BL", "Balanza de Comprobación"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem("PL", "Pólizas")});
+            this.TiporadioGroup.Properties.Columns = 1;
             this.TiporadioGroup.Size = new System.Drawing.Size(194, 76);
             this.TiporadioGroup.StyleController = this.layoutControl1;
             this.TiporadioGroup.TabIndex = 13;
