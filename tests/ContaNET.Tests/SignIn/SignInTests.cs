@@ -63,10 +63,11 @@ namespace ContaNET.Tests.SignIn
                 }
             }))
             {
-                message = new CLS_Execute().ExecuteOption(null, "admin admin CN01 AUTOSTART 1 0 [ProjectId=1]", AppDomain.CurrentDomain.BaseDirectory);
+                // Not AUTOSTART, which imports and closes the form by itself (see Imports/ImportsTests).
+                message = new CLS_Execute().ExecuteOption(null, "admin admin CN01 MANUAL 1 0 [ProjectId=1]", AppDomain.CurrentDomain.BaseDirectory);
             }
             Assert.Equal(string.Empty, message);
-            Assert.True(automatic && overwrite && !saveLog);
+            Assert.True(!automatic && overwrite && !saveLog);
             Assert.Equal("server=127.0.0.1;uid=contanet;pwd=contanet;database=contanet_sys", GLOBAL.CONFIG.SystemConnectionString);
             Assert.Equal("server=127.0.0.1;uid=contanet;pwd=contanet;database=contanet_estuder", GLOBAL.CONFIG.CONN_STRING_SIST);
             Assert.Equal("server=127.0.0.1;uid=contanet;pwd=contanet;database=contanet_pass", GLOBAL.CONFIG.CONN_STRING_PASS);
