@@ -5,7 +5,6 @@
 // (ElectronicAccountingImportForm2) does. The launcher's parameters that name files are loaded on start.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Globalization;

@@ -4,11 +4,8 @@
 // PathArchivosXML. AUTOSTART (IsAutomatic) runs it without dialogs, replacing months already imported, and closes.
 using System;
 using System.Data;
-using System.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
 
 namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
 {
