@@ -140,6 +140,7 @@ namespace ContaNET.Tests.Imports
                 using (User user = new User(answer).On<ImportMessagesForm>(f => { polizas = f.Controls.Find("PolizasmemoEdit", true)[0].Text; f.Close(); }))
                 using (ImportPolizasForm form = new ImportPolizasForm())
                 {
+                    TestDatabase.Configure(pathXml: folder, pathImport: folder);
                     form.Show();
                     Application.DoEvents();
                     User.Find<LookUpEdit>(form, "AniolookUpEdit").EditValue = 2021;
@@ -158,9 +159,7 @@ namespace ContaNET.Tests.Imports
         public void CnimaEmptiesThePolizasBookAndBulkInsertsTheTxt()
         {
             string folder = Start("cnima");
-            GLOBAL.CONFIG.SystemConnectionString = TestDatabase.CreateEmpty("contanet_test_imports");
-            TestDatabase.Query("CREATE TABLE eBook_Books LIKE contanet_sys.eBook_Books");
-            TestDatabase.Query("CREATE TABLE eBook_TemplateFields LIKE contanet_sys.eBook_TemplateFields");
+            TestDatabase.UseNewDatabase("contanet_test_imports", true);
             new CLS_ContaNET().ExecuteAssemblyBookStructure();
             TestDatabase.Configure(pathXml: folder, pathImport: folder);
             TestDatabase.Query("INSERT INTO ContaNET_NewPolizasSAT (MesPeriodo, AnioPeriodo, NumCuenta) VALUES (1, 2020, 'VIEJA')");
