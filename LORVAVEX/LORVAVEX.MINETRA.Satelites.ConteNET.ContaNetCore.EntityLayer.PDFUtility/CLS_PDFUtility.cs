@@ -30,11 +30,12 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer.PDFUtilit
             Custom = 2,
         }
 
-        /// <summary>Search/numbering order; the order combo's index is cast to it.</summary>
+        /// <summary>Numbering of the search order; the order combo's index is cast to it ("Consecutivo",
+        /// "Reiniciar Numeración por Archivo").</summary>
         public enum PDFSortType
         {
-            Ascendente = 0,
-            Descendente = 1,
+            Consecutivo = 0,
+            ReiniciarPorArchivo = 1,
         }
 
         /// <summary>Where the mark is drawn; the position combo's index is cast to it, so the order must match Positions.
@@ -76,17 +77,28 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer.PDFUtilit
 
         public class ResultsInfo
         {
-            /// <summary>Folder (relative to the current directory) for temporary copies of opened PDFs.</summary>
-            public static string PathFileNameTmp { get; set; } = "Tmp";
+            private static string pathFileNameTmp = "Tmp";
+
+            /// <summary>Folder (relative to the current directory) for temporary copies of opened PDFs; it is
+            /// created when asked for, since the template editor copies into it.</summary>
+            public static string PathFileNameTmp
+            {
+                get { Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, pathFileNameTmp)); return pathFileNameTmp; }
+                set { pathFileNameTmp = value; }
+            }
         }
 
         /// <summary>Template list of the PDF statement templates.</summary>
         public static string FileNameConfigTemplate { get; set; } =
             Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PDFTemplates.xml");
 
-        /// <summary>Template list used when the movements come from Excel.</summary>
-        public static string FileNameConfigTemplateExcel { get; set; } =
-            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PDFTemplatesExcel.xml");
+        /// <summary>The same file as FileNameConfigTemplate: the marking forms read the templates under this name
+        /// and the template editor writes them under the other.</summary>
+        public static string FileNameConfigTemplateExcel
+        {
+            get { return FileNameConfigTemplate; }
+            set { FileNameConfigTemplate = value; }
+        }
 
         public static readonly string[] Positions = { "Izquierda", "Derecha", "Arriba", "Abajo", "Por Celda" };
         public static readonly string[] TypeMarking = { "Negrita", "Consecutivo", "Personalizado" };
@@ -169,8 +181,14 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer.PDFUtilit
         public static string FileNameConfig { get; set; } =
             Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MarkingConfiguration.xml");
 
-        public static string DirectoryNameImages { get; set; } =
-            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MarkingImages");
+        private static string directoryNameImages = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MarkingImages");
+
+        /// <summary>Folder of the PNG previews; created when asked for, since the style form saves into it.</summary>
+        public static string DirectoryNameImages
+        {
+            get { Directory.CreateDirectory(directoryNameImages); return directoryNameImages; }
+            set { directoryNameImages = value; }
+        }
 
         public List<CLS_MarkingConfiguration_Info> Configurations { get; set; } = new List<CLS_MarkingConfiguration_Info>();
     }
@@ -220,5 +238,14 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer.PDFUtilit
         public bool ItIsValid { get; set; }
         public int Order { get; set; }
         public int Page { get; set; }
+        /// <summary>The PDF the hit is in.</summary>
+        public string FileName { get; set; }
+        /// <summary>Text of the PDF line that matched.</summary>
+        public string Text { get; set; }
+        /// <summary>Box of the line in points from the page's top-left corner.</summary>
+        public float Left { get; set; }
+        public float Top { get; set; }
+        public float Right { get; set; }
+        public float Bottom { get; set; }
     }
 }

@@ -369,8 +369,9 @@ namespace DevExpress.XtraPrinting
         }
     }
 
-    /// <summary>PDFsharp 6 finds no fonts by itself on Linux: this resolver serves DejaVu Sans from /usr/share/fonts.</summary>
-    internal sealed class PdfFonts : PdfSharp.Fonts.IFontResolver
+    /// <summary>PDFsharp 6 finds no fonts by itself on Linux: this resolver serves DejaVu Sans from /usr/share/fonts (any family
+    /// asked for). Public because the PDF marking business layer draws with PDFsharp too.</summary>
+    public sealed class PdfFonts : PdfSharp.Fonts.IFontResolver
     {
         public const string Family = "DejaVu Sans";
         private static readonly object Gate = new object();
