@@ -204,7 +204,14 @@ namespace DevExpress.XtraGrid.Columns
     /// <summary>A column of a LayoutView, placed on the card through its LayoutViewField.</summary>
     public class LayoutViewColumn : GridColumn
     {
-        public LayoutViewField LayoutViewField { get; set; }
+        private LayoutViewField layoutViewField;
+
+        /// <summary>The card field of the column; a column placed on the card is shown (the designer sets no VisibleIndex for it).</summary>
+        public LayoutViewField LayoutViewField
+        {
+            get { return layoutViewField; }
+            set { layoutViewField = value; if (value != null) Visible = true; }
+        }
     }
 
     /// <summary>A column of a TileView.</summary>

@@ -197,8 +197,10 @@ namespace DevExpress.XtraLayout
             if (horizontal)
                 return !(constrained && item.MaxSize.Width > 0 && item.MaxSize.Width <= item.Size.Width + 1);
             if (constrained && item.MaxSize.Height > 0 && item.MaxSize.Height <= item.Size.Height + 1) return false;
-            if (item.Size.Height <= 32) return false;
             var lci = item as LayoutControlItem;
+            // A PDF viewer designed inside a collapsed panel has a tiny design size; it still fills its layout.
+            if (lci != null && lci.Control is DevExpress.XtraPdfViewer.PdfViewer) return true;
+            if (item.Size.Height <= 32) return false;
             if (lci != null && lci.Control is BaseEdit && !(lci.Control is MemoEdit) && !(lci.Control is RadioGroup)) return false;
             return !(item is SimpleLabelItem) && !(item is SimpleSeparator);
         }

@@ -341,9 +341,10 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                         PDFViewer.CloseDocument();
                     }
 
-                    // Here the PDF opens from its own location and is not copied to the temporary
-                    // folder.
-                    FileName = open.FileName;
+                    // As for the mark, the PDF is copied into the temporary folder and opened from
+                    // there: that copy is the file deleted once the span is captured.
+                    FileName = Path.Combine(Environment.CurrentDirectory, ResultsInfo.PathFileNameTmp, open.SafeFileName);
+                    File.Copy(open.FileName, FileName, true);
                     PDFViewer.LoadDocument(FileName);
                     // The focused row is captured before the drag starts. MouseDown and MouseMove
                     // write the start and end X to this object.
@@ -965,6 +966,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             this.BtnPositiongridColumn.Caption = "Configurar Posición";
             this.BtnPositiongridColumn.ColumnEdit = this.PositionsXRepositoryItemButtonEdit;
             this.BtnPositiongridColumn.Name = "BtnPositiongridColumn";
+            this.BtnPositiongridColumn.Visible = true;
+            this.BtnPositiongridColumn.VisibleIndex = 7;
             // 
             // PositionsXRepositoryItemButtonEdit
             // 
@@ -981,6 +984,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             this.DeletePositionGridColumn.ColumnEdit = this.DeletePositionRepositoryItemButtonEdit;
             this.DeletePositionGridColumn.Name = "DeletePositionGridColumn";
             this.DeletePositionGridColumn.OptionsEditForm.Caption = "Eliminar Posición";
+            this.DeletePositionGridColumn.Visible = true;
+            this.DeletePositionGridColumn.VisibleIndex = 8;
             // 
             // DeletePositionRepositoryItemButtonEdit
             // 

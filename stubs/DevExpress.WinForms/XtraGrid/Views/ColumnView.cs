@@ -115,6 +115,9 @@ namespace DevExpress.XtraGrid.Views.Base
         internal GridSurface surface;
         internal BaseEdit activeEditor;
         internal object editorOldValue;
+        /// <summary>The cell the active editor edits: focus may have moved to another cell when it closes.</summary>
+        private int editorRowHandle;
+        private GridColumn editorColumn;
 
         protected ColumnView()
         {
@@ -1042,7 +1045,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (editor == null) return;
             editorOldValue = GetRowCellValue(FocusedRowHandle, column);
             editor.EditValue = editorOldValue == DBNull.Value ? null : editorOldValue;
-            int handle = FocusedRowHandle;
+            int handle = editorRowHandle = FocusedRowHandle;
+            editorColumn = column;
             editor.EditValueChanged += (s, e) => RaiseCellValueChanging(handle, column, editor.EditValue);
             editor.Leave += (s, e) => CloseEditor();
             editor.KeyDown += (s, e) =>
@@ -1064,8 +1068,8 @@ namespace DevExpress.XtraGrid.Views.Base
             var editor = activeEditor;
             if (editor == null) { surface?.EndTextEdit(); return; }
             activeEditor = null;
-            int handle = FocusedRowHandle;
-            var column = focusedColumn;
+            int handle = editorRowHandle;
+            var column = editorColumn;
             object value = editor.EditValue;
             if (!Equals(value ?? DBNull.Value, editorOldValue ?? DBNull.Value) && ValidateEditorValue(ref value, out _))
                 SetRowCellValueCore(handle, column, column.FieldName, value, true);
