@@ -6,13 +6,20 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using ClosedXML.Excel;
+using ContaNET.Tests.Launcher;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.PDFUtility;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer.PDFUtility;
+using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility;
 using LORVAVEX.PROCNASA.BusinessLayer;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 using Xunit;
 using Evrera = LORVAVEX.EVRERA.BackgroundTask;
 using Procnasa = LORVAVEX.PROCNASA.BackgroundTask;
@@ -149,6 +156,152 @@ namespace ContaNET.Tests.PdfMarking
             Assert.Matches(@"20/03/2024\s+PAGO SPEI\s+3,200.00\s+MOV3", marked);
             Assert.DoesNotMatch("MOV2", marked);
             Assert.Matches(@"DEPOSITO\s+1,500.00\s+MOV5", Text(Path.Combine(output, "2002.pdf")));
+        }
+
+        private static DataTable Movements(params string[][] rows)
+        {
+            DataTable table = new DataTable();
+            foreach (string column in new[] { "Movimiento", "Fecha", "Importe" })
+                table.Columns.Add(column);
+            foreach (string[] row in rows)
+                table.Rows.Add(row);
+            return table;
+        }
+
+        [Fact]
+        public void Cn14ConfiguresTheHandedRowsThenSearchesEveryAttachedStatementWithTheSavedTemplate()
+        {
+            string templates = CLS_PDFUtility.FileNameConfigTemplate;
+            CLS_PDFUtility.FileNameConfigTemplate = Path.Combine(folder, "PDFTemplates.xml");
+            try
+            {
+                CLS_PDFUtility.SaveConfig(CLS_PDFUtility.FileNameConfigTemplate, Template("Fecha", "dd/MM/yyyy", "Importe", "#,##0.00"));
+                Assert.Equal(CLS_PDFUtility.FileNameConfigTemplate, CLS_PDFUtility.FileNameConfigTemplateExcel);
+                Statement(Path.Combine(folder, "marzo.pdf"), new[] { new[] { "04/03/2024", "DEPOSITO", "", "1,500.00" }, new[] { "09/03/2024", "SPEI", "80.00", "" } });
+                Statement(Path.Combine(folder, "abril.pdf"), new[] { new[] { "09/03/2024", "SPEI", "80.00", "" } });
+                List<Evrera.CLS_BackgroundResponseInfo> evreraSteps = new List<Evrera.CLS_BackgroundResponseInfo>();
+                Evrera.CLS_BackgroundCallBack callBack = new Evrera.CLS_BackgroundCallBack();
+                callBack.GralCallBack += (sender, e) => evreraSteps.Add(e.Response);
+                CLS_MarkingPDF marking = new CLS_MarkingPDF { CallBack = callBack };
+
+                marking.StartConfiguration(Movements(new[] { "7", "04/03/2024", "1,500.00" }, new[] { "8", "09/03/2024", "80.00" }));
+                Assert.Equal(new[] { "SHOWSPLASH", "SETMARKS", "SETDATASOURCE", "CONFIGCOMPLETED" }, evreraSteps.Select(x => x.StepCustom));
+                DataTable report = evreraSteps[2].TableValue;
+                Assert.Equal(new object[] { 1, "7", false, 2, "8", false }, report.Rows.Cast<DataRow>().SelectMany(x => new[] { x["No"], x["Movimiento"], x["Encontrado"] }));
+                Assert.Equal(0, marking.dtFiles.Rows.Count);
+
+                foreach (string name in new[] { "marzo.pdf", "abril.pdf" })
+                    marking.dtFiles.Rows.Add(null, null, Path.Combine(folder, name), null, null);
+                foreach (DataRow row in report.Rows)
+                    row["Seleccion"] = true;
+                marking.Find(report);
+                Assert.Equal(new[] { "1 marzo.pdf True", "2 marzo.pdf False", "2 abril.pdf False" }, marking.PDFSearchResults.Select(x => x.Id + " " + Path.GetFileName(x.FileName) + " " + x.ItIsValid));
+                Assert.Equal(new object[] { "8" }, evreraSteps.Single(x => x.StepCustom == "FINISHEDSEARCH").TableValue.Rows.Cast<DataRow>().Select(x => x["Movimiento"]));
+
+                marking.MarkPDF(Path.Combine(folder, "marcados"), marking.dtFiles, new List<CLS_MarkingConfiguration_Info> { new CLS_MarkingConfiguration_Info { Id = 1, Text = "A1" } }, false, false);
+                Assert.IsType<Evrera.CLS_BackgroundResponseInfo>(evreraSteps.Last());
+                Assert.Equal("ERROR", evreraSteps.Last().StepCustom);
+                Directory.CreateDirectory(Path.Combine(folder, "marcados"));
+                marking.MarkPDF(Path.Combine(folder, "marcados"), marking.dtFiles, new List<CLS_MarkingConfiguration_Info> { new CLS_MarkingConfiguration_Info { Id = 1, Text = "A1" } }, false, false);
+                Assert.Equal("FINISHED", evreraSteps.Last().StepCustom);
+                Assert.Matches(@"A1\s+04/03/2024\s+DEPOSITO", Text(Path.Combine(folder, "marcados", "marzo.pdf")));
+            }
+            finally
+            {
+                CLS_PDFUtility.FileNameConfigTemplate = templates;
+            }
+        }
+
+        [Fact]
+        public void TemplateFormatsWriteTheReportValuesAsTheStatementDoes()
+        {
+            string pdf = Path.Combine(folder, "formatos.pdf");
+            Statement(pdf, new[] { new[] { "05-mar-2024", "PAGO", "$1,234.50", "" } });
+            DataTable report = new CLS_MarkingPDF().ConvertData(Movements(new[] { "1", "2024-03-05", "1234.5" }));
+            report.Rows[0]["Seleccion"] = true;
+            foreach (string[] formats in new[] { new[] { "dd-MMM-yyyy", "$#,##0.00", "True" }, new[] { "dd/MM/yyyy", "$#,##0.00", "False" }, new[] { "dd-MMM-yyyy", "#,##0.00", "False" } })
+            {
+                CLS_MarkingPDF marking = Marking(ProcnasaCallBack(), Template("Fecha", formats[0], "Importe", formats[1]));
+                marking.CreateTableFilesExcel();
+                marking.dtFiles.Rows.Add(null, null, pdf, null, null);
+                marking.Find(report);
+                Assert.Equal(bool.Parse(formats[2]), marking.PDFSearchResults.Count == 1);
+            }
+        }
+
+        [Fact]
+        public void OnlyMarkedPagesAreKeptWhenAskedAndTheFirstPageWithThem()
+        {
+            string pdf = Path.Combine(folder, "paginas.pdf");
+            Statement(pdf, new[] { new[] { "01/03/2024", "SALDO", "", "" } }, new[] { new[] { "09/03/2024", "SPEI", "80.00", "" } }, new[] { new[] { "10/03/2024", "CUOTA", "5.00", "" } });
+            DataTable report = new CLS_MarkingPDF().ConvertData(Movements(new[] { "1", "09/03/2024", "80.00" }));
+            report.Rows[0]["Seleccion"] = true;
+            CLS_MarkingPDF marking = Marking(ProcnasaCallBack(), Template("Fecha", "dd/MM/yyyy", "Importe", "#,##0.00"));
+            marking.CreateTableFilesExcel();
+            marking.dtFiles.Rows.Add(null, null, pdf, null, null);
+            marking.Find(report);
+            List<CLS_MarkingConfiguration_Info> marks = new List<CLS_MarkingConfiguration_Info> { new CLS_MarkingConfiguration_Info { Id = 1, Text = "X" } };
+            foreach (bool[] options in new[] { new[] { true, false }, new[] { true, true }, new[] { false, false } })
+            {
+                string output = Path.Combine(folder, string.Join("-", options));
+                Directory.CreateDirectory(output);
+                marking.MarkPDF(output, marking.dtFiles, marks, options[0], options[1]);
+                using (PdfDocument document = PdfReader.Open(Path.Combine(output, "paginas.pdf"), PdfDocumentOpenMode.Import))
+                    Assert.Equal(options[0] ? (options[1] ? 2 : 1) : 3, document.PageCount);
+                Assert.Contains("SPEI", Text(Path.Combine(output, "paginas.pdf"), options[0] && !options[1] ? "" : "-f 2 -l 2"));
+            }
+        }
+
+        [Fact]
+        public void FailuresAnswerErrorThroughTheCallbackInsteadOfThrowing()
+        {
+            CLS_MarkingPDF marking = Marking(ProcnasaCallBack(), Template("Fecha", "dd/MM/yyyy", "Importe", "#,##0.00"));
+            marking.CreateTableFilesExcel();
+            DataTable report = marking.ConvertData(Movements(new[] { "1", "09/03/2024", "80.00" }));
+            marking.Find(report);
+            marking.dtFiles.Rows.Add(null, null, Path.Combine(folder, "no-existe.pdf"), null, null);
+            marking.Find(report);
+            marking.TemplatesPDFInfo = new CLS_PDFUtility.TemplatesPDFInfo();
+            marking.Find(report);
+            Assert.Equal(new[] { "Find: No se han cargado los PDF de Estado de Cuenta", "Find: No existe el archivo PDF " + Path.Combine(folder, "no-existe.pdf"),
+                "Find: No se ha configurado una plantilla de búsqueda" }, steps.Where(x => x.StepCustom == "ERROR").Select(x => x.MssgError));
+        }
+
+        [Fact]
+        public void TheResolverKeepsThePickedHitRenumbersPerFileAndClosesThroughTheCallback()
+        {
+            CLS_MarkingPDF marking = new CLS_MarkingPDF();
+            marking.CreateTableFilesExcel();
+            marking.dtFiles.Rows.Add("1", 2, "a.pdf", null, null);
+            marking.dtFiles.Rows.Add("2", 1, "b.pdf", null, null);
+            marking.PDFSearchResults = new List<CLS_PDFSearchResult_Info>
+            {
+                new CLS_PDFSearchResult_Info { Id = 1, ItIsValid = true, Order = 1, Page = 1, Top = 90, FileName = "a.pdf" },
+                new CLS_PDFSearchResult_Info { Id = 2, Order = 2, Page = 1, Top = 100, FileName = "a.pdf" },
+                new CLS_PDFSearchResult_Info { Id = 2, Order = 3, Page = 2, Top = 80, FileName = "a.pdf" },
+                new CLS_PDFSearchResult_Info { Id = 3, ItIsValid = true, Order = 1, Page = 1, Top = 90, FileName = "b.pdf" },
+            };
+            DataTable report = marking.ConvertData(Movements(new[] { "1", "", "" }, new[] { "2", "", "" }, new[] { "3", "", "" }));
+            DataTable duplicates = report.Clone();
+            duplicates.ImportRow(report.Rows[1]);
+            List<CLS_MarkingConfiguration_Info> marks = new[] { 1, 2, 3 }.Select(x => new CLS_MarkingConfiguration_Info { Id = x, Prefix = "MOV" }).ToList();
+            PdfDuplicateResolverForm resolver = new PdfDuplicateResolverForm
+            {
+                ListSearchResultInfo = marking.PDFSearchResults, ListMarkingConfigurationInfo = marks, DataTableDuplicates = duplicates,
+                DataTableWorkPaper = report, CallBack = ProcnasaCallBack(), TypeSort = CLS_PDFUtility.PDFSortType.ReiniciarPorArchivo, MarkingPDFBAL = marking
+            };
+            using (new User().On<PdfDuplicateResolverForm>(form =>
+            {
+                GridView candidates = (GridView)User.Find<GridControl>(form, "CandidatesGridControl").MainView;
+                Assert.Equal(2, candidates.RowCount);
+                candidates.SetRowCellValue(1, "Valido", true);
+                form.Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(x => x.Caption == "Aplicar Selección").PerformClick();
+            }))
+                resolver.ShowDialog();
+
+            Assert.Equal(new[] { "True 1 1 MOV1", "True 2 2 MOV2", "True 1 1 MOV1" }, report.Rows.Cast<DataRow>().Select(x => x["Encontrado"] + " " + x["OrdenDeBusqueda"] + " " + x["Pagina"] + " " + x["MarcaEnPDF"]));
+            Assert.Equal(new[] { "MOV1", "MOV2", "MOV1" }, marks.Select(x => x.Text));
+            Assert.Equal("CLOSEFORMRESOLVE", steps.Single().StepCustom);
         }
     }
 }
