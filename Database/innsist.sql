@@ -10,3 +10,21 @@ CREATE TABLE IF NOT EXISTS Empresas (
     CompanyKey VARCHAR(10) PRIMARY KEY,
     Nombre VARCHAR(300) NOT NULL
 );
+
+-- UUID assignment (issue 12): the CFDIs of each company and period that INNSIST holds without a
+-- póliza (Periodo zero-padded, "03"), which CNAU's "Traer UUIDs de INNSIST" copies
+-- (CLS_UUIDsSinAsignar_BAL.LoadUUIDsSinAsignarfromINNSIST).
+CREATE TABLE IF NOT EXISTS BwG_UUIDsSinAsignados (
+    Id INT AUTO_INCREMENT PRIMARY KEY,
+    CompanyKey VARCHAR(10) NOT NULL,
+    Ejercicio INT NOT NULL,
+    Periodo CHAR(2) NOT NULL,
+    UUID VARCHAR(36) NOT NULL,
+    RFC VARCHAR(13),
+    Fecha DATETIME,
+    Total DECIMAL(20,2),
+    Serie VARCHAR(25),
+    Folio VARCHAR(40),
+    TipoComprobante VARCHAR(10),
+    Origen VARCHAR(50)
+);

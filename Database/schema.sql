@@ -67,3 +67,19 @@ CREATE TABLE IF NOT EXISTS eFact_Certificado (
     ValidoDesde DATETIME NOT NULL,
     ValidoHasta DATETIME NOT NULL
 );
+
+-- UUID assignment (issue 12), Facturak's tables for the XML import: the company databases the
+-- import also writes to (CLS_ComConBAL: RFC, SQL Server-form connection string) and the import log
+-- (CLS_BitacoraBAL).
+CREATE TABLE IF NOT EXISTS eFact_ComCon (
+    Id INT AUTO_INCREMENT PRIMARY KEY,
+    RFC VARCHAR(13) NOT NULL,
+    Conn VARCHAR(500) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS eFact_Bitacora (
+    Id INT AUTO_INCREMENT PRIMARY KEY,
+    Fecha DATETIME NOT NULL,
+    Usuario VARCHAR(50),
+    Archivo VARCHAR(260),
+    Mensaje TEXT
+);

@@ -20,50 +20,195 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         public bool CheckIfBookgMaestraSAT()
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.CheckIfBookgMaestraSAT: true when AuditaNET book gMaestraSAT exists."); }
 
+        /// <summary>UUIDs of the period with their assignment (the further links of a UUID,
+        /// "AsignacionMultiple" and "CopiaUUID" rows, are left out). The link columns come as text of
+        /// any length, since the form joins a UUID's further links to them with "|".</summary>
         public DataTable GetSimpleHelpTableUUIDSA(string mes, int anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetSimpleHelpTableUUIDSA: UUIDs of the period with their assignment (UUID_CFDI, NUM_DOC, ..., AnioPoliza, MesPoliza)."); }
+        {
+            return GetUUIDsOfPeriod("COALESCE(OrigenInfo, '') NOT IN ('AsignacionMultiple', 'CopiaUUID')", mes, anio);
+        }
 
+        /// <summary>Rows of ContanetAMR_UUIDsSob of the period (MesPeriodo, AnioPeriodo) that meet the condition.</summary>
+        private static DataTable GetUUIDsOfPeriod(string condition, string mes, int anio)
+        {
+            DataTable table = SqlHelper.GetTable("SELECT NUM_DOC, AnioPeriodo, MesPeriodo, Fecha, NumUnIdenPol, NumUnIdenParti, Serie, Folio, UUID_CFDI, CompNalRFC, "
+                + "CompNalMontoTot, OrigenDoc, TipoDoc, OrigenInfo, CAST(AnioPoliza AS CHAR) AS AnioPoliza, CAST(MesPoliza AS CHAR) AS MesPoliza "
+                + "FROM ContanetAMR_UUIDsSob WHERE NUM_DOC > 0 AND MesPeriodo = @mes AND AnioPeriodo = @anio AND " + condition + " ORDER BY NUM_DOC",
+                GLOBAL.CONFIG.SystemConnectionString, "@mes", mes, "@anio", anio);
+            foreach (string column in new[] { "NumUnIdenPol", "NumUnIdenParti", "AnioPoliza", "MesPoliza" })
+                table.Columns[column].MaxLength = -1;
+            return table;
+        }
+
+        /// <summary>The UUIDs of the period already brought from INNSIST (OrigenInfo "Innsist").</summary>
         public DataTable GetSimpleHelpTableUUIDSAInnsist(string mes, int anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetSimpleHelpTableUUIDSAInnsist: pending UUIDs loaded from INNSIST for the period."); }
+        {
+            return GetUUIDsOfPeriod("OrigenInfo = 'Innsist'", mes, anio);
+        }
 
+        /// <summary>Copies the pending UUIDs of the period (table BwG_UUIDsSinAsignados of the company's
+        /// INNSIST database, and of the payroll database when it is a separate one) into
+        /// ContanetAMR_UUIDsSob with OrigenInfo "Innsist", leaving out UUIDs already there; false when
+        /// none was copied.</summary>
         public bool LoadUUIDsSinAsignarfromINNSIST(string mes, string anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.LoadUUIDsSinAsignarfromINNSIST: copy INNSIST pending UUIDs of the period into ContanetAMR_UUIDsSob."); }
+        {
+            CLS_GeneralConfigLORVAVEX_INNSIST_Info config = new CLS_GeneralConfigLORVAVEX_INNSIST_BAL().GetEntityObject();
+            if (config == null)
+                return false;
+            DataTable pending = GetInnsistPending(config.InnsistServer, config.InnsistDataBase, config.CompanyKey, mes, anio);
+            if (config.Nomina == 1)
+                pending.Merge(GetInnsistPending(config.NominaInnsistServer, config.NominaInnsistDataBase, config.NominaInnsistCompanyKey, mes, anio));
+            CLS_BookDataset book = new CLS_BookDataset("ContanetAMR_UUIDsSob", "NUM_DOC = 0");
+            foreach (DataRow pendingRow in pending.Rows)
+            {
+                string uuid = Convert.ToString(pendingRow["UUID"]).Trim();
+                if (ExistsComprobanteById(uuid) || book.HeaderTable.Select("UUID_CFDI = '" + uuid.Replace("'", "''") + "'").Length > 0)
+                    continue;
+                DataRow row = book.HeaderTable.NewRow();
+                row["UUID_CFDI"] = uuid;
+                row["CompNalRFC"] = pendingRow["RFC"];
+                row["MesPeriodo"] = Convert.ToInt32(mes);
+                row["AnioPeriodo"] = Convert.ToInt32(anio);
+                row["Fecha"] = pendingRow["Fecha"];
+                row["CompNalMontoTot"] = pendingRow["Total"];
+                row["Serie"] = pendingRow["Serie"];
+                row["Folio"] = pendingRow["Folio"];
+                row["TipoDoc"] = pendingRow["TipoComprobante"];
+                row["OrigenDoc"] = pendingRow["Origen"];
+                row["OrigenInfo"] = "Innsist";
+                book.HeaderTable.Rows.Add(row);
+            }
+            book.Update();
+            return book.HeaderTable.Rows.Count > 0;
+        }
+
+        /// <summary>The pending UUIDs of the company in the period, from the INNSIST database on the
+        /// server (the system database's server when none is given).</summary>
+        private static DataTable GetInnsistPending(string server, string dataBase, string companyKey, string mes, string anio)
+        {
+            string serverAndDatabase = (string.IsNullOrWhiteSpace(server) ? "" : "[" + server.Trim() + "].") + "[" + dataBase + "]";
+            return SqlHelper.GetTable("SELECT UUID, RFC, Fecha, Total, Serie, Folio, TipoComprobante, Origen FROM BwG_UUIDsSinAsignados "
+                + "WHERE CompanyKey = @key AND Ejercicio = @anio AND Periodo = @mes ORDER BY Fecha, UUID",
+                CLS_GeneralConfigLORVAVEX_INNSIST_BAL.GetConnectionString(serverAndDatabase), "@key", companyKey, "@anio", anio, "@mes", mes);
+        }
 
         public DataTable GetSimpleHelpTableUUIDAsig(string mes, int anio)
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetSimpleHelpTableUUIDAsig: UUIDs assigned to pólizas of the period (UUID_CFDI, NumUnIdenPol, NumUnIdenParti, ...)."); }
 
+        /// <summary>The further links of UUIDs of the period to other pólizas (OrigenInfo "AsignacionMultiple").</summary>
         public DataTable GetTableUUIDAsigManualMultp(string mes, int anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetTableUUIDAsigManualMultp: UUIDs assigned manually to several pólizas in the period."); }
+        {
+            return GetUUIDsOfPeriod("OrigenInfo = 'AsignacionMultiple'", mes, anio);
+        }
 
+        /// <summary>True when a row links the UUID to that póliza and partida of the póliza period.</summary>
         public bool GetUUIDAsignado2FolioPoliza(string mes, int anio, string uuid, string folioPoliza, string folioPartida)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetUUIDAsignado2FolioPoliza: true when the UUID is assigned to that póliza/partida."); }
+        {
+            return SqlHelper.GetTable("SELECT 1 FROM ContanetAMR_UUIDsSob WHERE NUM_DOC > 0 AND UUID_CFDI = @uuid AND NumUnIdenPol = @poliza "
+                + "AND NumUnIdenParti = @partida AND MesPoliza = @mes AND AnioPoliza = @anio LIMIT 1", GLOBAL.CONFIG.SystemConnectionString,
+                "@uuid", uuid, "@poliza", folioPoliza.Trim(), "@partida", folioPartida.Trim(), "@mes", mes, "@anio", anio).Rows.Count > 0;
+        }
 
+        /// <summary>Row NUM_DOC of ContanetAMR_UUIDsSob as entity, or null.</summary>
         public CLS_UUIDsSinAsignar_Info GetEntityObject(int numDoc)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetEntityObject: ContanetAMR_UUIDsSob row NUM_DOC as entity."); }
+        {
+            DataTable table = SqlHelper.GetTable("SELECT NUM_DOC, UUID_CFDI, NumUnIdenPol, NumUnIdenParti, AnioPoliza, MesPoliza, OrigenInfo "
+                + "FROM ContanetAMR_UUIDsSob WHERE NUM_DOC = @numDoc", GLOBAL.CONFIG.SystemConnectionString, "@numDoc", numDoc);
+            if (table.Rows.Count == 0)
+                return null;
+            DataRow row = table.Rows[0];
+            return new CLS_UUIDsSinAsignar_Info
+            {
+                Id = Convert.ToInt32(row["NUM_DOC"]),
+                UUID_CFDI = Convert.ToString(row["UUID_CFDI"]),
+                NumUnIdenPol = Convert.ToString(row["NumUnIdenPol"]),
+                NumUnIdenParti = Convert.ToString(row["NumUnIdenParti"]),
+                AnioPoliza = row["AnioPoliza"] == DBNull.Value ? 0 : Convert.ToDouble(row["AnioPoliza"]),
+                MesPoliza = Convert.ToString(row["MesPoliza"]),
+                OrigenInfo = Convert.ToString(row["OrigenInfo"])
+            };
+        }
 
+        /// <summary>Updates row Id, or with Id 0 adds a row (a further link of the UUID) that takes the
+        /// CFDI's data (RFC, period, date, total, serie, folio, type, origin) from the UUID's first row.</summary>
         public void Save(CLS_UUIDsSinAsignar_Info info)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.Save: insert (Id 0) or update the ContanetAMR_UUIDsSob row."); }
+        {
+            CLS_BookDataset book = new CLS_BookDataset("ContanetAMR_UUIDsSob", "NUM_DOC = " + (info.Id > 0 ? info.Id : 0));
+            DataRow row = info.Id > 0 ? book.HeaderTable.Rows[0] : book.HeaderTable.NewRow();
+            if (info.Id == 0)
+            {
+                DataTable comprobante = GetComprobanteById(info.UUID_CFDI);
+                if (comprobante.Rows.Count > 0)
+                    foreach (DataColumn column in comprobante.Columns)
+                        row[column.ColumnName] = comprobante.Rows[0][column];
+                book.HeaderTable.Rows.Add(row);
+            }
+            row["UUID_CFDI"] = info.UUID_CFDI;
+            row["NumUnIdenPol"] = info.NumUnIdenPol;
+            row["NumUnIdenParti"] = info.NumUnIdenParti;
+            row["AnioPoliza"] = Convert.ToInt32(info.AnioPoliza);
+            row["MesPoliza"] = Convert.ToInt32(info.MesPoliza);
+            row["OrigenInfo"] = info.OrigenInfo;
+            book.Update();
+            info.Id = Convert.ToInt32(row["NUM_DOC"]);
+        }
 
+        /// <summary>Links row NUM_DOC to the póliza and partida of the póliza period.</summary>
         public void AsignarFolioPoliza(int numDoc, int folioPoliza, int folioPartida, int mes, int anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.AsignarFolioPoliza: assign the UUID row to the póliza/partida of the period."); }
+        {
+            SqlHelper.GetTable("UPDATE ContanetAMR_UUIDsSob SET NumUnIdenPol = @poliza, NumUnIdenParti = @partida, MesPoliza = @mes, AnioPoliza = @anio "
+                + "WHERE NUM_DOC = @numDoc", GLOBAL.CONFIG.SystemConnectionString,
+                "@poliza", folioPoliza.ToString(), "@partida", folioPartida.ToString(), "@mes", mes, "@anio", anio, "@numDoc", numDoc);
+        }
 
+        /// <summary>Removes the link of row NUM_DOC. With actualizarPoliza (the UUID's row as the
+        /// assignment screen shows it, with all its links) the further links of that UUID in the period
+        /// (mes, anio of the UUIDs) go too.</summary>
         public void DesAsignarFolioPoliza(int numDoc, bool actualizarPoliza, string mes, int anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.DesAsignarFolioPoliza: remove the assignment of the UUID row (and from the póliza when asked)."); }
+        {
+            if (actualizarPoliza)
+                SqlHelper.GetTable("DELETE m FROM ContanetAMR_UUIDsSob m JOIN ContanetAMR_UUIDsSob u ON u.UUID_CFDI = m.UUID_CFDI "
+                    + "WHERE u.NUM_DOC = @numDoc AND m.OrigenInfo = 'AsignacionMultiple' AND m.MesPeriodo = @mes AND m.AnioPeriodo = @anio",
+                    GLOBAL.CONFIG.SystemConnectionString, "@numDoc", numDoc, "@mes", mes, "@anio", anio);
+            SqlHelper.GetTable("UPDATE ContanetAMR_UUIDsSob SET NumUnIdenPol = NULL, NumUnIdenParti = NULL, MesPoliza = NULL, AnioPoliza = NULL "
+                + "WHERE NUM_DOC = @numDoc", GLOBAL.CONFIG.SystemConnectionString, "@numDoc", numDoc);
+        }
 
+        /// <summary>Deletes row NUM_DOC (a further link or a copy of a UUID).</summary>
         public void EliminarUUID2FolioPolizaById(int numDoc)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.EliminarUUID2FolioPolizaById: delete the assignment row NUM_DOC."); }
+        {
+            SqlHelper.GetTable("DELETE FROM ContanetAMR_UUIDsSob WHERE NUM_DOC = @numDoc", GLOBAL.CONFIG.SystemConnectionString, "@numDoc", numDoc);
+        }
 
+        /// <summary>Deletes the UUID copies (OrigenInfo "CopiaUUID") on pólizas of the period: those of the
+        /// póliza, or of its partida when given; every copy of the period when no póliza is given.</summary>
         public void EliminarCopiaUUID2FolioPoliza(string folioPoliza, string partida, string mes, int anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.EliminarCopiaUUID2FolioPoliza: delete the UUID copy on the póliza/partida of the period."); }
+        {
+            SqlHelper.GetTable("DELETE FROM ContanetAMR_UUIDsSob WHERE OrigenInfo = 'CopiaUUID' AND MesPoliza = @mes AND AnioPoliza = @anio "
+                + "AND (@poliza = '' OR NumUnIdenPol = @poliza) AND (@partida = '' OR NumUnIdenParti = @partida)", GLOBAL.CONFIG.SystemConnectionString,
+                "@mes", mes, "@anio", anio, "@poliza", (folioPoliza ?? "").Trim(), "@partida", (partida ?? "").Trim());
+        }
 
+        /// <summary>The CFDI's data from the UUID's rows of ContanetAMR_UUIDsSob, its first row first.</summary>
         public DataTable GetComprobanteById(string uuid)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetComprobanteById: ContanetAMR_UUIDsSob rows of the UUID (CompNalRFC, MesPeriodo, Fecha, CompNalMontoTot, AnioPeriodo)."); }
+        {
+            return SqlHelper.GetTable("SELECT CompNalRFC, MesPeriodo, Fecha, CompNalMontoTot, AnioPeriodo, Serie, Folio, TipoDoc, OrigenDoc "
+                + "FROM ContanetAMR_UUIDsSob WHERE NUM_DOC > 0 AND UUID_CFDI = @uuid ORDER BY NUM_DOC", GLOBAL.CONFIG.SystemConnectionString, "@uuid", uuid);
+        }
 
         public bool ExistsComprobanteById(string uuid)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.ExistsComprobanteById: true when the UUID is already in ContanetAMR_UUIDsSob."); }
+        {
+            return SqlHelper.GetTable("SELECT 1 FROM ContanetAMR_UUIDsSob WHERE NUM_DOC > 0 AND UUID_CFDI = @uuid LIMIT 1",
+                GLOBAL.CONFIG.SystemConnectionString, "@uuid", uuid).Rows.Count > 0;
+        }
 
+        /// <summary>The UUID's row of AuditaNET's gMaestraSAT (NUM_DOC, UUIDSAT, OrigenSAT, CanceladoSAT), or null.</summary>
         public DataRow GetEntityObjectByUUIDInAuditaNET(string uuid)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetEntityObjectByUUIDInAuditaNET: AuditaNET gMaestraSAT row of the UUID (CanceladoSAT), or null."); }
+        {
+            DataTable table = SqlHelper.GetTable("SELECT NUM_DOC, UUIDSAT, OrigenSAT, CanceladoSAT FROM gMaestraSAT WHERE UUIDSAT = @uuid ORDER BY NUM_DOC LIMIT 1",
+                GLOBAL.CONFIG.SystemConnectionString, "@uuid", uuid);
+            return table.Rows.Count > 0 ? table.Rows[0] : null;
+        }
 
         public DataTable GetSimpleHelpAuditaNETvsContaNET(string mes, int anio)
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetSimpleHelpAuditaNETvsContaNET: AuditaNET vs ContaNET comparison of the period (UUID, Estatus, RFC, ..., AUDITANET, CONTANET)."); }

@@ -12,11 +12,42 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
         public DataTable GetSimpleHelpTable(string mes, int anio)
         { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetSimpleHelpTable: póliza lines of ContaNET_NewPolizasSAT for MesPeriodo/AnioPeriodo."); }
 
+        /// <summary>The póliza lines of the period for the póliza help (NUMUNIDENPOL, NUMUNIDENPARTI,
+        /// CONCEPTO, FECHA, CONCEPTOPARTIDA, DESCCTA, CARGOS, CREDITOS).</summary>
         public DataTable GetSimpleHelpTableFolioPolizas(string mes, int anio)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetSimpleHelpTableFolioPolizas: distinct póliza folios (NumUnIdenPol, NumUnIdenParti, Concepto, Fecha...) of the period."); }
+        {
+            return GetPolizasOfPeriod("NumUnIdenPol AS NUMUNIDENPOL, NumUnIdenParti AS NUMUNIDENPARTI, Concepto AS CONCEPTO, Fecha AS FECHA, "
+                + "ConceptoPartida AS CONCEPTOPARTIDA, DescCta AS DESCCTA, Cargos AS CARGOS, Creditos AS CREDITOS", LinesOrder, mes, anio);
+        }
 
+        /// <summary>The póliza lines of the period for the report, in the 16 columns it renames by
+        /// position (Versión, RFC Contribuyente, Mes/Año Periodo, Folio Póliza/Partida, Fecha, Concepto,
+        /// Cuenta, Descripción, Concepto Partida, Cargos, Creditos, UUID, RFC, Monto Total). The last three
+        /// are text of any length, since the report joins the UUIDs assigned to the line to them with "|".</summary>
         public DataTable GetPolForReport(string mes, int anio)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetPolForReport: póliza lines of the period for the auxiliary-folio report."); }
+        {
+            DataTable table = GetPolizasOfPeriod("VersionDocumentoSAT, RFCcontribuyente, MesPeriodo, AnioPeriodo, NumUnIdenPol, NumUnIdenParti, Fecha, "
+                + "Concepto, NumCuenta, DescCta, ConceptoPartida, Cargos, Creditos, UUID_CFDI, CompNalRFC, CAST(CompNalMontoTotal AS CHAR) AS CompNalMontoTotal", LinesOrder, mes, anio);
+            foreach (string column in new[] { "UUID_CFDI", "CompNalRFC", "CompNalMontoTotal" })
+                table.Columns[column].MaxLength = -1;
+            return table;
+        }
+
+        private const string LinesOrder = " ORDER BY CAST(NumUnIdenPol AS UNSIGNED), NumUnIdenPol, CAST(NumUnIdenParti AS UNSIGNED), NUM_DOC";
+
+        /// <summary>The columns of the póliza lines of the period (MesPeriodo, AnioPeriodo), the SQL tail
+        /// (further conditions, grouping, order) and its values (name, value pairs) appended.</summary>
+        private static DataTable GetPolizasOfPeriod(string columns, string tail, string mes, int anio, params object[] nameValuePairs)
+        {
+            object[] values = new object[nameValuePairs.Length + 4];
+            values[0] = "@mes";
+            values[1] = mes;
+            values[2] = "@anio";
+            values[3] = anio;
+            nameValuePairs.CopyTo(values, 4);
+            return LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("SELECT " + columns + " FROM ContaNET_NewPolizasSAT WHERE NUM_DOC > 0 "
+                + "AND MesPeriodo = @mes AND AnioPeriodo = @anio" + tail, LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString, values);
+        }
 
         public CLS_PLZ_PolizasEntity GetPolizasObject(DataTable polizas, string mes, int anio, DataTable uuidsAsignados)
         { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetPolizasObject: build the Pólizas del periodo entity from the lines, adding manually assigned UUIDs."); }
@@ -30,14 +61,26 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
         public DataTable GetSimpleHelpTablePolizasbyNUMUNIDENPOL(string mes, int anio, string numUnIdenPol)
         { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetSimpleHelpTablePolizasbyNUMUNIDENPOL: lines of one póliza of the period."); }
 
+        /// <summary>True when the póliza line of the period carries the UUID itself.</summary>
         public bool GetUUIDInPolizabyFolPolFolPar(string mes, int anio, string uuid, string folioPoliza, string folioPartida)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.GetUUIDInPolizabyFolPolFolPar: true when the UUID is already on that póliza/partida."); }
+        {
+            return GetPolizasOfPeriod("1", " AND NumUnIdenPol = @poliza AND NumUnIdenParti = @partida AND UUID_CFDI = @uuid LIMIT 1", mes, anio,
+                "@poliza", folioPoliza.Trim(), "@partida", folioPartida.Trim(), "@uuid", uuid).Rows.Count > 0;
+        }
 
+        /// <summary>True when the póliza (and partida; 0 = any) exists in the period.</summary>
         public bool FolioPolizaExists(string mes, int anio, int folioPoliza, int folioPartida)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.FolioPolizaExists: true when the póliza (and partida, 0 = any) exists in the period."); }
+        {
+            return GetPolizasOfPeriod("1", " AND NumUnIdenPol = @poliza AND (@partida = '0' OR NumUnIdenParti = @partida) LIMIT 1", mes, anio,
+                "@poliza", folioPoliza.ToString(), "@partida", folioPartida.ToString()).Rows.Count > 0;
+        }
 
+        /// <summary>One row per póliza of the period (NumUnIdenPol, Concepto, Fecha) for the F4 help.</summary>
         public DataTable ObtenerInfoPolizasUnif(string mes, int anio)
-        { throw new NotImplementedException("CLS_PolizasSAT_BAL.ObtenerInfoPolizasUnif: one row per póliza (NumUnIdenPol, Concepto, Fecha) for the F4 help."); }
+        {
+            return GetPolizasOfPeriod("NumUnIdenPol, MIN(Concepto) AS Concepto, MIN(Fecha) AS Fecha",
+                " GROUP BY NumUnIdenPol ORDER BY CAST(NumUnIdenPol AS UNSIGNED), NumUnIdenPol", mes, anio);
+        }
 
         public bool isKeyProcessed(int anio, int mes)
         { throw new NotImplementedException("CLS_PolizasSAT_BAL.isKeyProcessed: true when asignarPorKEY already ran for the period."); }

@@ -9,10 +9,11 @@ namespace LORVAVEX.MINETRA.Satelites.Facturak.Entity
         public string Conn { get; set; }
     }
 
-    /// <summary>Entry of the import log (bitácora).</summary>
+    /// <summary>Entry of the import log (bitácora): the file and what became of it.</summary>
     public class CLS_BitacoraInfo
     {
         public int Id { get; set; }
+        public string FileName { get; set; }
         public string Message { get; set; }
     }
 }
