@@ -199,6 +199,34 @@ namespace DevExpress.XtraEditors
         public FormIconOptions IconOptions { get; private set; }
         public AppearanceObject Appearance { get; private set; }
         public bool AllowFormGlass { get; set; }
+
+        private bool disposeWhenClosed;
+
+        /// <summary>A dialog that disposes itself while ShowDialog runs (from its Load or a button) is
+        /// closed instead and disposed once ShowDialog has returned: Mono's ShowDialog fails on a
+        /// disposed form and gives the other forms back their input only when the dialog closes.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && !IsDisposed)
+            {
+                Close();
+                if (!disposeWhenClosed)
+                {
+                    disposeWhenClosed = true;
+                    Application.Idle += DisposeWhenClosed;
+                }
+                return;
+            }
+            base.Dispose(disposing);
+        }
+
+        private void DisposeWhenClosed(object sender, EventArgs e)
+        {
+            if (Modal || Visible)
+                return;
+            Application.Idle -= DisposeWhenClosed;
+            Dispose();
+        }
     }
 
     /// <summary>Shows a control in a modal dialog with standard buttons and returns the button pressed.</summary>

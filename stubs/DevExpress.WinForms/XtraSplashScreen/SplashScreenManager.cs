@@ -194,7 +194,9 @@ namespace DevExpress.XtraSplashScreen
             if (ClosingDelay > 0) Thread.Sleep(Math.Min(ClosingDelay, 2000));
             try
             {
-                if (f.IsHandleCreated && !f.IsDisposed) f.BeginInvoke(new Action(() => f.Close()));
+                // The form's own loop is ended too: while the caller runs a modal dialog, Mono's
+                // Application.Run on this thread does not end when its form closes.
+                if (f.IsHandleCreated && !f.IsDisposed) f.BeginInvoke(new Action(() => { f.Close(); Application.ExitThread(); }));
             }
             catch (InvalidOperationException) { }
             if (t != null && t != Thread.CurrentThread) t.Join(3000);
