@@ -29,13 +29,9 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
             book = new CLS_Book().GetBook(bookName);
             if (book == null)
                 throw new InvalidOperationException("El book [" + bookName + "] no existe.");
-            using (MySqlDataAdapter adapter = new MySqlDataAdapter(
-                "SELECT * FROM " + Quote(book.HeaderTableName) + (string.IsNullOrWhiteSpace(filter) ? "" : " WHERE " + filter),
-                SqlHelper.CreateConnection(GLOBAL.CONFIG.SystemConnectionString)))
-            {
-                HeaderTable = new DataTable(book.HeaderTableName);
-                adapter.Fill(HeaderTable);
-            }
+            HeaderTable = SqlHelper.GetTable("SELECT * FROM " + Quote(book.HeaderTableName) + (string.IsNullOrWhiteSpace(filter) ? "" : " WHERE " + filter),
+                GLOBAL.CONFIG.SystemConnectionString);
+            HeaderTable.TableName = book.HeaderTableName;
         }
 
         public string BookName { get; private set; }

@@ -19,8 +19,6 @@ using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms;
 using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.ImportXML;
 using LORVAVEX.MINETRA.Satelites.Facturak.Business;
 using LORVAVEX.MINETRA.Satelites.Facturak.Entity;
-using LORVAVEX.PROCNASA;
-using LORVAVEX.PROCNASA.Classes;
 using Xunit;
 
 namespace ContaNET.Tests.UuidAssignment
@@ -158,7 +156,7 @@ namespace ContaNET.Tests.UuidAssignment
         [Fact]
         public void InnsistOptionsAreHiddenWithoutSettingsAndBringThePeriodsPendingUuidsOnce()
         {
-            GLOBAL.CONFIG = new CLS_Config99("Lorvavex", AppDomain.CurrentDomain.BaseDirectory) { SystemConnectionString = TestDatabase.CreateEmpty("contanet_test_uuids") };
+            TestDatabase.UseNewDatabase("contanet_test_uuids", false);
             using (User user = new User())
             using (AssignUUIDsForm form = new AssignUUIDsForm())
             {
