@@ -27,8 +27,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         }
 
         /// <summary>UUIDs of the period with their assignment (the further links of a UUID,
-        /// "AsignacionMultiple" and "CopiaUUID" rows, are left out). The link columns come as text of
-        /// any length, since the form joins a UUID's further links to them with "|".</summary>
+        /// "AsignacionMultiple" and "CopiaUUID" rows, are left out). AnioPoliza and MesPoliza come as
+        /// text, since the form joins a UUID's further links to the link columns with "|".</summary>
         public DataTable GetSimpleHelpTableUUIDSA(string mes, int anio)
         {
             return GetUUIDsOfPeriod("COALESCE(OrigenInfo, '') NOT IN ('AsignacionMultiple', 'CopiaUUID')", mes, anio);
@@ -37,13 +37,10 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         /// <summary>Rows of ContanetAMR_UUIDsSob of the period (MesPeriodo, AnioPeriodo) that meet the condition.</summary>
         private static DataTable GetUUIDsOfPeriod(string condition, string mes, int anio)
         {
-            DataTable table = SqlHelper.GetTable("SELECT NUM_DOC, AnioPeriodo, MesPeriodo, Fecha, NumUnIdenPol, NumUnIdenParti, Serie, Folio, UUID_CFDI, CompNalRFC, "
+            return SqlHelper.GetTable("SELECT NUM_DOC, AnioPeriodo, MesPeriodo, Fecha, NumUnIdenPol, NumUnIdenParti, Serie, Folio, UUID_CFDI, CompNalRFC, "
                 + "CompNalMontoTot, OrigenDoc, TipoDoc, OrigenInfo, CAST(AnioPoliza AS CHAR) AS AnioPoliza, CAST(MesPoliza AS CHAR) AS MesPoliza "
                 + "FROM ContanetAMR_UUIDsSob WHERE NUM_DOC > 0 AND MesPeriodo = @mes AND AnioPeriodo = @anio AND " + condition + " ORDER BY NUM_DOC",
                 GLOBAL.CONFIG.SystemConnectionString, "@mes", mes, "@anio", anio);
-            foreach (string column in new[] { "NumUnIdenPol", "NumUnIdenParti", "AnioPoliza", "MesPoliza" })
-                table.Columns[column].MaxLength = -1;
-            return table;
         }
 
         /// <summary>The UUIDs of the period already brought from INNSIST (OrigenInfo "Innsist").</summary>

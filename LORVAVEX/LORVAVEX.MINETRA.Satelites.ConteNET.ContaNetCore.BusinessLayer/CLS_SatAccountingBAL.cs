@@ -28,15 +28,12 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
 
         /// <summary>The póliza lines of the period for the report, in the 16 columns it renames by
         /// position (Versión, RFC Contribuyente, Mes/Año Periodo, Folio Póliza/Partida, Fecha, Concepto,
-        /// Cuenta, Descripción, Concepto Partida, Cargos, Creditos, UUID, RFC, Monto Total). The last three
-        /// are text of any length, since the report joins the UUIDs assigned to the line to them with "|".</summary>
+        /// Cuenta, Descripción, Concepto Partida, Cargos, Creditos, UUID, RFC, Monto Total). Monto Total
+        /// comes as text, since the report joins the totals of the UUIDs assigned to the line with "|".</summary>
         public DataTable GetPolForReport(string mes, int anio)
         {
-            DataTable table = GetPolizasOfPeriod("VersionDocumentoSAT, RFCcontribuyente, MesPeriodo, AnioPeriodo, NumUnIdenPol, NumUnIdenParti, Fecha, "
+            return GetPolizasOfPeriod("VersionDocumentoSAT, RFCcontribuyente, MesPeriodo, AnioPeriodo, NumUnIdenPol, NumUnIdenParti, Fecha, "
                 + "Concepto, NumCuenta, DescCta, ConceptoPartida, Cargos, Creditos, UUID_CFDI, CompNalRFC, CAST(CompNalMontoTotal AS CHAR) AS CompNalMontoTotal", LinesOrder, mes, anio);
-            foreach (string column in new[] { "UUID_CFDI", "CompNalRFC", "CompNalMontoTotal" })
-                table.Columns[column].MaxLength = -1;
-            return table;
         }
 
         private const string LinesOrder = " ORDER BY CAST(NumUnIdenPol AS UNSIGNED), NumUnIdenPol, CAST(NumUnIdenParti AS UNSIGNED), NUM_DOC";
