@@ -168,12 +168,12 @@ namespace ContaNET.Tests.UuidAssignment
             CLS_GeneralConfigLORVAVEX_INNSIST_BAL settings = new CLS_GeneralConfigLORVAVEX_INNSIST_BAL();
             CLS_GeneralConfigLORVAVEX_INNSIST_Info info = settings.GetEntityObject() ?? new CLS_GeneralConfigLORVAVEX_INNSIST_Info { CompanyRFC = TestDatabase.Rfc };
             info.InnsistServer = "127.0.0.1";
-            info.InnsistDataBase = "innsist";
+            info.InnsistDataBase = "INNSIST";
             info.CompanyKey = "T12";
             info.Nomina = 0;
             settings.Save(info);
-            TestDatabase.Query("DELETE FROM innsist.BwG_UUIDsSinAsignados WHERE CompanyKey = 'T12'");
-            TestDatabase.Query("INSERT INTO innsist.BwG_UUIDsSinAsignados (CompanyKey, Ejercicio, Periodo, UUID, RFC, Fecha, Total, Origen) VALUES "
+            TestDatabase.Query("DELETE FROM INNSIST.BwG_UUIDsSinAsignados WHERE CompanyKey = 'T12'");
+            TestDatabase.Query("INSERT INTO INNSIST.BwG_UUIDsSinAsignados (CompanyKey, Ejercicio, Periodo, UUID, RFC, Fecha, Total, Origen) VALUES "
                 + "('T12', 2019, '11', '12D00000-1111-4000-8000-000000000004', 'XEXX010101000', '2019-11-20', 58, 'Clientes'), "
                 + "('T12', 2019, '12', '12E00000-1111-4000-8000-000000000005', 'XEXX010101000', '2019-12-20', 58, 'Clientes')");
             using (User user = new User())
