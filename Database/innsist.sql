@@ -10,3 +10,26 @@ CREATE TABLE IF NOT EXISTS Empresas (
     CompanyKey VARCHAR(10) PRIMARY KEY,
     Nombre VARCHAR(300) NOT NULL
 );
+
+-- CNAC (issue 10): the accounts and the trial balance per company and period. CLS_BalanzaSAT_BAL.LoadBalanzaINNSISTNiv3
+-- takes the balance of the level-3 accounts into ContaNET_BalanzaSAT; CLS_CatalogoSAT_BAL.LoadCtasEnBalanzaINNSIST takes
+-- the description, level and nature of the balance's accounts into ContaNET_CatalogoSAT.
+CREATE TABLE IF NOT EXISTS Cuentas (
+    CompanyKey VARCHAR(10) NOT NULL,
+    NumCuenta VARCHAR(100) NOT NULL,
+    Descripcion VARCHAR(400) NOT NULL,
+    Nivel INT NOT NULL,
+    Naturaleza CHAR(1) NOT NULL,
+    PRIMARY KEY (CompanyKey, NumCuenta)
+);
+CREATE TABLE IF NOT EXISTS Balanza (
+    CompanyKey VARCHAR(10) NOT NULL,
+    Anio INT NOT NULL,
+    Mes INT NOT NULL,
+    NumCuenta VARCHAR(100) NOT NULL,
+    SaldoInicial DECIMAL(20,2) NOT NULL,
+    Cargos DECIMAL(20,2) NOT NULL,
+    Creditos DECIMAL(20,2) NOT NULL,
+    SaldoFinal DECIMAL(20,2) NOT NULL,
+    PRIMARY KEY (CompanyKey, Anio, Mes, NumCuenta)
+);

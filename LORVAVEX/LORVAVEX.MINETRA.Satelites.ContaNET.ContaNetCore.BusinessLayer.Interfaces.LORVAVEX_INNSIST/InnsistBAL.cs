@@ -15,7 +15,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
     public class CLS_UUIDsSinAsignar_BAL
     {
         public bool CheckIfBookUUIDSinasignar()
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.CheckIfBookUUIDSinasignar: true when book ContanetAMR_UUIDsSob exists."); }
+        {
+            return new LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer.CLS_Book().GetBook("ContanetAMR_UUIDsSob") != null;
+        }
 
         public bool CheckIfBookgMaestraSAT()
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.CheckIfBookgMaestraSAT: true when AuditaNET book gMaestraSAT exists."); }
@@ -29,8 +31,12 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         public bool LoadUUIDsSinAsignarfromINNSIST(string mes, string anio)
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.LoadUUIDsSinAsignarfromINNSIST: copy INNSIST pending UUIDs of the period into ContanetAMR_UUIDsSob."); }
 
+        /// <summary>The rows of ContanetAMR_UUIDsSob assigned to a póliza of the period (AnioPoliza, MesPoliza).</summary>
         public DataTable GetSimpleHelpTableUUIDAsig(string mes, int anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetSimpleHelpTableUUIDAsig: UUIDs assigned to pólizas of the period (UUID_CFDI, NumUnIdenPol, NumUnIdenParti, ...)."); }
+        {
+            return SqlHelper.GetTable("SELECT * FROM ContanetAMR_UUIDsSob WHERE AnioPoliza = @anio AND MesPoliza = @mes AND COALESCE(NumUnIdenPol, '') <> '' ORDER BY NUM_DOC",
+                GLOBAL.CONFIG.SystemConnectionString, "@anio", anio, "@mes", Convert.ToInt32(mes));
+        }
 
         public DataTable GetTableUUIDAsigManualMultp(string mes, int anio)
         { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetTableUUIDAsigManualMultp: UUIDs assigned manually to several pólizas in the period."); }

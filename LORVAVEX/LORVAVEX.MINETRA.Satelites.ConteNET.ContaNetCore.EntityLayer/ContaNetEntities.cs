@@ -105,9 +105,88 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer
         public string Sello { get; set; }
         public string noCertificado { get; set; }
         public string Certificado { get; set; }
+        public List<CLS_PLZ_Poliza> Poliza { get; set; } = new List<CLS_PLZ_Poliza>();
     }
 
+    public class CLS_PLZ_Poliza
+    {
+        public string NumUnIdenPol { get; set; }
+        public DateTime Fecha { get; set; }
+        public string Concepto { get; set; }
+        public List<CLS_PLZ_Transaccion> Transaccion { get; set; } = new List<CLS_PLZ_Transaccion>();
+    }
 
+    public class CLS_PLZ_Transaccion
+    {
+        public string NumCta { get; set; }
+        public string DesCta { get; set; }
+        public string Concepto { get; set; }
+        public double Debe { get; set; }
+        public double Haber { get; set; }
+        public List<CLS_ComprobanteEntity> CompNal { get; set; } = new List<CLS_ComprobanteEntity>();
+        public List<CLS_ComprobanteEntity> CompNalOtr { get; set; } = new List<CLS_ComprobanteEntity>();
+        public List<CLS_ComprobanteEntity> CompExt { get; set; } = new List<CLS_ComprobanteEntity>();
+        public List<CLS_PLZ_Cheque> Cheque { get; set; } = new List<CLS_PLZ_Cheque>();
+        public List<CLS_PLZ_Transferencia> Transferencia { get; set; } = new List<CLS_PLZ_Transferencia>();
+        public List<CLS_PLZ_OtrMetodoPago> OtrMetodoPago { get; set; } = new List<CLS_PLZ_OtrMetodoPago>();
+    }
+
+    /// <summary>A comprobante of a transacción (CompNal, CompNalOtr, CompExt) or of an auxiliary
+    /// folio (ComprNal, ComprNalOtr, ComprExt); each element uses its own attributes of these.</summary>
+    public class CLS_ComprobanteEntity
+    {
+        public string UUID_CFDI { get; set; }
+        public string CFD_CBB_Serie { get; set; }
+        public string CFD_CBB_NumFol { get; set; }
+        public string NumFactExt { get; set; }
+        public string TaxID { get; set; }
+        public string RFC { get; set; }
+        public double MontoTotal { get; set; }
+        public string MetPagoAux { get; set; }
+        public string Moneda { get; set; }
+        public string TipCamb { get; set; }
+    }
+
+    public class CLS_PLZ_Cheque
+    {
+        public string Num { get; set; }
+        public string BanEmisNal { get; set; }
+        public string BanEmisExt { get; set; }
+        public string CtaOri { get; set; }
+        public DateTime Fecha { get; set; }
+        public string Benef { get; set; }
+        public string RFC { get; set; }
+        public double Monto { get; set; }
+        public string Moneda { get; set; }
+        public string TipCamb { get; set; }
+    }
+
+    public class CLS_PLZ_Transferencia
+    {
+        public string CtaOri { get; set; }
+        public string BancoOriNal { get; set; }
+        public string BancoOriExt { get; set; }
+        public string CtaDest { get; set; }
+        public string BancoDestNal { get; set; }
+        public string BancoDestExt { get; set; }
+        public DateTime Fecha { get; set; }
+        public string Benef { get; set; }
+        public string RFC { get; set; }
+        public double Monto { get; set; }
+        public string Moneda { get; set; }
+        public string TipCamb { get; set; }
+    }
+
+    public class CLS_PLZ_OtrMetodoPago
+    {
+        public string MetPagoPol { get; set; }
+        public DateTime Fecha { get; set; }
+        public string Benef { get; set; }
+        public string RFC { get; set; }
+        public double Monto { get; set; }
+        public string Moneda { get; set; }
+        public string TipCamb { get; set; }
+    }
 
     // ---- Auxiliar de folios ----
     public class CLS_RepAux_RepAuxFol
@@ -122,11 +201,22 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer
         public string Sello { get; set; }
         public string noCertificado { get; set; }
         public string Certificado { get; set; }
+        public CLS_RepAux_DetAuxFol DetAuxFol { get; set; } = new CLS_RepAux_DetAuxFol();
     }
 
+    /// <summary>The detail of the report: its pólizas (DetAuxFol elements) and their comprobantes.</summary>
     public class CLS_RepAux_DetAuxFol
     {
-        // Detail (pólizas and their comprobantes) is filled by CLS_AuxiliarDeFoliosBAL.AuxFoliosZalbenoEntity_det.
+        public List<CLS_RepAux_Poliza> Polizas { get; set; } = new List<CLS_RepAux_Poliza>();
+    }
+
+    public class CLS_RepAux_Poliza
+    {
+        public string NumUnIdenPol { get; set; }
+        public DateTime? Fecha { get; set; }
+        public List<CLS_ComprobanteEntity> ComprNal { get; set; } = new List<CLS_ComprobanteEntity>();
+        public List<CLS_ComprobanteEntity> ComprNalOtr { get; set; } = new List<CLS_ComprobanteEntity>();
+        public List<CLS_ComprobanteEntity> ComprExt { get; set; } = new List<CLS_ComprobanteEntity>();
     }
 
     // ---- Auxiliar de cuentas ----
@@ -142,7 +232,24 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer
         public string Sello { get; set; }
         public string noCertificado { get; set; }
         public string Certificado { get; set; }
+        public List<CLS_AuxCts_Cuenta> Cuenta { get; set; } = new List<CLS_AuxCts_Cuenta>();
     }
 
+    public class CLS_AuxCts_Cuenta
+    {
+        public string NumCta { get; set; }
+        public string DesCta { get; set; }
+        public double SaldoIni { get; set; }
+        public double SaldoFin { get; set; }
+        public List<CLS_AuxCts_DetalleAux> DetalleAux { get; set; } = new List<CLS_AuxCts_DetalleAux>();
+    }
 
+    public class CLS_AuxCts_DetalleAux
+    {
+        public DateTime Fecha { get; set; }
+        public string NumUnIdenPol { get; set; }
+        public string Concepto { get; set; }
+        public double Debe { get; set; }
+        public double Haber { get; set; }
+    }
 }
