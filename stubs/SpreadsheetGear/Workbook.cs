@@ -78,7 +78,8 @@ namespace SpreadsheetGear
                 }
                 table.Rows.Add(dataRow);
             }
-            table.AcceptChanges();
+            // The rows stay new (Added), as in a table built by its reader: a caller that deletes a row
+            // (CNAF drops the rows above its header row) removes it from the table at once.
             return table;
         }
 
