@@ -196,16 +196,20 @@ namespace ContaNET.Tests.SatXml
         }
 
         [Fact]
-        public void Cn03WritesVersion11WhenTheConfigurationSaysSoAndNothingForAnEmptyPeriod()
+        public void Cn03WritesVersion11WhenTheConfigurationSaysSoAndNothingForADocumentWithoutRows()
         {
             Start(4, version: 11);
             Insert("ContaNET_CatalogoSAT", "USUARIO, VersionDocumentoSAT, RFCcontribuyente, AnioPeriodo, MesPeriodo, CodigoAgrupSAT, NumCuenta, DescripcionCuenta, NivelCuenta, Naturaleza",
                 "admin", "1.1", TestDatabase.Rfc, 2022, 4, "101.01", "1101001", "Caja", 3, "D");
+            Balanza(4, "1101001", 100, 0, 0);
             string memo = null;
             using (User user = Answering().On<SatXmlExportForm>(form =>
             {
-                User.Find<CheckEdit>(form, "CatalogoXMLcheckEdit").Checked = true;
-                User.Find<CheckEdit>(form, "BalanzaXMLcheckEdit").Checked = true;
+                foreach (string check in new[] { "CatalogoXMLcheckEdit", "BalanzaXMLcheckEdit", "GenerarPolizacheckEdit" })
+                    User.Find<CheckEdit>(form, check).Checked = true;
+                User.Find<ComboBoxEdit>(form, "BalanzaTipoEnviocomboBoxEdit").SelectedIndex = 1;
+                User.Find<DateEdit>(form, "BalanzaFechaModdateEdit").EditValue = new DateTime(2022, 5, 2);
+                User.Find<TextBox>(form, "txtPolizaTipoSolicitud").Text = "ABC6912345/22";
                 Period(form, 4);
                 Click(form, "Generar Archivo xml SAT");
                 memo = User.Find<MemoEdit>(form, "InformacionmemoEdit").Text;
@@ -215,11 +219,12 @@ namespace ContaNET.Tests.SatXml
                 Assert.Equal(string.Empty, Run("admin admin CN03"));
                 Assert.DoesNotContain(user.Messages, m => m.StartsWith("¿Desean abrir"));
             }
-            XDocument catalogo = Document(TestDatabase.Rfc + "202204CT");
+            XDocument catalogo = Document(TestDatabase.Rfc + "202204CT"), balanza = Document(TestDatabase.Rfc + "202204BC");
             Assert.Equal(XName.Get("Catalogo", Sat + "1_1/CatalogoCuentas"), catalogo.Root.Name);
-            Assert.Equal("1.1", (string)catalogo.Root.Attribute("Version"));
-            Assert.Contains("AVISO: Balanza de Comprobación en el periodo seleccionado, no tiene registros.", memo);
-            Assert.Equal(new[] { TestDatabase.Rfc + "202204CT.zip" }, Directory.GetFiles(Output).Select(Path.GetFileName));
+            Assert.Equal(XName.Get("Balanza", Sat + "1_1/BalanzaComprobacion"), balanza.Root.Name);
+            Assert.Equal(new[] { "1.1", "C", "2022-05-02" }, new[] { "Version", "TipoEnvio", "FechaModBal" }.Select(a => (string)balanza.Root.Attribute(a)));
+            Assert.Contains("AVISO: Catálogo de Polizas en el periodo seleccionado, no tiene registros.", memo);
+            Assert.Equal(2, Directory.GetFiles(Output).Length);
         }
 
         [Fact]
