@@ -172,8 +172,8 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
     {
         public DataTable GetSimpleHelpTable(string mes, int anio)
         {
-            return CLS_SatData.Period("SELECT CodigoAgrupSAT, NumCuenta, DescripcionCuenta, NivelCuenta, Naturaleza, NUM_DOC AS Num_doc FROM ContaNET_CatalogoSAT "
-                + "WHERE MesPeriodo = @mes AND AnioPeriodo = @anio ORDER BY NUM_DOC", mes, anio);
+            return LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("SELECT CodigoAgrupSAT, NumCuenta, DescripcionCuenta, NivelCuenta, Naturaleza, NUM_DOC AS Num_doc FROM ContaNET_CatalogoSAT "
+                + "WHERE MesPeriodo = @mes AND AnioPeriodo = @anio ORDER BY NumCuenta", LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString, "@mes", Convert.ToInt32(mes), "@anio", anio);
         }
 
         /// <summary>The period's catalogue with the name of each account's SAT grouping code.</summary>
@@ -235,8 +235,8 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
     {
         public DataTable GetSimpleHelpTable(string mes, int anio)
         {
-            return CLS_SatData.Period("SELECT NumCuenta, SaldoInicial, Cargos, Creditos, SaldoFinal, Certificado, noCertificado, Sello, USUARIO FROM ContaNET_BalanzaSAT "
-                + "WHERE MesPeriodo = @mes AND AnioPeriodo = @anio ORDER BY NUM_DOC", mes, anio);
+            return LORVAVEX.PROCNASA.DataAccess.SqlHelper.GetTable("SELECT NumCuenta, SaldoInicial, Cargos, Creditos, SaldoFinal, Certificado, noCertificado, Sello, USUARIO FROM ContaNET_BalanzaSAT "
+                + "WHERE MesPeriodo = @mes AND AnioPeriodo = @anio ORDER BY NumCuenta", LORVAVEX.PROCNASA.GLOBAL.CONFIG.SystemConnectionString, "@mes", Convert.ToInt32(mes), "@anio", anio);
         }
 
         /// <summary>The period's balanza with each account's grouping code (from the period's catalogue), its
