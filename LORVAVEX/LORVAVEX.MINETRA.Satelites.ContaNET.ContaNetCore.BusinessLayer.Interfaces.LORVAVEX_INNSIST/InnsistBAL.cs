@@ -17,7 +17,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
     public class CLS_UUIDsSinAsignar_BAL
     {
         public bool CheckIfBookUUIDSinasignar()
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.CheckIfBookUUIDSinasignar: true when book ContanetAMR_UUIDsSob exists."); }
+        {
+            return new LORVAVEX.MINETRA.CoreFoundation.eBOOK.BusinessLayer.CLS_Book().GetBook("ContanetAMR_UUIDsSob") != null;
+        }
 
         /// <summary>True when AuditaNET's book gMaestraSAT is in the system database.</summary>
         public bool CheckIfBookgMaestraSAT()
@@ -95,8 +97,12 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
                 CLS_GeneralConfigLORVAVEX_INNSIST_BAL.GetConnectionString(serverAndDatabase), "@key", companyKey, "@anio", anio, "@mes", mes);
         }
 
+        /// <summary>The rows of ContanetAMR_UUIDsSob assigned to a póliza of the period (AnioPoliza, MesPoliza).</summary>
         public DataTable GetSimpleHelpTableUUIDAsig(string mes, int anio)
-        { throw new NotImplementedException("CLS_UUIDsSinAsignar_BAL.GetSimpleHelpTableUUIDAsig: UUIDs assigned to pólizas of the period (UUID_CFDI, NumUnIdenPol, NumUnIdenParti, ...)."); }
+        {
+            return SqlHelper.GetTable("SELECT * FROM ContanetAMR_UUIDsSob WHERE AnioPoliza = @anio AND MesPoliza = @mes AND COALESCE(NumUnIdenPol, '') <> '' ORDER BY NUM_DOC",
+                GLOBAL.CONFIG.SystemConnectionString, "@anio", anio, "@mes", Convert.ToInt32(mes));
+        }
 
         /// <summary>The further links of UUIDs of the period to other pólizas (OrigenInfo "AsignacionMultiple").</summary>
         public DataTable GetTableUUIDAsigManualMultp(string mes, int anio)
