@@ -301,6 +301,7 @@ namespace ContaNET.Tests.CfdiAudit
         public static void Seed()
         {
             TestDatabase.UseSystemDatabase();
+            TestDatabase.Configure();
             TestDatabase.Query("DELETE FROM gMaestraSAT WHERE UUIDSAT LIKE '2023A%'");
             TestDatabase.Query("DELETE FROM ContaNET_NewPolizasSAT WHERE AnioPeriodo = 2023");
             TestDatabase.Query("DELETE FROM ContanetAMR_UUIDsSob WHERE AnioPeriodo = 2023 OR AnioPoliza = 2023");

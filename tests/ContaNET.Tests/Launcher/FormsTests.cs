@@ -9,8 +9,6 @@ using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility;
 using LORVAVEX.MINETRA.Satelites.Facturak.eFacturasWinForms;
 using LORVAVEX.MINETRA.WinForms;
 using LORVAVEX.MINETRA.WinForms.eBook;
-using LORVAVEX.PROCNASA;
-using LORVAVEX.PROCNASA.Classes;
 using Xunit;
 
 namespace ContaNET.Tests.Launcher
@@ -33,8 +31,8 @@ namespace ContaNET.Tests.Launcher
         [Fact]
         public void EveryLauncherFormShowsAndCloses()
         {
-            GLOBAL.CONFIG = new CLS_Config99("Lorvavex", AppDomain.CurrentDomain.BaseDirectory);
-            GLOBAL.CONFIG.Read();
+            TestDatabase.UseSystemDatabase();
+            TestDatabase.Configure();
             List<string> failures = new List<string>();
             using (new FormCloser(form => { }))
             {

@@ -34,6 +34,7 @@ namespace ContaNET.Tests.UuidAssignment
         private static void MakePeriod()
         {
             TestDatabase.UseSystemDatabase();
+            TestDatabase.Configure();
             TestDatabase.Query("DELETE FROM ContaNET_NewPolizasSAT WHERE AnioPeriodo = 2019 AND MesPeriodo = 11");
             TestDatabase.Query("DELETE FROM ContanetAMR_UUIDsSob WHERE (AnioPeriodo = 2019 AND MesPeriodo = 11) OR (AnioPoliza = 2019 AND MesPoliza = 11)");
             TestDatabase.Query("DELETE FROM gMaestraSAT WHERE UUIDSAT LIKE '12_00000-1111-%'");
