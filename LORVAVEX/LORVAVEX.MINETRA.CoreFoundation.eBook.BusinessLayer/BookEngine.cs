@@ -22,7 +22,8 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
     {
         private readonly CLS_BookInfo book;
 
-        public CLS_BookDataset(string bookName, string filter)
+        /// <param name="nameValuePairs">Values of the filter's parameters (name, value pairs).</param>
+        public CLS_BookDataset(string bookName, string filter, params object[] nameValuePairs)
         {
             BookName = bookName;
             Filter = filter;
@@ -30,7 +31,7 @@ namespace LORVAVEX.MINETRA.CoreFoundation.eBook.BusinessLayer
             if (book == null)
                 throw new InvalidOperationException("El book [" + bookName + "] no existe.");
             HeaderTable = SqlHelper.GetTable("SELECT * FROM " + Quote(book.HeaderTableName) + (string.IsNullOrWhiteSpace(filter) ? "" : " WHERE " + filter),
-                GLOBAL.CONFIG.SystemConnectionString);
+                GLOBAL.CONFIG.SystemConnectionString, nameValuePairs);
             HeaderTable.TableName = book.HeaderTableName;
         }
 

@@ -142,7 +142,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         /// CFDI's data (RFC, period, date, total, serie, folio, type, origin) from the UUID's first row.</summary>
         public void Save(CLS_UUIDsSinAsignar_Info info)
         {
-            CLS_BookDataset book = new CLS_BookDataset("ContanetAMR_UUIDsSob", "NUM_DOC = " + (info.Id > 0 ? info.Id : 0));
+            CLS_BookDataset book = new CLS_BookDataset("ContanetAMR_UUIDsSob", "NUM_DOC = @id", "@id", info.Id > 0 ? info.Id : 0);
             DataRow row = info.Id > 0 ? book.HeaderTable.Rows[0] : book.HeaderTable.NewRow();
             if (info.Id == 0)
             {

@@ -242,7 +242,7 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
                 Message(0, "El archivo no tiene la columna " + column + ".");
             if (Messages.Length > 0)
                 return Messages;
-            CLS_BookDataset book = new CLS_BookDataset("ContaNET_BalanzaSAT", "MesPeriodo = " + mes + " AND AnioPeriodo = " + anio);
+            CLS_BookDataset book = new CLS_BookDataset("ContaNET_BalanzaSAT", "MesPeriodo = @mes AND AnioPeriodo = @anio", "@mes", mes, "@anio", anio);
             HashSet<string> cuentas = new HashSet<string>(Rows.Select(r => r["NumCuenta"].ToString().Trim()));
             foreach (DataRow row in book.HeaderTable.Rows.Cast<DataRow>().Where(r => reemplazar || cuentas.Contains(r["NumCuenta"].ToString())).ToList())
                 row.Delete();

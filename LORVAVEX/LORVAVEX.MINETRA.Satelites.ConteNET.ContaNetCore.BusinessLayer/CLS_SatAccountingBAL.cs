@@ -313,7 +313,7 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
             Dictionary<string, DataRow> cuentas = SqlHelper.GetTable("SELECT NumCuenta, Descripcion, Nivel, Naturaleza FROM Cuentas WHERE CompanyKey = @empresa",
                 CLS_SatData.InnsistConnectionString(innsist), "@empresa", innsist.CompanyKey).Rows.Cast<DataRow>().ToDictionary(r => CLS_SatData.Text(r, "NumCuenta"));
             CLS_GeneralConfigEntity config = new CLS_GeneralConfigBAL().GetEntityObject();
-            CLS_BookDataset book = new CLS_BookDataset("ContaNET_CatalogoSAT", string.Format("MesPeriodo = {0} AND AnioPeriodo = {1}", Convert.ToInt32(mes), Convert.ToInt32(anio)));
+            CLS_BookDataset book = new CLS_BookDataset("ContaNET_CatalogoSAT", "MesPeriodo = @mes AND AnioPeriodo = @anio", "@mes", Convert.ToInt32(mes), "@anio", Convert.ToInt32(anio));
             HashSet<string> existing = new HashSet<string>(book.HeaderTable.Rows.Cast<DataRow>().Select(r => CLS_SatData.Text(r, "NumCuenta")));
             foreach (string numero in balanza.Rows.Cast<DataRow>().Select(r => CLS_SatData.Text(r, "NumCuenta")).Where(n => existing.Add(n)))
             {
@@ -379,7 +379,7 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
             if (nivel3.Rows.Count == 0)
                 return false;
             CLS_GeneralConfigEntity config = new CLS_GeneralConfigBAL().GetEntityObject();
-            CLS_BookDataset book = new CLS_BookDataset("ContaNET_BalanzaSAT", string.Format("MesPeriodo = {0} AND AnioPeriodo = {1}", Convert.ToInt32(mes), Convert.ToInt32(anio)));
+            CLS_BookDataset book = new CLS_BookDataset("ContaNET_BalanzaSAT", "MesPeriodo = @mes AND AnioPeriodo = @anio", "@mes", Convert.ToInt32(mes), "@anio", Convert.ToInt32(anio));
             foreach (DataRow old in book.HeaderTable.Rows)
                 old.Delete();
             foreach (DataRow cuenta in nivel3.Rows)
