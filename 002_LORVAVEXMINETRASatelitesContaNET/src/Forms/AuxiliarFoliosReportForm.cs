@@ -263,16 +263,17 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                             {
                                                 dr_UUID_R["UUID_CFDI"] = UUIDEliminar;
                                                 // In the manual case the report row is the source.
-                                                // Its RFC column may hold several "|"-joined values
-                                                // taken from ReloadReport.
-                                                dr_UUID_R["CompNalRFC"] = IsManual ? dr["RFC"].ToString().Trim() : HelpRel.Rows[0]["CompNalRFC"].ToString();
+                                                // Its RFC and total columns may hold several
+                                                // "|"-joined values taken from ReloadReport; a UUID
+                                                // without a record is the line's own, the first one.
+                                                dr_UUID_R["CompNalRFC"] = IsManual ? dr["RFC"].ToString().Split('|')[0].Trim() : HelpRel.Rows[0]["CompNalRFC"].ToString();
                                                 dr_UUID_R["MesPeriodo"] = IsManual ? dr["Mes Periodo"].ToString().Trim() : HelpRel.Rows[0]["MesPeriodo"].ToString();
                                                 dr_UUID_R["NumUnIdenPol"] = FolioPolizaDestinotextEdit.Text.Trim();
                                                 dr_UUID_R["Fecha"] = IsManual ? dr["Fecha"].ToString().Trim() : HelpRel.Rows[0]["Fecha"].ToString();
                                                 // An empty total becomes 0 instead of failing
                                                 // conversion. For example, "" gives 0 and "1500.50"
                                                 // gives 1500.5.
-                                                dr_UUID_R["CompNalMontoTot"] = IsManual ? Convert.ToDouble(string.IsNullOrEmpty(dr["Monto Total"].ToString().Trim()) ? 0 : Convert.ToDouble(dr["Monto Total"].ToString().Trim())) : Convert.ToDouble(string.IsNullOrEmpty(HelpRel.Rows[0]["CompNalMontoTot"].ToString().Trim()) ? 0 : Convert.ToDouble(HelpRel.Rows[0]["CompNalMontoTot"].ToString().Trim()));
+                                                dr_UUID_R["CompNalMontoTot"] = IsManual ? Convert.ToDouble(string.IsNullOrEmpty(dr["Monto Total"].ToString().Split('|')[0].Trim()) ? 0 : Convert.ToDouble(dr["Monto Total"].ToString().Split('|')[0].Trim())) : Convert.ToDouble(string.IsNullOrEmpty(HelpRel.Rows[0]["CompNalMontoTot"].ToString().Trim()) ? 0 : Convert.ToDouble(HelpRel.Rows[0]["CompNalMontoTot"].ToString().Trim()));
                                                 dr_UUID_R["AnioPeriodo"] = IsManual ? dr["Año Periodo"].ToString().Trim() : HelpRel.Rows[0]["AnioPeriodo"].ToString();
                                                 // The destination year and month fall back to the
                                                 // report period when no other period was picked in

@@ -192,6 +192,69 @@ namespace ContaNET.Tests.UuidAssignment
             Assert.Equal("12D00000-1111-4000-8000-000000000004", TestDatabase.Query("SELECT UUID_CFDI FROM ContanetAMR_UUIDsSob WHERE OrigenInfo = 'Innsist' AND AnioPeriodo = 2019 AND MesPeriodo = 11").Rows.Cast<DataRow>().Single()[0]);
         }
 
+        [Fact]
+        public void ThePolizasReportCopiesTheChosenUuidsOfAPolizaToAPartidaAndDeletesTheCopies()
+        {
+            MakePeriod();
+            // Partida 201/2 carries Cancelado itself (with its RFC and total, no record of its own) and Vigente by assignment.
+            TestDatabase.Query("UPDATE ContaNET_NewPolizasSAT SET CompNalRFC = 'XEXX010101000', CompNalMontoTotal = 58 WHERE AnioPeriodo = 2019 AND UUID_CFDI = @uuid", "@uuid", Cancelado);
+            TestDatabase.Query("DELETE FROM ContanetAMR_UUIDsSob WHERE UUID_CFDI = @uuid", "@uuid", Cancelado);
+            TestDatabase.Query("UPDATE ContanetAMR_UUIDsSob SET NumUnIdenPol = '201', NumUnIdenParti = '2', MesPoliza = 11, AnioPoliza = 2019 WHERE UUID_CFDI = @uuid", "@uuid", Vigente);
+            CLS_GeneralConfigLORVAVEX_INNSIST_BAL settings = new CLS_GeneralConfigLORVAVEX_INNSIST_BAL();
+            if (settings.GetEntityObject() == null)
+                settings.Save(new CLS_GeneralConfigLORVAVEX_INNSIST_Info { CompanyRFC = TestDatabase.Rfc, InnsistServer = "", InnsistDataBase = "INNSIST", CompanyKey = "",
+                    NominaInnsistServer = "", NominaInnsistDataBase = "", NominaInnsistCompanyKey = "" });
+            string copied = null, deleted = null;
+            DataTable copies = null;
+            using (User user = new User("Yes").On<UUIDHelpForm>(f =>
+                {
+                    GridView view = (GridView)User.Find<GridControl>(f, "gridControlUUIDsHelp").MainView;
+                    for (int i = 0; i < view.DataRowCount; i++)
+                        view.SelectRow(i);
+                    User.Find<SimpleButton>(f, "simpleButtonAceptar").PerformClick();
+                    f.Close();
+                })
+                .On<AuxiliarFoliosReportForm>(f => f.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        Func<string> partida1Uuids = () => Convert.ToString(((DataView)User.Find<GridControl>(f, "ReportgridControl").DataSource).Table.Rows[0]["UUID"]);
+                        Click(f, "Copiar UUIDs");
+                        User.Find<TextEdit>(f, "FolioPolizaOrigentextEdit").Text = "201";
+                        User.Find<SimpleButton>(f, "SelectUUIDsACopiarsimpleButton").PerformClick();
+                        User.Find<TextEdit>(f, "FolioPolizaDestinotextEdit").Text = "201";
+                        User.Find<TextEdit>(f, "FolioPartidaDestinotextEdit").Text = "1";
+                        User.Find<SimpleButton>(f, "CopiarsimpleButton").PerformClick();
+                        copied = partida1Uuids();
+                        copies = TestDatabase.Query("SELECT UUID_CFDI, CompNalRFC, CompNalMontoTot FROM ContanetAMR_UUIDsSob WHERE OrigenInfo = 'CopiaUUID' "
+                            + "AND NumUnIdenPol = '201' AND NumUnIdenParti = '1' AND AnioPoliza = 2019 AND MesPoliza = 11 ORDER BY NUM_DOC");
+                        User.Find<SimpleButton>(f, "simpleButtonCancelarAsignar").PerformClick();
+                        Click(f, "Eliminar Copia");
+                        User.Find<TextEdit>(f, "FolioParaEliminarUUIDtextEdit").Text = "201";
+                        User.Find<SimpleButton>(f, "EliminarCopiasimpleButton").PerformClick();
+                        deleted = partida1Uuids();
+                    }
+                    finally
+                    {
+                        f.Close();
+                    }
+                }))))
+            using (AssignUUIDsForm form = new AssignUUIDsForm())
+            {
+                form.Show();
+                WaitForSearch(form);
+                User.Find<LookUpEdit>(form, "MeslookUpEdit").EditValue = 11;
+                User.Find<LookUpEdit>(form, "AñolookUpEdit").EditValue = 2019;
+                Click(form, "Reporte de Pólizas");
+                Assert.Equal(new[] { "Operación finalizada.", "Operación finalizada." }, user.Messages);
+            }
+            // Cancelado, known only from its partida, took that line's own RFC and total, the first of the report's "|"-joined ones.
+            Assert.Equal(Cancelado + "|" + Vigente, copied);
+            Assert.Equal(new[] { Cancelado + " XEXX010101000 58.00", Vigente + " XAXX010101000 116.00" }, copies.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal("", deleted);
+            Assert.Equal(0L, TestDatabase.Query("SELECT COUNT(*) FROM ContanetAMR_UUIDsSob WHERE OrigenInfo = 'CopiaUUID' AND AnioPoliza = 2019 AND MesPoliza = 11").Rows[0][0]);
+        }
+
         /// <summary>A stamped CFDI of the given version (3.3 or 4.0) as the SAT publishes its structure.</summary>
         private static string Cfdi(string version, string uuid, string emisor, string receptor, string fecha)
         {
