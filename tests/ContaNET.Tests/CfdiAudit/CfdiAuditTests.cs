@@ -124,10 +124,23 @@ namespace ContaNET.Tests.CfdiAudit
         {
             Seed();
             TestDatabase.Configure();
-            DataTable results = null;
+            DataTable results = null, poliza = null;
             string xml = null, format = null;
-            using (User user = new User("Yes").On<AuxiliarFoliosReportForm>(f => { results = ((DataView)User.Find<GridControl>(f, "ReportgridControl").DataSource).Table; f.Close(); })
+            object[] assigned = null;
+            using (User user = new User("Yes").On<AuxiliarFoliosReportForm>(f =>
+                {
+                    DataTable shown = ((DataView)User.Find<GridControl>(f, "ReportgridControl").DataSource).Table;
+                    if (f.Text == "Póliza [7]") poliza = shown; else results = shown;
+                    f.Close();
+                })
                 .On<xCNV100010>(f => { xml = f.XML; f.Close(); })
+                .On<AssignUUIDsForm>(f =>
+                {
+                    GridView view = (GridView)User.Find<GridControl>(f, "gridControlUUIDsSinAsignar").MainView;
+                    WaitFor(() => view.DataRowCount > 0);
+                    assigned = Enumerable.Range(0, view.DataRowCount).Select(h => view.GetRowCellValue(h, "UUID_CFDI")).ToArray();
+                    f.Close();
+                })
                 .On<XtraForm>(f => { if (f.Text == "GetComprobantesSAT") { format = Convert.ToString(((DataTable)f.Controls.OfType<GridControl>().Single().DataSource).Rows[0]["Estatus"]); f.Close(); } }))
             using (CfdiAuditForm form = new CfdiAuditForm())
             {
@@ -160,21 +173,52 @@ namespace ContaNET.Tests.CfdiAudit
                 WaitFor(() => format != null);
                 Assert.Contains("Folio=\"101\"", xml);
                 Assert.Equal("Vigente", format);
+
+                // "Asignación UUIDs" opens the assignment of the month, which lists the UUID sent.
+                Click(form, "Asignación UUIDs");
+                Assert.Equal(new object[] { NoContabilizada }, assigned);
+                // Linked there to póliza 7, the UUID joins its partida in the póliza that a double-click on its row shows.
+                TestDatabase.Query("INSERT INTO ContaNET_NewPolizasSAT (AnioPeriodo, MesPeriodo, NumUnIdenPol, NumUnIdenParti, Fecha) VALUES (2023, 3, '7', '1', '2023-03-30')");
+                TestDatabase.Query("UPDATE ContanetAMR_UUIDsSob SET NumUnIdenPol = '7', NumUnIdenParti = '1', MesPoliza = 3, AnioPoliza = 2023 WHERE UUID_CFDI = @uuid", "@uuid", NoContabilizada);
+                grid = Search(form, 2023);
+                WaitFor(() => grid.DataSource is DataView v && v.Table.Select("POLIZA = '7'").Length == 1 && !Field<LORVAVEX.PROCNASA.BackgroundTask.CLS_BackgroundCallBack>(form, "CallBack").ThreadToRun.IsAlive);
+                DataGridView rows = grid.GridControl.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<DataGridView>().First();
+                DataGridViewCell cell = rows.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Equals(c.Value, NoContabilizada));
+                System.Drawing.Rectangle bounds = rows.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                System.Drawing.Point at = grid.GridControl.PointToClient(rows.PointToScreen(new System.Drawing.Point(bounds.Left + 5, bounds.Top + 5)));
+                form.GetType().GetMethod("gridView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, new DevExpress.Utils.DXMouseEventArgs(MouseButtons.Left, 2, at.X, at.Y, 0) });
+                Assert.Equal(NoContabilizada, poliza.Rows.Cast<DataRow>().Single()["UUID CompNal"]);
             }
         }
 
         [Fact]
-        public void CnCuComparesTheStampedCfdisWithContaNetsUuids()
+        public void CnCuShowsTheCancelledCfdiAsCanceladoAndSendsTheCfdisContaNetLacks()
         {
             Seed();
-            CLS_UUIDsSinAsignar_BAL bal = new CLS_UUIDsSinAsignar_BAL();
-            Assert.True(bal.CheckIfBookgMaestraSAT());
-            DataTable table = bal.GetSimpleHelpAuditaNETvsContaNET("3", 2023);
-            Assert.Equal(5, table.Rows.Count);
-            DataRow cancelled = table.Select("UUID = '" + Posterior + "'").Single();
-            Assert.Equal("Proveedores Marzo 2023 True True", string.Join(" ", new[] { "ORIGEN", "PERIODO", "EJERCICIO", "AUDITANET", "CONTANET" }.Select(c => cancelled[c])));
-            Assert.Equal(new[] { NoContabilizada, PorLlave }, table.Select("AUDITANET = 'true' AND CONTANET = 'false'", "UUID").Select(r => r["UUID"]));
-            Assert.Equal(SinFactura, table.Select("AUDITANET = 'false'").Single()["UUID"]);
+            using (User user = new User())
+            using (xCNC230010 form = new xCNC230010())
+            {
+                form.Show();
+                Application.DoEvents();
+                Click(form, "AuditaNET --> ContaNET");
+                WaitFor(() => user.Messages.Count == 1);
+                Click(form, "Comp. AuditaNET vs ContaNET");
+                WaitFor(() => user.Messages.Count == 2);
+                Assert.Equal(new[] { "No se pudo cargar la información necesaria.", "Debe establecer un mes. No se cargo información." }, user.Messages);
+
+                User.Find<LookUpEdit>(form, "MeslookUpEdit").EditValue = 3;
+                User.Find<LookUpEdit>(form, "AñolookUpEdit").EditValue = 2023;
+                Click(form, "Comp. AuditaNET vs ContaNET");
+                GridView grid = Field<GridView>(form, "gridViewAuditaNETvsContaNET");
+                WaitFor(() => grid.DataRowCount > 0);
+                Assert.Equal(5, grid.DataRowCount);
+                Assert.Equal("Vigente Cancelado Vigente No encontrado", string.Join(" ", new[] { Contabilizada, Posterior, NoContabilizada, SinFactura }.Select(u => Cell(grid, u, "Estatus"))));
+                Click(form, "AuditaNET --> ContaNET");
+                WaitFor(() => user.Messages.Count == 3);
+                Assert.Equal("Se importaron [2] UUIDs a la ventana de Asignación de UUIDs", user.Messages.Last());
+            }
+            Assert.Equal(new[] { NoContabilizada + " Recibos de Nómina", PorLlave + " Proveedores" }, TestDatabase.Query("SELECT UUID_CFDI, OrigenDoc FROM ContanetAMR_UUIDsSob "
+                + "WHERE AnioPeriodo = 2023 AND MesPeriodo = 3 AND OrigenInfo = 'AuditaNET' ORDER BY UUID_CFDI").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
         }
 
         [Fact]
