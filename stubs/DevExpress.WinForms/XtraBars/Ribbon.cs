@@ -255,10 +255,20 @@ namespace DevExpress.XtraBars.Ribbon
             if (Height != h) Height = h;
         }
 
+        /// <summary>The height the designer gave (the real ribbon's, which is taller than this one).</summary>
+        internal int DesignHeight { get; private set; }
+
         protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
         {
+            if (initCount > 0 && (specified & BoundsSpecified.Height) != 0) DesignHeight = height;
             int h = (headers.Visible ? headers.PreferredSize.Height : 0) + (content.Visible ? Math.Max(content.PreferredSize.Height, 40) : 0);
             base.SetBoundsCore(x, y, width, h, specified);
+        }
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            if ((specified & BoundsSpecified.Height) != 0) DesignHeight = (int)Math.Round(DesignHeight * factor.Height);
+            base.ScaleControl(factor, specified);
         }
 
         protected override void OnHandleCreated(EventArgs e)
@@ -279,6 +289,7 @@ namespace DevExpress.XtraBars.Ribbon
             ItemLinks.Changed += (s, e) => Rebuild();
             Dock = DockStyle.Bottom;
             Height = strip.PreferredSize.Height;
+            strip.Layout += (s, e) => Height = strip.PreferredSize.Height;
             Controls.Add(strip);
         }
 
@@ -293,19 +304,44 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    /// <summary>A form that hosts a RibbonControl (and optionally a RibbonStatusBar).</summary>
+    /// <summary>
+    /// A form that hosts a RibbonControl (and optionally a RibbonStatusBar). Forms are laid out for the real ribbon:
+    /// controls the designer put on the form itself below it move up by what this ribbon is lower (docked ones
+    /// follow it anyway).
+    /// </summary>
     public class RibbonForm : XtraForm
     {
         private RibbonControl ribbon;
+        private int ribbonShift;
 
         public RibbonControl Ribbon
         {
             get { return ribbon; }
             set
             {
+                if (ribbon != null) ribbon.SizeChanged -= OnRibbonSizeChanged;
                 ribbon = value;
-                if (ribbon != null && ribbon.Parent == null) Controls.Add(ribbon);
+                if (ribbon == null) return;
+                if (ribbon.Parent == null) Controls.Add(ribbon);
+                ribbon.SizeChanged += OnRibbonSizeChanged;
             }
+        }
+
+        private void OnRibbonSizeChanged(object sender, EventArgs e) { if (Created) PlaceBelowRibbon(); }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            PlaceBelowRibbon();
+            base.OnLoad(e);
+        }
+
+        private void PlaceBelowRibbon()
+        {
+            if (ribbon == null || ribbon.DesignHeight == 0) return;
+            int shift = ribbon.DesignHeight - ribbon.Height;
+            foreach (Control c in Controls)
+                if (c != ribbon && c.Dock == DockStyle.None && c.Top >= ribbon.DesignHeight - ribbonShift) c.Top -= shift - ribbonShift;
+            ribbonShift = shift;
         }
 
         public RibbonStatusBar StatusBar { get; set; }

@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
-            box.TextChanged += (s, e) => { if (!IsUpdatingDisplay) OnUserEditValue(ConvertLike(EditValue, box.Text)); };
+            box.TextChanged += (s, e) => { if (!IsUpdatingDisplay) OnUserEditValue(ParseText(box.Text)); };
             box.Leave += (s, e) => RefreshDisplay();
             return box;
         }
@@ -38,6 +38,9 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void SetEditorText(string value) { EditValue = ConvertLike(EditValue, value); }
+
+        /// <summary>The value a typed text stands for.</summary>
+        protected virtual object ParseText(string text) { return ConvertLike(EditValue, text); }
 
         protected override void UpdateDisplay()
         {
@@ -389,24 +392,18 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemFontEdit Properties { get { return (RepositoryItemFontEdit)base.Properties; } }
     }
 
-    /// <summary>A date editor over a DateTimePicker; EditValue is a DateTime or null.</summary>
+    /// <summary>
+    /// A date editor: a text box that takes a typed date as soon as it reads as one (an emptied box clears it) and a
+    /// drop-down calendar; EditValue is a DateTime or null.
+    /// </summary>
     public class DateEdit : PopupBaseEdit
     {
+        private Form popup;
+
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
-
-        protected DateTimePicker Picker { get { return InnerControl as DateTimePicker; } }
-
-        protected override Control CreateInnerControl()
-        {
-            var picker = new DateTimePicker { Format = DateTimePickerFormat.Short };
-            picker.ValueChanged += (s, e) => { if (!IsUpdatingDisplay) OnUserEditValue(picker.Value.Date); };
-            picker.DropDown += (s, e) => { Properties.RaiseBeforePopup(this); IsPopupOpen = true; Properties.RaisePopup(this); };
-            picker.CloseUp += (s, e) => OnPopupClosed();
-            return picker;
-        }
-
-        protected override bool IsHandledByInner(EditorButton button) { return IsDropDownKind(button); }
+        protected override bool ShowDefaultButton { get { return true; } }
+        protected override ButtonPredefines DefaultButtonKind { get { return ButtonPredefines.Combo; } }
 
         public DateTime DateTime
         {
@@ -421,6 +418,13 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        protected override object ParseText(string text)
+        {
+            if (string.IsNullOrWhiteSpace(text)) return null;
+            DateTime parsed;
+            return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed) ? parsed : EditValue;
+        }
+
         protected override void SetEditorText(string value)
         {
             DateTime parsed;
@@ -428,32 +432,44 @@ namespace DevExpress.XtraEditors
             else EditValue = null;
         }
 
+        /// <summary>The box shows the value as a short date (also while it is edited); a text that is no date goes back to it on leaving.</summary>
         protected override void UpdateDisplay()
         {
-            var picker = Picker;
-            if (picker == null) return;
-            object v = EditValue;
-            DateTime d;
-            bool has = v is DateTime ? true : v is string && DateTime.TryParse((string)v, out d);
-            if (has)
-            {
-                DateTime value = v is DateTime ? (DateTime)v : DateTime.Parse((string)v);
-                if (value < picker.MinDate) value = picker.MinDate;
-                if (value > picker.MaxDate) value = picker.MaxDate;
-                picker.Format = DateTimePickerFormat.Short;
-                picker.Value = value;
-            }
-            else
-            {
-                picker.Format = DateTimePickerFormat.Custom;
-                picker.CustomFormat = " ";
-            }
+            if (TextBox != null) TextBox.Text = Properties.GetDisplayText(EditValue);
         }
 
-        protected override void ApplyProperties()
+        protected override void DoShowPopup()
         {
-            base.ApplyProperties();
-            if (Picker != null) Picker.Enabled = !Properties.ReadOnly;
+            var calendar = new MonthCalendar { MaxSelectionCount = 1, Font = CalendarFont(Font) };
+            if (EditValue is DateTime && DateTime >= calendar.MinDate && DateTime <= calendar.MaxDate) calendar.SetDate(DateTime);
+            var form = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, KeyPreview = true };
+            form.ClientSize = calendar.Size;
+            form.Location = PointToScreen(new Point(0, Height));
+            form.Controls.Add(calendar);
+            calendar.DateSelected += (s, e) => { EditValue = e.Start.Date; form.Close(); };
+            form.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) form.Close(); };
+            form.Deactivate += (s, e) => { if (!form.IsDisposed && form.Visible) form.BeginInvoke(new Action(() => { if (!form.IsDisposed) form.Close(); })); };
+            form.FormClosed += (s, e) => { popup = null; OnPopupClosed(); };
+            popup = form;
+            form.Show(FindForm());
+        }
+
+        protected override void DoClosePopup() { popup?.Close(); }
+
+        /// <summary>
+        /// Mono's MonthCalendar makes a day cell Font.Height high and draws no day whose text is taller (DejaVu Sans
+        /// 8.25 pt: 14 pixels in a 13-pixel cell), so the calendar takes the largest size, up to the editor's, that fits.
+        /// </summary>
+        private static Font CalendarFont(Font font)
+        {
+            for (float size = font.Size; size > 6; size -= 0.25f)
+            {
+                var candidate = new Font(font.FontFamily, size, font.Style, font.Unit);
+                using (var bold = new Font(candidate, FontStyle.Bold))
+                    if (TextRenderer.MeasureText("30", bold).Height <= candidate.Height) return candidate;
+                candidate.Dispose();
+            }
+            return font;
         }
     }
 
