@@ -802,7 +802,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (handle >= 0) ExpandGroupsOf(handle);
             int prev = focusedRowHandle;
             if (prev == handle) return;
-            HideEditor();
+            // Leaving the row posts the value being edited.
+            CloseEditor();
             focusedRowHandle = handle;
             if (OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode != GridMultiSelectMode.CheckBoxRowSelect && !silent && handle >= 0 && !(surface?.UserSelecting ?? false))
             {

@@ -89,7 +89,9 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CurrentCellChanged += OnCurrentCellChanged;
             grid.SelectionChanged += OnGridSelectionChanged;
             grid.CellBeginEdit += OnCellBeginEdit;
-            grid.CurrentCellDirtyStateChanged += OnDirtyStateChanged;
+            grid.CurrentCellDirtyStateChanged += (s, e) => { if (grid.IsCurrentCellDirty) PostCheck(); };
+            // Mono marks no cell dirty when a check box is clicked; its content click posts the value instead.
+            grid.CellContentClick += (s, e) => { if (grid.IsCurrentCellInEditMode) PostCheck(); };
             grid.CellClick += OnCellClick;
             // A click on the row indicator focuses its row.
             grid.MouseDown += (s, e) =>
@@ -441,18 +443,23 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        private void OnDirtyStateChanged(object sender, EventArgs e)
+        /// <summary>A clicked check box takes its value at once: CellValueChanging, then the value is posted.</summary>
+        private void PostCheck()
         {
             var cell = grid.CurrentCell;
-            if (cell == null || !grid.IsCurrentCellDirty || !(cell.OwningColumn is DataGridViewCheckBoxColumn)) return;
+            if (cell == null || !(cell.OwningColumn is DataGridViewCheckBoxColumn)) return;
             int handle = HandleAt(cell.RowIndex);
             if (cell.OwningColumn.Tag is GridColumn column && handle >= 0)
             {
-                view.RaiseCellValueChanging(handle, column, cell.EditedFormattedValue is bool b && b);
                 changingRaised = true;
+                view.RaiseCellValueChanging(handle, column, cell.EditedFormattedValue is bool b && b);
             }
             grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
             grid.EndEdit();
+            changingRaised = false;
+            // Mono paints the box from its edit until a different value is pushed: a handler may have written it already.
+            ((IDataGridViewEditingCell)cell).EditingCellValueChanged = false;
+            grid.InvalidateCell(cell);
         }
 
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -501,7 +508,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public void PlaceEditor(BaseEdit editor, int handle, GridColumn column)
         {
             placedEditor = editor; placedHandle = handle; placedColumn = column;
-            grid.Controls.Add(editor);
+            // Mono's grid moves to its first cell when a list editor first asks for the form's BindingContext.
+            syncing = true;
+            try { grid.Controls.Add(editor); }
+            finally { syncing = false; }
+            SyncFocus();
             PositionEditor();
             editor.Visible = true;
             editor.Focus();
