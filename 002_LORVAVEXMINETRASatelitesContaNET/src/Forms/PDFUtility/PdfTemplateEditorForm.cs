@@ -242,6 +242,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         {
             try
             {
+                // A ribbon click leaves the grid's editor open: its value (a format just picked) is posted first.
+                FieldsGridView.CloseEditor();
                 if (string.IsNullOrWhiteSpace(TemplateNameTextEdit.Text))
                 {
                     MessageBox.Show("Debe ingresar el nombre de la plantilla", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
