@@ -14,6 +14,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio;
+using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.EstadosDeCuenta;
 using LORVAVEX.PROCNASA.BusinessLayer;
 using Xunit;
@@ -243,13 +244,7 @@ namespace ContaNET.Tests.BankStatements
                         open.Close();
                     }
                 };
-                form.Show();
-                Application.DoEvents();
-                User.Find<DateEdit>(form, "startDatePTEdit").DateTime = March;
-                User.Find<DateEdit>(form, "endDatePTEdit").DateTime = new DateTime(2020, 3, 31);
-                GridControl report = User.Find<GridControl>(form, "ReportGridControl");
-                User.Find<SimpleButton>(form, "ConsultarSimpleButton").PerformClick();
-                WaitFor(() => report.DataSource != null);
+                GridControl report = Reconcile(form);
                 DataTable master = (DataTable)report.DataSource;
                 Assert.Equal(new[] { "Cliente A:Correcto", "Cliente B:Por Definir", "Cliente C:No Conciliado", ":No Conciliado" },
                     master.Rows.Cast<DataRow>().Select(r => r["Nombre"] + ":" + r["Mensaje"]));
@@ -265,6 +260,51 @@ namespace ContaNET.Tests.BankStatements
                 Click(form, "Ver Factura");
                 Assert.StartsWith("ShowInvoiceXMLBarButtonItem_ItemClick: ShowXML: No se encontró el XML del UUID []", user.Messages.Last());
             }
+        }
+
+        [Fact]
+        public void Cn14HandsTheBankMovementsOfTheSelectedCorrectRowsToTheMarkingForm()
+        {
+            UseSource();
+            new CLS_EstadoCuenta_BAL().ImportData(new CLS_ExternalAccountStatements_BAL().GetMoves(9013, March, new DateTime(2020, 3, 31)), "BANCO PRUEBA 13");
+            TestDatabase.Query("INSERT INTO PapelTrabajoERP (Origen, Fecha, Nombre, UUID, Importe) VALUES ('Clientes', '2020-03-02', 'Cliente A', 'U13-A', 1000), "
+                + "('Clientes', '2020-03-03', 'Cliente B', 'U13-B', 500)");
+            object deposit = TestDatabase.Query("SELECT NUM_DOC FROM EstadosCuentaBanco WHERE NumeroCuenta = 'T13-0001' AND Concepto = 'DEPOSITO A'").Rows[0][0];
+            // The statements dialog opens as soon as the marking form is configured: the user closes it.
+            using (User user = new User().On<PdfStatementsForm>(statements => statements.Close()))
+            using (ReconciliationForm form = new ReconciliationForm())
+            {
+                GridControl report = Reconcile(form);
+                // Cliente B (Por Definir) alone: nothing to mark.
+                GridView(report).SelectRow(1);
+                Click(form, "Marcar Estado de Cuenta");
+                WaitFor(() => user.Messages.Contains("No se ha seleccionado ningún movimiento para el marcaje"));
+                GridView(report).ClearSelection();
+                GridView(report).SelectRow(0);
+                Click(form, "Marcar Estado de Cuenta");
+                WaitFor(() => Application.OpenForms.OfType<PdfMarkingForm>().Any(f => f.dtReport.Columns.Contains("Encontrado")));
+                using (PdfMarkingForm marking = Application.OpenForms.OfType<PdfMarkingForm>().Single())
+                {
+                    DataRow movement = marking.dtReport.Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new object[] { 1, Convert.ToInt32(deposit), "T13-0001", new DateTime(2020, 3, 2), 1000m, false },
+                        new[] { "No", "Movimiento", "NumeroCuenta", "FechaMovimientoBanco", "Importe", "Encontrado" }.Select(column => movement[column]));
+                    Assert.Equal("Cliente A", marking.TableWorkPaper.Rows.Cast<DataRow>().Single()["Nombre"]);
+                    Assert.True(marking.TableWorkPaper.Columns.Contains("Marca"));
+                }
+            }
+        }
+
+        /// <summary>Shows the form and reconciles March 2020 ("Consultar"); the report grid.</summary>
+        private static GridControl Reconcile(ReconciliationForm form)
+        {
+            form.Show();
+            Application.DoEvents();
+            User.Find<DateEdit>(form, "startDatePTEdit").DateTime = March;
+            User.Find<DateEdit>(form, "endDatePTEdit").DateTime = new DateTime(2020, 3, 31);
+            GridControl report = User.Find<GridControl>(form, "ReportGridControl");
+            User.Find<SimpleButton>(form, "ConsultarSimpleButton").PerformClick();
+            WaitFor(() => report.DataSource != null);
+            return report;
         }
 
         private static DevExpress.XtraGrid.Views.Grid.GridView GridView(GridControl grid)

@@ -230,6 +230,35 @@ namespace ContaNET.Tests.PdfMarking
         }
 
         [Fact]
+        public void TheTemplateEditorSavesTheFormatJustPickedInItsGrid()
+        {
+            string templates = CLS_PDFUtility.FileNameConfigTemplate;
+            CLS_PDFUtility.FileNameConfigTemplate = Path.Combine(folder, "PDFTemplates.xml");
+            try
+            {
+                List<CLS_PDFUtility.Field> fields = new List<CLS_PDFUtility.Field> { new CLS_PDFUtility.Field { Name = "Fecha", Type = CLS_PDFUtility.FieldType.FECHA, Format = "dd/MM/yyyy" } };
+                using (new User())
+                using (PdfTemplateEditorForm editor = new PdfTemplateEditorForm { Fields = fields })
+                {
+                    editor.Show();
+                    Application.DoEvents();
+                    User.Find<DevExpress.XtraEditors.TextEdit>(editor, "TemplateNameTextEdit").Text = "Banco";
+                    GridView grid = (GridView)User.Find<GridControl>(editor, "FieldsGridControl").MainView;
+                    grid.FocusedColumn = grid.Columns["Format"];
+                    grid.ShowEditor();
+                    grid.ActiveEditor.EditValue = "dd-MM-yyyy";
+                    // "Guardar" is clicked with the format's editor still open.
+                    editor.Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(x => x.Caption == "Guardar").PerformClick();
+                }
+                Assert.Equal("dd-MM-yyyy", CLS_PDFUtility.LoadConfig<CLS_PDFUtility.TemplatesPDFInfo>(CLS_PDFUtility.FileNameConfigTemplate).Templates.Single().Fields.Single().Format);
+            }
+            finally
+            {
+                CLS_PDFUtility.FileNameConfigTemplate = templates;
+            }
+        }
+
+        [Fact]
         public void OnlyMarkedPagesAreKeptWhenAskedAndTheFirstPageWithThem()
         {
             string pdf = Path.Combine(folder, "paginas.pdf");
