@@ -220,6 +220,15 @@ namespace DevExpress.XtraEditors
             base.Dispose(disposing);
         }
 
+        /// <summary>A form is not laid out while the program ends: Mono does that when a plain form it
+        /// owned, that nobody disposed, is finalized (on the finalizer thread, with the fonts already
+        /// gone), which throws there and stops the program from ending.</summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            if (!IsDisposed && !AppDomain.CurrentDomain.IsFinalizingForUnload())
+                base.OnLayout(levent);
+        }
+
         private void DisposeWhenClosed(object sender, EventArgs e)
         {
             if (Modal || Visible)

@@ -168,6 +168,7 @@ namespace ContaNET.Tests.CfdiAudit
                 Assert.Equal(new object[] { NoContabilizada, 3, "Recibos de Nómina", "AuditaNET" }, sent.ItemArray);
 
                 grid.FocusedRowHandle = Enumerable.Range(0, grid.DataRowCount).Single(h => Convert.ToString(grid.GetRowCellValue(h, "UUID")) == Contabilizada);
+                WaitFor(() => Field<bool>(form, "bEnableEvents"));
                 Field<BarButtonItem>(form, "VerXMLbarButtonItem").PerformClick();
                 Field<BarButtonItem>(form, "VerFormatobarButtonItem").PerformClick();
                 WaitFor(() => format != null);
