@@ -58,23 +58,7 @@ namespace ContaNET.Tests.BankStatements
 
         private static void WaitFor(Func<bool> done)
         {
-            DateTime limit = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < limit)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
-
-        private static void Click(Form form, string caption)
-        {
-            ((DevExpress.XtraBars.Ribbon.RibbonForm)form).Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(i => i.Caption == caption).PerformClick();
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Assert.True(User.WaitFor(done));
         }
 
         private static long Stored(string account)
@@ -93,18 +77,18 @@ namespace ContaNET.Tests.BankStatements
                 {
                     form.Show();
                     Application.DoEvents();
-                    Click(form, "Guardar");
+                    User.Click(form, "Guardar");
                     Assert.Equal("El campo [Servidor] es obligatorio.", user.Messages.Last());
                     User.Find<TextEdit>(form, "ServerTextEdit").Text = "127.0.0.1";
                     User.Find<TextEdit>(form, "DatabaseTextEdit").Text = "bancos_no_existe";
                     User.Find<TextEdit>(form, "UserTextEdit").Text = "contanet";
                     User.Find<TextEdit>(form, "PasswordTextEdit").Text = "contanet";
-                    Click(form, "Probar Conexión");
+                    User.Click(form, "Probar Conexión");
                     Assert.Equal("No fue posible conectarse con los datos de conexión.", user.Messages.Last());
                     User.Find<TextEdit>(form, "DatabaseTextEdit").Text = "bancos";
-                    Click(form, "Probar Conexión");
+                    User.Click(form, "Probar Conexión");
                     Assert.Equal("Conexión realizada correctamente.", user.Messages.Last());
-                    Click(form, "Guardar");
+                    User.Click(form, "Guardar");
                     Assert.Equal("Configuración guardada correctamente.", user.Messages.Last());
                 }
                 using (ConnectionSettingsForm form = new ConnectionSettingsForm())
@@ -202,18 +186,18 @@ namespace ContaNET.Tests.BankStatements
             {
                 form.Show();
                 Application.DoEvents();
-                Click(form, "Importar");
+                User.Click(form, "Importar");
                 Assert.Equal("Seleccione un banco válido", user.Messages.Last());
                 User.Find<SearchLookUpEdit>(form, "BankSearchLookUpEdit").EditValue = 9013;
                 User.Find<SearchLookUpEdit>(form, "AccountNumberSearchLookUpEdit").EditValue = 9014;
                 User.Find<DateEdit>(form, "startDateEdit").DateTime = March;
                 User.Find<DateEdit>(form, "endDateEdit").DateTime = new DateTime(2020, 3, 31);
-                Click(form, "Importar");
+                User.Click(form, "Importar");
                 Assert.Equal("Seleccione un archivo válido", user.Messages.Last());
                 User.Find<ButtonEdit>(form, "FileButtonEdit").Text = statement;
-                Click(form, "Importar");
+                User.Click(form, "Importar");
                 Assert.Equal("Proceso Finalizado Correctamente: 2 movimientos importados.", user.Messages.Last());
-                Click(form, "Importar");
+                User.Click(form, "Importar");
                 Assert.Equal("El estado de cuenta de la cuenta T13-0002 ya fue importado para esas fechas.", user.Messages.Last());
             }
             Assert.Equal(2L, Stored("T13-0002"));
@@ -252,12 +236,12 @@ namespace ContaNET.Tests.BankStatements
                 Assert.Equal(77m, master.Rows[3]["ImporteBanco"]);
                 Assert.Equal(new[] { "DEPOSITO B", "DEPOSITO C" }, master.Rows[1].GetChildRows("Level1").Select(r => (string)r["Texto"]));
                 Assert.Equal(new[] { "4 Total", "1 Correctos", "1 Por Definir", "2 No Conciliados" },
-                    new[] { "TotalTileBarItem", "CorrectosTileBarItem", "PorDefiniTileBarItem", "IncorrectosTileBarItem" }.Select(t => Field<TileItem>(form, t).Text));
+                    new[] { "TotalTileBarItem", "CorrectosTileBarItem", "PorDefiniTileBarItem", "IncorrectosTileBarItem" }.Select(t => User.Field<TileItem>(form, t).Text));
 
-                Click(form, "Ver Factura");
+                User.Click(form, "Ver Factura");
                 Assert.Contains("Total=\"1000.00\"", shown);
                 GridView(report).FocusedRowHandle = 3;
-                Click(form, "Ver Factura");
+                User.Click(form, "Ver Factura");
                 Assert.StartsWith("ShowInvoiceXMLBarButtonItem_ItemClick: ShowXML: No se encontró el XML del UUID []", user.Messages.Last());
             }
         }
@@ -277,11 +261,11 @@ namespace ContaNET.Tests.BankStatements
                 GridControl report = Reconcile(form);
                 // Cliente B (Por Definir) alone: nothing to mark.
                 GridView(report).SelectRow(1);
-                Click(form, "Marcar Estado de Cuenta");
+                User.Click(form, "Marcar Estado de Cuenta");
                 WaitFor(() => user.Messages.Contains("No se ha seleccionado ningún movimiento para el marcaje"));
                 GridView(report).ClearSelection();
                 GridView(report).SelectRow(0);
-                Click(form, "Marcar Estado de Cuenta");
+                User.Click(form, "Marcar Estado de Cuenta");
                 WaitFor(() => Application.OpenForms.OfType<PdfMarkingForm>().Any(f => f.dtReport.Columns.Contains("Encontrado")));
                 using (PdfMarkingForm marking = Application.OpenForms.OfType<PdfMarkingForm>().Single())
                 {

@@ -30,11 +30,6 @@ namespace ContaNET.Tests.Books
             return new CLS_Execute().ExecuteOption(null, arguments, AppDomain.CurrentDomain.BaseDirectory);
         }
 
-        private static void Click(Form form, string barItemCaption)
-        {
-            ((DevExpress.XtraBars.Ribbon.RibbonForm)form).Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(i => i.Caption == barItemCaption).PerformClick();
-        }
-
         [Fact]
         public void Cn00CreatesTheBooksOnAnEmptyDatabaseAndAddsBackADroppedColumn()
         {
@@ -140,13 +135,13 @@ namespace ContaNET.Tests.Books
                 Application.DoEvents();
                 Assert.Equal("CCC030303CCC", User.Find<TextEdit>(form, "RFCclientetextEdit").Text);
                 User.Find<TextEdit>(form, "RFCclientetextEdit").Text = "";
-                Click(form, "Guardar");
+                User.Click(form, "Guardar");
                 Assert.Equal("El campo [RFC Cliente] es obligatorio.", user.Messages.Last());
                 User.Find<TextEdit>(form, "RFCclientetextEdit").Text = "aaa010101aaa";
                 User.Find<ButtonEdit>(form, "PathArchivosXMLbuttonEdit").Text = "/tmp/xml";
                 User.Find<LookUpEdit>(form, "VersionlookUpEdit").EditValue = 11;
                 User.Find<LookUpEdit>(form, "ProyectoAuditaNETlookUpEdit").EditValue = 1;
-                Click(form, "Guardar");
+                User.Click(form, "Guardar");
                 Assert.Equal("Configuración guardada correctamente.", user.Messages.Last());
             }
             var config = new CLS_GeneralConfigBAL().GetEntityObject();

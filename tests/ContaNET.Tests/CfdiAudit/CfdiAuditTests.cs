@@ -23,32 +23,14 @@ namespace ContaNET.Tests.CfdiAudit
 {
     public class CfdiAuditTests
     {
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            DateTime limit = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < limit)
-                Application.DoEvents();
-            Application.DoEvents();
-        }
-
-        private static void Click(Form form, string caption)
-        {
-            ((DevExpress.XtraBars.Ribbon.RibbonForm)form).Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(i => i.Caption == caption).PerformClick();
-        }
-
         /// <summary>Searches March of the year and waits for the rows (none come before 2011).</summary>
         private static GridView Search(Form form, int anio)
         {
             User.Find<SpinEdit>(form, "AnioSpinEdit").EditValue = anio;
             User.Find<ComboBoxEdit>(form, "MonthComboBoxEdit").SelectedIndex = 2;
             User.Find<SimpleButton>(form, "SearchSimpleButton").PerformClick();
-            GridView view = Field<GridView>(form, "gridView1");
-            WaitFor(() => anio < 2011 || view.DataRowCount > 0);
+            GridView view = User.Field<GridView>(form, "gridView1");
+            User.WaitFor(() => anio < 2011 || view.DataRowCount > 0);
             return view;
         }
 
@@ -79,7 +61,7 @@ namespace ContaNET.Tests.CfdiAudit
                 Assert.Equal("NO CONTABILIZADO ", Cell(grid, NoContabilizada, "PERIODOPOLIZA") + " " + Cell(grid, NoContabilizada, "ESTATUSEMPRESA"));
                 Assert.Equal("SIN FACTURA Indefinido ", Cell(grid, SinFactura, "PERIODOFACTURA") + " " + Cell(grid, SinFactura, "ORIGEN") + " " + Cell(grid, SinFactura, "ESTATUSSAT"));
 
-                ResumeGridUserControl summary = Field<ResumeGridUserControl>(form, "ResumeUserControl1");
+                ResumeGridUserControl summary = User.Field<ResumeGridUserControl>(form, "ResumeUserControl1");
                 DataTable headers = (DataTable)summary.ResumenGridControl.DataSource;
                 Assert.Equal(new[] { 2, 2, 1, 5, 1, 6 }, headers.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["TOTALNETO"])));
                 Assert.Equal("Pólizas de Marzo Sin Facturas", headers.Rows[2]["TIPO"]);
@@ -104,7 +86,7 @@ namespace ContaNET.Tests.CfdiAudit
                 form.Show();
                 Application.DoEvents();
                 GridView grid = Search(form, 2023);
-                WaitFor(() => User.Find<LabelControl>(form, "TodoslabelControl").Text == "6");
+                User.WaitFor(() => User.Find<LabelControl>(form, "TodoslabelControl").Text == "6");
                 Assert.Equal("3 2 1 6", string.Join(" ", new[] { "Correctos", "SoloSAT", "SoloEmpresa", "Todos" }.Select(n => User.Find<LabelControl>(form, n + "labelControl").Text)));
 
                 // The choices are the radio buttons of the summary group; all four items have the value null.
@@ -112,7 +94,7 @@ namespace ContaNET.Tests.CfdiAudit
                 foreach (int[] choice in new[] { new[] { 1, 2 }, new[] { 2, 1 }, new[] { 0, 3 }, new[] { 3, 6 } })
                 {
                     choices[choice[0]].PerformClick();
-                    WaitFor(() => grid.DataRowCount == choice[1]);
+                    User.WaitFor(() => grid.DataRowCount == choice[1]);
                     Assert.Equal(choice[1], grid.DataRowCount);
                 }
                 Assert.Empty(user.Messages);
@@ -137,7 +119,7 @@ namespace ContaNET.Tests.CfdiAudit
                 .On<AssignUUIDsForm>(f =>
                 {
                     GridView view = (GridView)User.Find<GridControl>(f, "gridControlUUIDsSinAsignar").MainView;
-                    WaitFor(() => view.DataRowCount > 0);
+                    User.WaitFor(() => view.DataRowCount > 0);
                     assigned = Enumerable.Range(0, view.DataRowCount).Select(h => view.GetRowCellValue(h, "UUID_CFDI")).ToArray();
                     f.Close();
                 })
@@ -147,42 +129,42 @@ namespace ContaNET.Tests.CfdiAudit
                 form.Show();
                 Application.DoEvents();
                 GridView grid = Search(form, 2023);
-                WaitFor(() => user.Messages.Count == 2);
+                User.WaitFor(() => user.Messages.Count == 2);
                 Assert.Equal(new[] { "Aun no se ha ejecutado el proceso de relación automática por llave.", "Se encontró información de comprobantes no importada a ContaNET para su asignación." }, user.Messages);
                 Assert.Equal("D-5", Cell(grid, SinFactura, "POLIZA"));
                 Assert.True((bool)((DataView)grid.DataSource).Table.Select("UUID = '" + Contabilizada + "'")[0]["CONTANET"]);
 
-                Click(form, "Reemplazar Llave");
-                WaitFor(() => results != null);
+                User.Click(form, "Reemplazar Llave");
+                User.WaitFor(() => results != null);
                 Assert.Equal(PorLlave, results.Rows.Cast<DataRow>().Single()["UUID"]);
                 Assert.Equal(PorLlave, TestDatabase.Query("SELECT UUID_CFDI FROM ContaNET_NewPolizasSAT WHERE AnioPeriodo = 2023 AND NumUnIdenPol = 'E-2'").Rows[0][0]);
 
                 // Searched again, the key's CFDI is posted and the payroll receipt is the only one to send.
                 user.Messages.Clear();
                 grid = Search(form, 2023);
-                WaitFor(() => user.Messages.Count == 1);
+                User.WaitFor(() => user.Messages.Count == 1);
                 Assert.Equal("E-2", Cell(grid, PorLlave, "POLIZA"));
-                Click(form, "Enviar a ContaNET");
-                WaitFor(() => user.Messages.Count == 3);
+                User.Click(form, "Enviar a ContaNET");
+                User.WaitFor(() => user.Messages.Count == 3);
                 DataRow sent = TestDatabase.Query("SELECT UUID_CFDI, MesPeriodo, OrigenDoc, OrigenInfo FROM ContanetAMR_UUIDsSob WHERE AnioPeriodo = 2023").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new object[] { NoContabilizada, 3, "Recibos de Nómina", "AuditaNET" }, sent.ItemArray);
 
                 grid.FocusedRowHandle = Enumerable.Range(0, grid.DataRowCount).Single(h => Convert.ToString(grid.GetRowCellValue(h, "UUID")) == Contabilizada);
-                WaitFor(() => Field<bool>(form, "bEnableEvents"));
-                Field<BarButtonItem>(form, "VerXMLbarButtonItem").PerformClick();
-                Field<BarButtonItem>(form, "VerFormatobarButtonItem").PerformClick();
-                WaitFor(() => format != null);
+                User.WaitFor(() => User.Field<bool>(form, "bEnableEvents"));
+                User.Field<BarButtonItem>(form, "VerXMLbarButtonItem").PerformClick();
+                User.Field<BarButtonItem>(form, "VerFormatobarButtonItem").PerformClick();
+                User.WaitFor(() => format != null);
                 Assert.Contains("Folio=\"101\"", xml);
                 Assert.Equal("Vigente", format);
 
                 // "Asignación UUIDs" opens the assignment of the month, which lists the UUID sent.
-                Click(form, "Asignación UUIDs");
+                User.Click(form, "Asignación UUIDs");
                 Assert.Equal(new object[] { NoContabilizada }, assigned);
                 // Linked there to póliza 7, the UUID joins its partida in the póliza that a double-click on its row shows.
                 TestDatabase.Query("INSERT INTO ContaNET_NewPolizasSAT (AnioPeriodo, MesPeriodo, NumUnIdenPol, NumUnIdenParti, Fecha) VALUES (2023, 3, '7', '1', '2023-03-30')");
                 TestDatabase.Query("UPDATE ContanetAMR_UUIDsSob SET NumUnIdenPol = '7', NumUnIdenParti = '1', MesPoliza = 3, AnioPoliza = 2023 WHERE UUID_CFDI = @uuid", "@uuid", NoContabilizada);
                 grid = Search(form, 2023);
-                WaitFor(() => grid.DataSource is DataView v && v.Table.Select("POLIZA = '7'").Length == 1 && !Field<LORVAVEX.PROCNASA.BackgroundTask.CLS_BackgroundCallBack>(form, "CallBack").ThreadToRun.IsAlive);
+                User.WaitFor(() => grid.DataSource is DataView v && v.Table.Select("POLIZA = '7'").Length == 1 && !User.Field<LORVAVEX.PROCNASA.BackgroundTask.CLS_BackgroundCallBack>(form, "CallBack").ThreadToRun.IsAlive);
                 DataGridView rows = grid.GridControl.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<DataGridView>().First();
                 DataGridViewCell cell = rows.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Equals(c.Value, NoContabilizada));
                 System.Drawing.Rectangle bounds = rows.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
@@ -201,21 +183,21 @@ namespace ContaNET.Tests.CfdiAudit
             {
                 form.Show();
                 Application.DoEvents();
-                Click(form, "AuditaNET --> ContaNET");
-                WaitFor(() => user.Messages.Count == 1);
-                Click(form, "Comp. AuditaNET vs ContaNET");
-                WaitFor(() => user.Messages.Count == 2);
+                User.Click(form, "AuditaNET --> ContaNET");
+                User.WaitFor(() => user.Messages.Count == 1);
+                User.Click(form, "Comp. AuditaNET vs ContaNET");
+                User.WaitFor(() => user.Messages.Count == 2);
                 Assert.Equal(new[] { "No se pudo cargar la información necesaria.", "Debe establecer un mes. No se cargo información." }, user.Messages);
 
                 User.Find<LookUpEdit>(form, "MeslookUpEdit").EditValue = 3;
                 User.Find<LookUpEdit>(form, "AñolookUpEdit").EditValue = 2023;
-                Click(form, "Comp. AuditaNET vs ContaNET");
-                GridView grid = Field<GridView>(form, "gridViewAuditaNETvsContaNET");
-                WaitFor(() => grid.DataRowCount > 0);
+                User.Click(form, "Comp. AuditaNET vs ContaNET");
+                GridView grid = User.Field<GridView>(form, "gridViewAuditaNETvsContaNET");
+                User.WaitFor(() => grid.DataRowCount > 0);
                 Assert.Equal(5, grid.DataRowCount);
                 Assert.Equal("Vigente Cancelado Vigente No encontrado", string.Join(" ", new[] { Contabilizada, Posterior, NoContabilizada, SinFactura }.Select(u => Cell(grid, u, "Estatus"))));
-                Click(form, "AuditaNET --> ContaNET");
-                WaitFor(() => user.Messages.Count == 3);
+                User.Click(form, "AuditaNET --> ContaNET");
+                User.WaitFor(() => user.Messages.Count == 3);
                 Assert.Equal("Se importaron [2] UUIDs a la ventana de Asignación de UUIDs", user.Messages.Last());
             }
             Assert.Equal(new[] { NoContabilizada + " Recibos de Nómina", PorLlave + " Proveedores" }, TestDatabase.Query("SELECT UUID_CFDI, OrigenDoc FROM ContanetAMR_UUIDsSob "
@@ -234,8 +216,8 @@ namespace ContaNET.Tests.CfdiAudit
             {
                 form.Show();
                 Application.DoEvents();
-                Click(form, "Exportar a Excel");
-                Click(form, "Verificación inicial");
+                User.Click(form, "Exportar a Excel");
+                User.Click(form, "Verificación inicial");
                 Assert.Equal(new[] { "Debe establecer un mes." + Environment.NewLine + "No se generó ninguna información.", "¿Desea iniciar el proceso de verificación?",
                     "Verificación finalizada correctamente." }, user.Messages);
             }
@@ -254,13 +236,13 @@ namespace ContaNET.Tests.CfdiAudit
             {
                 form.Show();
                 Application.DoEvents();
-                Click(form, "Exportar a Excel");
+                User.Click(form, "Exportar a Excel");
                 Assert.Equal("No se han cargado datos para exportar", user.Messages.Single());
                 User.Find<SpinEdit>(form, "AnioSpinEdit").EditValue = 2023;
                 form.SearchSimpleButton_Click(null, EventArgs.Empty);
-                GridView grid = Field<GridView>(form, "gridView1");
-                WaitFor(() => grid.DataRowCount > 0);
-                DataTable summary = Field<ResumeGridUserControl2>(form, "ResumeUserControl2").Source;
+                GridView grid = User.Field<GridView>(form, "gridView1");
+                User.WaitFor(() => grid.DataRowCount > 0);
+                DataTable summary = User.Field<ResumeGridUserControl2>(form, "ResumeUserControl2").Source;
                 Assert.Equal("2 2", summary.Rows[2]["Contador"] + " " + summary.Rows[12]["Contador"]);
                 Assert.Equal(new[] { NoContabilizada, PorLlave }, Enumerable.Range(0, grid.DataRowCount).Select(h => grid.GetRowCellValue(h, "UUID")).OrderBy(u => u));
             }
@@ -277,7 +259,7 @@ namespace ContaNET.Tests.CfdiAudit
             {
                 form.Show();
                 Application.DoEvents();
-                Click(form, "Exportar a Excel");
+                User.Click(form, "Exportar a Excel");
                 Assert.Equal("No se han cargado datos para exportar", user.Messages.Single());
                 GridView grid = Search(form, 2023);
                 Assert.Equal("En ambos", Cell(grid, Contabilizada, "ESTATUS"));
@@ -322,9 +304,9 @@ namespace ContaNET.Tests.CfdiAudit
                     Application.DoEvents();
                     User.Find<SpinEdit>(form, "AnioSpinEdit").EditValue = 2023;
                     User.Find<SimpleButton>(form, "SearchSimpleButton").PerformClick();
-                    WaitFor(() => user.Messages.Count == 2);
+                    User.WaitFor(() => user.Messages.Count == 2);
                     Assert.Equal(new[] { "Suscripción de AuditaNET vencida.", "Suscripción de AuditaNET vencida." }, user.Messages);
-                    Assert.Null(Field<GridControl>(form, "gridControl1").DataSource);
+                    Assert.Null(User.Field<GridControl>(form, "gridControl1").DataSource);
                 }
             }
             finally

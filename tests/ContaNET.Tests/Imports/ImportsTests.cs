@@ -30,11 +30,6 @@ namespace ContaNET.Tests.Imports
             return new CLS_Execute().ExecuteOption(null, arguments, AppDomain.CurrentDomain.BaseDirectory);
         }
 
-        private static void Click(Form form, string caption)
-        {
-            ((DevExpress.XtraBars.Ribbon.RibbonForm)form).Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(i => i.Caption == caption).PerformClick();
-        }
-
         /// <summary>An empty folder, configured as PathArchivosXML, and the months' rows of 2021 removed.</summary>
         private static string Start(string name, params int[] meses)
         {
@@ -109,7 +104,7 @@ namespace ContaNET.Tests.Imports
                 forms.Add(form);
                 User.Find<LookUpEdit>(form, "AniolookUpEdit").EditValue = 2021;
                 User.Find<LookUpEdit>(form, "MeslookUpEdit").EditValue = 11;
-                form.BeginInvoke(new Action(() => { Click(form, "Importar Archivo XLS"); form.Close(); }));
+                form.BeginInvoke(new Action(() => { User.Click(form, "Importar Archivo XLS"); form.Close(); }));
             };
             using (new User("Yes").On(import).On<ImportMessagesForm>(f => { shown.Add(f.Controls.Find("CatalogomemoEdit", true)[0].Text + "|" + f.Controls.Find("BalanzamemoEdit", true)[0].Text); f.Close(); }))
                 Assert.Equal(string.Empty, Run("admin admin CN18"));
@@ -146,7 +141,7 @@ namespace ContaNET.Tests.Imports
                     User.Find<LookUpEdit>(form, "AniolookUpEdit").EditValue = 2021;
                     User.Find<LookUpEdit>(form, "MeslookUpEdit").EditValue = 12;
                     User.Find<ButtonEdit>(form, "PolizasbuttonEdit").Text = file;
-                    Click(form, "Importar Archivo XLS");
+                    User.Click(form, "Importar Archivo XLS");
                     Assert.Equal(answer == "Yes" ? "Archivo de PÓLIZAS procesado correctamente." : "", polizas);
                 }
             }
@@ -171,7 +166,7 @@ namespace ContaNET.Tests.Imports
                 form.Show();
                 Application.DoEvents();
                 User.Find<ButtonEdit>(form, "PolizasbuttonEdit").Text = file;
-                Click(form, "Importar Archivo TXT");
+                User.Click(form, "Importar Archivo TXT");
                 Assert.Equal("PÓLIZAS: Ya existe información previamente importada. ¿Desea continuar?", user.Messages.Single());
                 Assert.Equal("Archivo de PÓLIZAS procesado correctamente.", User.Find<MemoEdit>(form, "memoEdit1").Text);
             }
@@ -195,7 +190,7 @@ namespace ContaNET.Tests.Imports
                 foreach (string method in new[] { "FillComboAnioMes", "LoadGridDatasourceByCSV", "ValidateGrid" })
                     typeof(ElectronicAccountingImportForm2).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(form, method == "LoadGridDatasourceByCSV" ? new object[] { grid, files } : null);
-                Click(form, "Iniciar Proceso");
+                User.Click(form, "Iniciar Proceso");
                 DataTable rows = ((DataView)grid.DataSource).Table;
                 Assert.Equal(new object[] { "Archivo de BALANZA DE COMPROBACIÓN procesado correctamente.", "True" }, new[] { rows.Rows[0]["ResultMessage"], rows.Rows[0]["IsValid"] });
                 Assert.StartsWith("El archivo no tiene la línea de encabezados de cuentas", rows.Rows[1]["ResultMessage"].ToString());
@@ -249,10 +244,10 @@ namespace ContaNET.Tests.Imports
                 form.Show();
                 Application.DoEvents();
                 DataTable rows = ((DataView)User.Find<GridControl>(form, "ValidatedFilesGridControl").DataSource).Table;
-                Click(form, "Iniciar Proceso");
+                User.Click(form, "Iniciar Proceso");
                 Assert.Equal(new object[] { "Archivo de BALANZA DE COMPROBACIÓN procesado correctamente.", "True" }, new[] { rows.Rows[0]["ResultMessage"], rows.Rows[0]["IsValid"] });
                 Assert.Equal(new object[] { "<El RFC contenido en el nombre del archivo no coincide con el RFC del contribuyente>", "False" }, new[] { rows.Rows[1]["ResultMessage"], rows.Rows[1]["IsValid"] });
-                Click(form, "Iniciar Proceso");
+                User.Click(form, "Iniciar Proceso");
                 Assert.StartsWith("Balanza: Ya existe información previamente importada", rows.Rows[0]["ResultMessage"].ToString());
             }
             Assert.Equal(3L, Count("ContaNET_BalanzaSAT", 9));

@@ -1,6 +1,7 @@
 // Test helper: plays the user at the screen. It answers each message box the program shows (Mono's
 // MessageBoxForm) with the button its answer function names ("Yes", "No", "OK"), keeping the texts,
 // and runs once the action given for the first form of a type that opens (to fill and close it).
+// It also gives the tests the clicks, waits and field reads they share.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -61,6 +62,31 @@ namespace ContaNET.Tests.Launcher
         {
             actions.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), form => action((T)form)));
             return this;
+        }
+
+        /// <summary>Clicks the ribbon button of that caption.</summary>
+        public static void Click(Form form, string caption)
+        {
+            ((DevExpress.XtraBars.Ribbon.RibbonForm)form).Ribbon.Items.Cast<DevExpress.XtraBars.BarItem>().OfType<DevExpress.XtraBars.BarButtonItem>().Single(i => i.Caption == caption).PerformClick();
+        }
+
+        /// <summary>Lets the program run (up to 20 seconds) until the condition holds; returns whether it does.</summary>
+        public static bool WaitFor(Func<bool> done)
+        {
+            DateTime limit = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Application.DoEvents();
+            return done();
+        }
+
+        /// <summary>The form's private field of that name.</summary>
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         /// <summary>The control of that name in the form.</summary>

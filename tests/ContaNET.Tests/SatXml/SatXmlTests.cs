@@ -77,11 +77,6 @@ namespace ContaNET.Tests.SatXml
             return new CLS_Execute().ExecuteOption(null, arguments, AppDomain.CurrentDomain.BaseDirectory);
         }
 
-        private static void Click(Form form, string caption)
-        {
-            ((DevExpress.XtraBars.Ribbon.RibbonForm)form).Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(i => i.Caption == caption).PerformClick();
-        }
-
         private static void Period(Form form, int mes, string monthName = "MeslookUpEdit", string yearName = "AñolookUpEdit")
         {
             User.Find<LookUpEdit>(form, monthName).EditValue = mes;
@@ -173,7 +168,7 @@ namespace ContaNET.Tests.SatXml
                     User.Find<CheckEdit>(form, check).Checked = true;
                 Period(form, 3);
                 User.Find<TextBox>(form, "txtPolizaTipoSolicitud").Text = "ABC6912345/22";
-                Click(form, "Generar Archivo xml SAT");
+                User.Click(form, "Generar Archivo xml SAT");
                 form.Close();
             }))
                 Assert.Equal(string.Empty, Run("admin admin CN03"));
@@ -211,7 +206,7 @@ namespace ContaNET.Tests.SatXml
                 User.Find<DateEdit>(form, "BalanzaFechaModdateEdit").EditValue = new DateTime(2022, 5, 2);
                 User.Find<TextBox>(form, "txtPolizaTipoSolicitud").Text = "ABC6912345/22";
                 Period(form, 4);
-                Click(form, "Generar Archivo xml SAT");
+                User.Click(form, "Generar Archivo xml SAT");
                 memo = User.Find<MemoEdit>(form, "InformacionmemoEdit").Text;
                 form.Close();
             }))
@@ -242,7 +237,7 @@ namespace ContaNET.Tests.SatXml
             {
                 Period(form, 5);
                 User.Find<TextBox>(form, "txtPolizaNoOrden").Text = "ABC6912345/22";
-                Click(form, "Generar Archivo xml SAT");
+                User.Click(form, "Generar Archivo xml SAT");
                 memo = User.Find<MemoEdit>(form, "InformacionmemoEdit").Text;
                 form.Close();
             }))
@@ -267,7 +262,7 @@ namespace ContaNET.Tests.SatXml
             using (User user = new User().On<LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.xCNC180010>(form =>
             {
                 Period(form, 6);
-                Click(form, "Validar");
+                User.Click(form, "Validar");
                 memo = User.Find<MemoEdit>(form, "InformacionmemoEdit").Text;
                 form.Close();
             }))
@@ -305,10 +300,10 @@ namespace ContaNET.Tests.SatXml
             using (User user = new User().On<GroupingCodeReplaceForm>(form =>
             {
                 Period(form, 7);
-                Click(form, "Reemplazar");
+                User.Click(form, "Reemplazar");
                 memo = User.Find<MemoEdit>(form, "InformacionmemoEdit").Text;
                 reportRows = ReportRows();
-                Click(form, "Ver Balanza");
+                User.Click(form, "Ver Balanza");
                 form.Close();
             }))
             {
@@ -376,12 +371,12 @@ namespace ContaNET.Tests.SatXml
             {
                 Period(form, 9);
                 ChooseFile(null);
-                Click(form, "Archivo a Importar");
+                User.Click(form, "Archivo a Importar");
                 ChooseFile(Path.Combine(Output, "nomina.xls"));
-                Click(form, "Archivo a Importar");
+                User.Click(form, "Archivo a Importar");
                 memo = User.Find<MemoEdit>(form, "InformacionmemoEdit").Text;
                 reportRows = ReportRows();
-                Click(form, "Consulta Auxiliar de Folios");
+                User.Click(form, "Consulta Auxiliar de Folios");
                 form.Close();
             }))
             {

@@ -48,19 +48,9 @@ namespace ContaNET.Tests.UuidAssignment
                 "@vigente", Vigente, "@cancelado", Cancelado);
         }
 
-        private static void Click(Form form, string barItemCaption)
+        private static void WaitFor(Func<bool> done)
         {
-            ((RibbonForm)form).Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(i => i.Caption == barItemCaption).PerformClick();
-        }
-
-        private static void WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 500 && !condition(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(condition());
+            Assert.True(User.WaitFor(done));
         }
 
         /// <summary>Waits until the form's background search (if any) has ended.</summary>
@@ -75,7 +65,7 @@ namespace ContaNET.Tests.UuidAssignment
             WaitForSearch(form);
             User.Find<LookUpEdit>(form, "MeslookUpEdit").EditValue = 11;
             User.Find<LookUpEdit>(form, "AñolookUpEdit").EditValue = 2019;
-            Click(form, "Consultar asignación de UUIDs");
+            User.Click(form, "Consultar asignación de UUIDs");
             GridView view = (GridView)User.Find<GridControl>(form, "gridControlUUIDsSinAsignar").MainView;
             WaitFor(() => view.DataRowCount == rows);
             WaitForSearch(form);
@@ -91,7 +81,7 @@ namespace ContaNET.Tests.UuidAssignment
 
         private static void Assign(AssignUUIDsForm form, string poliza, string partida)
         {
-            Click(form, "Asignar");
+            User.Click(form, "Asignar");
             User.Find<TextEdit>(form, "textEditFolioPoliza").Text = poliza;
             User.Find<TextEdit>(form, "FolioPartidatextEdit").Text = partida;
             User.Find<SimpleButton>(form, "simpleButtonAsignar").PerformClick();
@@ -112,7 +102,7 @@ namespace ContaNET.Tests.UuidAssignment
             {
                 form.Show();
                 Application.DoEvents();
-                Click(form, "Consultar asignación de UUIDs");
+                User.Click(form, "Consultar asignación de UUIDs");
                 WaitFor(() => user.Messages.Any());
                 Assert.StartsWith("Debe establecer un mes.", user.Messages.Last());
 
@@ -128,7 +118,7 @@ namespace ContaNET.Tests.UuidAssignment
 
                 User.Find<SimpleButton>(form, "simpleButtonCancelarAsignar").PerformClick();
                 Select(view, Vigente);
-                Click(form, "Desasignar");
+                User.Click(form, "Desasignar");
                 Assert.Equal("", Link(Vigente).Trim('/'));
                 Assert.Equal("201/1/11/2019", Link(Ausente));
             }
@@ -182,10 +172,10 @@ namespace ContaNET.Tests.UuidAssignment
             {
                 form.Show();
                 Search(form, 3);
-                Click(form, "Trear UUIDs de INNSIST");
+                User.Click(form, "Trear UUIDs de INNSIST");
                 Assert.Equal("AVISO: Se cargaron los UUIDs sin asignar correctamente .", user.Messages.Last());
                 Search(form, 4);
-                Click(form, "Trear UUIDs de INNSIST");
+                User.Click(form, "Trear UUIDs de INNSIST");
                 Assert.Equal("Los UUIDs de Innsist del periodo seleccionado, ya fueron importados previamente.", user.Messages.Last());
                 Search(form, 4);
             }
@@ -219,7 +209,7 @@ namespace ContaNET.Tests.UuidAssignment
                     try
                     {
                         Func<string> partida1Uuids = () => Convert.ToString(((DataView)User.Find<GridControl>(f, "ReportgridControl").DataSource).Table.Rows[0]["UUID"]);
-                        Click(f, "Copiar UUIDs");
+                        User.Click(f, "Copiar UUIDs");
                         User.Find<TextEdit>(f, "FolioPolizaOrigentextEdit").Text = "201";
                         User.Find<SimpleButton>(f, "SelectUUIDsACopiarsimpleButton").PerformClick();
                         User.Find<TextEdit>(f, "FolioPolizaDestinotextEdit").Text = "201";
@@ -229,7 +219,7 @@ namespace ContaNET.Tests.UuidAssignment
                         copies = TestDatabase.Query("SELECT UUID_CFDI, CompNalRFC, CompNalMontoTot FROM ContanetAMR_UUIDsSob WHERE OrigenInfo = 'CopiaUUID' "
                             + "AND NumUnIdenPol = '201' AND NumUnIdenParti = '1' AND AnioPoliza = 2019 AND MesPoliza = 11 ORDER BY NUM_DOC");
                         User.Find<SimpleButton>(f, "simpleButtonCancelarAsignar").PerformClick();
-                        Click(f, "Eliminar Copia");
+                        User.Click(f, "Eliminar Copia");
                         User.Find<TextEdit>(f, "FolioParaEliminarUUIDtextEdit").Text = "201";
                         User.Find<SimpleButton>(f, "EliminarCopiasimpleButton").PerformClick();
                         deleted = partida1Uuids();
@@ -245,7 +235,7 @@ namespace ContaNET.Tests.UuidAssignment
                 WaitForSearch(form);
                 User.Find<LookUpEdit>(form, "MeslookUpEdit").EditValue = 11;
                 User.Find<LookUpEdit>(form, "AñolookUpEdit").EditValue = 2019;
-                Click(form, "Reporte de Pólizas");
+                User.Click(form, "Reporte de Pólizas");
                 Assert.Equal(new[] { "Operación finalizada.", "Operación finalizada." }, user.Messages);
             }
             // Cancelado, known only from its partida, took that line's own RFC and total, the first of the report's "|"-joined ones.
@@ -321,7 +311,7 @@ namespace ContaNET.Tests.UuidAssignment
             {
                 form.Show();
                 Application.DoEvents();
-                Click(form, "Importar XML");
+                User.Click(form, "Importar XML");
                 DataTable rows = (DataTable)User.Find<GridControl>(form, "ValidatedFilesGridControl").DataSource;
                 Assert.Equal(new[] { "Importado ok - Comprobante:  X-2F", "Ya existe el comprobante X-2A" },
                     rows.Rows.Cast<DataRow>().OrderBy(r => r["FileName"]).Select(r => r["ResultMessage"]).ToArray());
