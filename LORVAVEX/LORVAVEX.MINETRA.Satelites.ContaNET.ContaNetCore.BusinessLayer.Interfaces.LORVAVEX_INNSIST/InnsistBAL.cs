@@ -91,10 +91,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         /// server (the system database's server when none is given).</summary>
         private static DataTable GetInnsistPending(string server, string dataBase, string companyKey, string mes, string anio)
         {
-            string serverAndDatabase = (string.IsNullOrWhiteSpace(server) ? "" : "[" + server.Trim() + "].") + "[" + dataBase + "]";
             return SqlHelper.GetTable("SELECT UUID, RFC, Fecha, Total, Serie, Folio, TipoComprobante, Origen FROM BwG_UUIDsSinAsignados "
                 + "WHERE CompanyKey = @key AND Ejercicio = @anio AND Periodo = @mes ORDER BY Fecha, UUID",
-                CLS_GeneralConfigLORVAVEX_INNSIST_BAL.GetConnectionString(serverAndDatabase), "@key", companyKey, "@anio", anio, "@mes", mes);
+                CLS_GeneralConfigLORVAVEX_INNSIST_BAL.GetConnectionString(server, dataBase), "@key", companyKey, "@anio", anio, "@mes", mes);
         }
 
         /// <summary>The rows of ContanetAMR_UUIDsSob assigned to a póliza of the period (AnioPoliza, MesPoliza).</summary>
@@ -314,6 +313,13 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.BusinessLayer.Interfa
         public DataTable ValidateINNSISTConnection(string serverAndDatabase, bool nomina)
         {
             return SqlHelper.GetTable("SELECT CompanyKey, Nombre FROM Empresas", GetConnectionString(serverAndDatabase));
+        }
+
+        /// <summary>Connection string of the INNSIST database on the server (the system database's server
+        /// when none is given).</summary>
+        internal static string GetConnectionString(string server, string dataBase)
+        {
+            return GetConnectionString((string.IsNullOrWhiteSpace(server) ? "" : "[" + server.Trim() + "].") + "[" + dataBase + "]");
         }
 
         /// <summary>Connection string of the INNSIST database "[server].[db]" or "[db]": the system

@@ -789,7 +789,7 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
 
         public static string InnsistConnectionString(CLS_GeneralConfigLORVAVEX_INNSIST_Info info)
         {
-            return CLS_GeneralConfigLORVAVEX_INNSIST_BAL.GetConnectionString((string.IsNullOrWhiteSpace(info.InnsistServer) ? "" : "[" + info.InnsistServer + "].") + "[" + info.InnsistDataBase + "]");
+            return CLS_GeneralConfigLORVAVEX_INNSIST_BAL.GetConnectionString(info.InnsistServer, info.InnsistDataBase);
         }
     }
 }
