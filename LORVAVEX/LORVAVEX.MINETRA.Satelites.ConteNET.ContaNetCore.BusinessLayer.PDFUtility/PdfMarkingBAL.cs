@@ -470,6 +470,9 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer.PDFUtil
             int count = 0;
             using (PdfDocument document = PdfReader.Open(fileName, PdfDocumentOpenMode.Modify))
             {
+                // The line's shading is see-through only from PDF 1.4 on.
+                if (document.Version < 14)
+                    document.Version = 14;
                 foreach (CLS_PDFSearchResult_Info hit in hits)
                 {
                     CLS_MarkingConfiguration_Info mark = marks == null ? null : marks.Find(x => x.Id == hit.Id);

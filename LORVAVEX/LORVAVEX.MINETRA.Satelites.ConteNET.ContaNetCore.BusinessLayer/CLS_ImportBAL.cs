@@ -44,14 +44,7 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
             DataSet data = new DataSet();
             data.Tables.Add(table);
             CLS_Excel.Save2ExcelFile(data, ApplicationPath, "Formato" + layout);
-            try
-            {
-                CLS_Excel.OpenExcelFile(Path.Combine(ApplicationPath, "Formato" + layout + ".xls"));
-            }
-            catch (System.ComponentModel.Win32Exception)
-            {
-                // No application opens .xls here: the template stays written in ApplicationPath.
-            }
+            CLS_Excel.OpenExcelFile(Path.Combine(ApplicationPath, "Formato" + layout + ".xls"));
         }
     }
 

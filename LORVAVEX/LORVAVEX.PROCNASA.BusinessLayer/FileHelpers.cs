@@ -200,10 +200,16 @@ namespace LORVAVEX.PROCNASA.BusinessLayer
                 workbook.Write(file);
         }
 
-        /// <summary>Opens the file with the desktop's associated application.</summary>
+        /// <summary>Opens the file with the desktop's associated application; where none opens it, the file stays written.</summary>
         public static void OpenExcelFile(string fileName)
         {
-            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(fileName) { UseShellExecute = true });
+            try
+            {
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(fileName) { UseShellExecute = true });
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+            }
         }
     }
 }

@@ -749,8 +749,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                             {
                                 drB["NumUnIdenPol"] = dr["NumUnIdenPol"].ToString().Trim();
                                 drB["Concepto"] = dr["Concepto"].ToString().Trim();
-                                // Fecha is always stored as null, whatever the file contains.
-                                drB["Fecha"] = System.DBNull.Value;
+                                if (!string.IsNullOrWhiteSpace(Convert.ToString(dr["Fecha"])))
+                                    drB["Fecha"] = CLS_DateTime.ParseExact(DateTime.Parse(Convert.ToString(dr["Fecha"])).ToString("dd/MM/yyyy"));
                                 // NumUnIdenParti exists only in the TXT layout or in an Excel
                                 // sheet that has the column. Without it the field is left unset.
                                 if (dtExcelSheet.Columns.Contains("NumUnIdenParti") && dr["NumUnIdenParti"] != DBNull.Value)
@@ -792,9 +792,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                             try
                             {
                                 drB["CFD_CBB_Serie"] = dr["CFD_CBB_Serie"].ToString().Trim();
-                                // CFD_CBB_NumFol is always stored as null, even though the readers
-                                // load it from the file.
-                                drB["CFD_CBB_NumFol"] = DBNull.Value;
+                                if (dr["CFD_CBB_NumFol"].ToString().Trim() != string.Empty)
+                                    drB["CFD_CBB_NumFol"] = dr["CFD_CBB_NumFol"].ToString().Trim();
                                 drB["CompNalOtrRFC"] = dr["CompNalOtrRFC"].ToString().Trim().Replace("-", "");
                                 drB["CompNalOtrMontoTotal"] = Convert.ToDouble(string.IsNullOrEmpty(dr["CompNalOtrMontoTotal"].ToString().Trim()) ? 0 : Convert.ToDouble(dr["CompNalOtrMontoTotal"].ToString().Trim()));
                                 drB["CompNalOtrMoneda"] = dr["Moneda"].ToString().Trim();
@@ -827,8 +826,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                 drB["ChequeMonto"] = Convert.ToDouble(string.IsNullOrEmpty(dr["ChequeMonto"].ToString().Trim()) ? 0 : Convert.ToDouble(dr["ChequeMonto"].ToString().Trim()));
                                 drB["ChequeMoneda"] = dr["Moneda"].ToString().Trim();
                                 drB["ChequeTipCamb"] = dr["TipCamb"].ToString().Trim();
-                                // The check date is always stored as null.
-                                drB["ChequeFecha"] = DBNull.Value;
+                                if (!string.IsNullOrWhiteSpace(Convert.ToString(dr["ChequeFecha"])))
+                                    drB["ChequeFecha"] = CLS_DateTime.ParseExact(Convert.ToString(dr["ChequeFecha"]));
                             }
                             catch (Exception ex)
                             {
@@ -844,12 +843,11 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                 drB["TransfBancoDestExt"] = dr["TransfBancoDestExt"].ToString().Trim();
                                 drB["TransfBenef"] = dr["TransfBenef"].ToString().Trim();
                                 drB["TransfRFC"] = dr["TransfRFC"].ToString().Trim().Replace("-", "");
-                                // The transfer amount is always stored as 0, whatever TransfMonto
-                                // holds in the file.
-                                drB["TransfMonto"] = 0;
+                                drB["TransfMonto"] = Convert.ToDouble(string.IsNullOrEmpty(dr["TransfMonto"].ToString().Trim()) ? 0 : Convert.ToDouble(dr["TransfMonto"].ToString().Trim()));
                                 drB["TransfMoneda"] = dr["Moneda"].ToString().Trim();
                                 drB["TransfTipoCamb"] = dr["TipCamb"].ToString().Trim();
-                                drB["TransfFecha"] = DBNull.Value;
+                                if (!string.IsNullOrWhiteSpace(Convert.ToString(dr["TransfFecha"])))
+                                    drB["TransfFecha"] = CLS_DateTime.ParseExact(Convert.ToString(dr["TransfFecha"]));
                             }
                             catch (Exception ex)
                             {
@@ -860,11 +858,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                 drB["MetPagoPol"] = dr["MetPagoPol"].ToString().Trim();
                                 drB["MetBenef"] = dr["MetBenef"].ToString().Trim();
                                 drB["MetRFC"] = dr["MetRFC"].ToString().Trim().Replace("-", "");
-                                // The payment-method amount is always stored as 0.
-                                drB["MetMonto"] = 0;
+                                drB["MetMonto"] = Convert.ToDouble(string.IsNullOrEmpty(dr["MetMonto"].ToString().Trim()) ? 0 : Convert.ToDouble(dr["MetMonto"].ToString().Trim()));
                                 drB["MetMoneda"] = dr["Moneda"].ToString().Trim();
                                 drB["MetTipCamb"] = dr["TipCamb"].ToString().Trim();
-                                drB["TransfFecha"] = DBNull.Value;
                             }
                             catch(Exception ex)
                             {

@@ -222,10 +222,10 @@ namespace DevExpress.XtraEditors
 
         /// <summary>A form is not laid out while the program ends: Mono does that when a plain form it
         /// owned, that nobody disposed, is finalized (on the finalizer thread, with the fonts already
-        /// gone), which throws there and stops the program from ending.</summary>
+        /// gone), which throws there and stops the program from ending or ends it with an error.</summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            if (!IsDisposed && !AppDomain.CurrentDomain.IsFinalizingForUnload())
+            if (!IsDisposed && !AppDomain.CurrentDomain.IsFinalizingForUnload() && !Environment.HasShutdownStarted)
                 base.OnLayout(levent);
         }
 

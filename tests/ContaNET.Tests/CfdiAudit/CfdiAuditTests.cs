@@ -1,6 +1,7 @@
 // The CFDI audits and reports: CN08, CN08_OLD, CN15, CNCU, CNE2E, CN21, CN16, on AuditaNET CFDIs and pólizas of 2023.
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -65,6 +66,12 @@ namespace ContaNET.Tests.CfdiAudit
                 DataTable headers = (DataTable)summary.ResumenGridControl.DataSource;
                 Assert.Equal(new[] { 2, 2, 1, 5, 1, 6 }, headers.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["TOTALNETO"])));
                 Assert.Equal("Pólizas de Marzo Sin Facturas", headers.Rows[2]["TIPO"]);
+
+                // "Exportar a Excel" writes the grid's workbook; nothing here opens it, and the form goes on.
+                foreach (string old in Directory.GetFiles(Path.GetTempPath(), "gridControl1_*.xlsx"))
+                    File.Delete(old);
+                User.Click(form, "Exportar a Excel");
+                Assert.Single(Directory.GetFiles(Path.GetTempPath(), "gridControl1_*.xlsx"));
 
                 // The user double-clicks the indicator of "Pólizas de Marzo Sin Facturas": the grid keeps its row.
                 DataGridView rows = summary.ResumenGridControl.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<DataGridView>().First();

@@ -80,7 +80,8 @@ namespace ContaNET.Tests.Imports
                 string[] row = new string[layout.Length];
                 foreach (var value in new Dictionary<string, string> { { "VersionDocumentoSAT", "1.3" }, { "RFCcontribuyente", Rfc }, { "MesPeriodo", mes.ToString() },
                     { "AnioPeriodo", "2021" }, { "NumUnIdenPol", "P1" }, { "NumUnIdenParti", (i + 1).ToString() }, { "Fecha", "2021-" + mes.ToString("00") + "-10" },
-                    { "Concepto", "Venta" }, { "NumCuenta", p[0] }, { "Cargos", p[1] }, { "Creditos", p[2] }, { "Moneda", "MXN" }, { "TipCamb", "1" } })
+                    { "Concepto", "Venta" }, { "NumCuenta", p[0] }, { "Cargos", p[1] }, { "Creditos", p[2] }, { "Moneda", "MXN" }, { "TipCamb", "1" },
+                    { "TransfMonto", "580.50" }, { "TransfFecha", "2021-" + mes.ToString("00") + "-15" }, { "MetMonto", "1160.00" } })
                     row[Array.IndexOf(layout, value.Key)] = value.Value;
                 return row;
             });
@@ -171,6 +172,8 @@ namespace ContaNET.Tests.Imports
                 Assert.Equal("Archivo de PÓLIZAS procesado correctamente.", User.Find<MemoEdit>(form, "memoEdit1").Text);
             }
             Assert.Equal("1000/1,4000/2,2080/3", TestDatabase.Query("SELECT GROUP_CONCAT(CONCAT(NumCuenta, '/', NumUnIdenParti) ORDER BY NUM_DOC) FROM ContaNET_NewPolizasSAT").Rows[0][0]);
+            Assert.Equal(new object[] { new DateTime(2021, 3, 10), 580.50m, new DateTime(2021, 3, 15), 1160.00m },
+                TestDatabase.Query("SELECT Fecha, TransfMonto, TransfFecha, MetMonto FROM ContaNET_NewPolizasSAT ORDER BY NUM_DOC LIMIT 1").Rows[0].ItemArray);
         }
 
         [Fact]

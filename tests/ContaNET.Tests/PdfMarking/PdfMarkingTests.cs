@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using ContaNET.Tests.Launcher;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
@@ -23,6 +24,7 @@ using PdfSharp.Pdf.IO;
 using Xunit;
 using Evrera = LORVAVEX.EVRERA.BackgroundTask;
 using Procnasa = LORVAVEX.PROCNASA.BackgroundTask;
+using RowStyle = LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer.PDFUtility.RowStyle;
 
 namespace ContaNET.Tests.PdfMarking
 {
@@ -41,11 +43,11 @@ namespace ContaNET.Tests.PdfMarking
             Directory.Delete(folder, true);
         }
 
-        /// <summary>A statement: a heading, then per page lines of date, concept, charge and credit at fixed X.</summary>
+        /// <summary>A PDF 1.3 statement: a heading, then per page lines of date, concept, charge and credit at fixed X.</summary>
         internal static void Statement(string path, params string[][][] pages)
         {
             PdfFonts.EnsureResolver();
-            using (PdfDocument document = new PdfDocument())
+            using (PdfDocument document = new PdfDocument { Version = 13 })
             {
                 foreach (string[][] lines in pages)
                 {
@@ -147,7 +149,8 @@ namespace ContaNET.Tests.PdfMarking
 
             string output = Path.Combine(folder, "marcados");
             Directory.CreateDirectory(output);
-            List<CLS_MarkingConfiguration_Info> marks = new[] { 1, 3, 5 }.Select(x => new CLS_MarkingConfiguration_Info { Id = x, Text = "MOV" + x, Mark = new MarkStyle { Position = CLS_PDFUtility.Posicion.Ninguna } }).ToList();
+            List<CLS_MarkingConfiguration_Info> marks = new[] { 1, 3, 5 }.Select(x => new CLS_MarkingConfiguration_Info { Id = x, Text = "MOV" + x, Mark = new MarkStyle { Position = CLS_PDFUtility.Posicion.Ninguna },
+                Row = new RowStyle { BackgroundColor = System.Drawing.Color.Yellow.ToArgb() } }).ToList();
             marking.MarkPDF(output, marking.dtFiles, marks, false, false);
             Assert.Contains("Se aplicaron 3 marcas en 2 archivos", Step("FINISHED").MssgGral);
             Assert.Equal(Path.Combine(output, "1001.pdf"), marking.dtFiles.Rows[0]["ArchivoMarcado"]);
@@ -155,7 +158,31 @@ namespace ContaNET.Tests.PdfMarking
             Assert.Matches(@"04/03/2024\s+DEPOSITO\s+1,500.00\s+MOV1", marked);
             Assert.Matches(@"20/03/2024\s+PAGO SPEI\s+3,200.00\s+MOV3", marked);
             Assert.DoesNotMatch("MOV2", marked);
+            // The line's shading is drawn see-through (a PDF 1.4 transparency state), so the 1.3 statement's text stays readable.
+            string raw = File.ReadAllText(Path.Combine(output, "1001.pdf"), System.Text.Encoding.GetEncoding(28591));
+            Assert.StartsWith("%PDF-1.4", raw);
+            Assert.Contains("/ca 0.376", raw);
             Assert.Matches(@"DEPOSITO\s+1,500.00\s+MOV5", Text(Path.Combine(output, "2002.pdf")));
+
+            // The marking form (option PDF) loads the workbook twice: the user picks the account column each time and
+            // closes the statements dialog; each column is offered once to group by.
+            using (new User().On<PdfStatementsForm>(f => f.Close()).On<Form>(f =>
+            {
+                ComboBoxEdit column = f.Controls.Find("ColumnaExcelComboBoxEdit", true).OfType<ComboBoxEdit>().SingleOrDefault();
+                if (column != null)
+                {
+                    column.SelectedItem = "Cuenta";
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+            }))
+            using (PdfMarkingForm2 form = new PdfMarkingForm2())
+            {
+                form.Show();
+                Application.DoEvents();
+                for (int load = 0; load < 2; load++)
+                    typeof(PdfMarkingForm2).GetMethod("LoadDataDocument", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { workbook });
+                Assert.Equal(new object[] { "Cuenta", "Fecha", "Concepto", "Importe" }, User.Find<ComboBoxEdit>(form, "GroupComboBoxEdit").Properties.Items.Cast<object>());
+            }
         }
 
         private static DataTable Movements(params string[][] rows)

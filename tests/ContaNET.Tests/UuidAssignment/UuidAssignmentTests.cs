@@ -186,19 +186,22 @@ namespace ContaNET.Tests.UuidAssignment
         public void ThePolizasReportCopiesTheChosenUuidsOfAPolizaToAPartidaAndDeletesTheCopies()
         {
             MakePeriod();
-            // Partida 201/2 carries Cancelado itself (with its RFC and total, no record of its own) and Vigente by assignment.
-            TestDatabase.Query("UPDATE ContaNET_NewPolizasSAT SET CompNalRFC = 'XEXX010101000', CompNalMontoTotal = 58 WHERE AnioPeriodo = 2019 AND UUID_CFDI = @uuid", "@uuid", Cancelado);
+            // Partida 201/2 carries Cancelado itself (with its RFC and total, no record of its own) and Vigente by assignment;
+            // partida 201/1, with no UUID of its own and a total of 0, has Ausente by assignment.
+            TestDatabase.Query("UPDATE ContaNET_NewPolizasSAT SET CompNalRFC = 'XEXX010101000', CompNalMontoTotal = IF(UUID_CFDI IS NULL, 0, 58) WHERE AnioPeriodo = 2019 AND NumUnIdenPol = '201'");
             TestDatabase.Query("DELETE FROM ContanetAMR_UUIDsSob WHERE UUID_CFDI = @uuid", "@uuid", Cancelado);
-            TestDatabase.Query("UPDATE ContanetAMR_UUIDsSob SET NumUnIdenPol = '201', NumUnIdenParti = '2', MesPoliza = 11, AnioPoliza = 2019 WHERE UUID_CFDI = @uuid", "@uuid", Vigente);
+            TestDatabase.Query("UPDATE ContanetAMR_UUIDsSob SET NumUnIdenPol = '201', NumUnIdenParti = IF(UUID_CFDI = @uuid, '2', '1'), MesPoliza = 11, AnioPoliza = 2019 WHERE UUID_CFDI IN (@uuid, @ausente)",
+                "@uuid", Vigente, "@ausente", Ausente);
             CLS_GeneralConfigLORVAVEX_INNSIST_BAL settings = new CLS_GeneralConfigLORVAVEX_INNSIST_BAL();
             if (settings.GetEntityObject() == null)
                 settings.Save(new CLS_GeneralConfigLORVAVEX_INNSIST_Info { CompanyRFC = TestDatabase.Rfc, InnsistServer = "", InnsistDataBase = "INNSIST", CompanyKey = "",
                     NominaInnsistServer = "", NominaInnsistDataBase = "", NominaInnsistCompanyKey = "" });
-            string copied = null, deleted = null;
+            string listed = null, copied = null, deleted = null;
             DataTable copies = null;
             using (User user = new User("Yes").On<UUIDHelpForm>(f =>
                 {
                     GridView view = (GridView)User.Find<GridControl>(f, "gridControlUUIDsHelp").MainView;
+                    listed = string.Join(",", Enumerable.Range(0, view.DataRowCount).Select(i => view.GetRowCellValue(i, "UUID") + " " + view.GetRowCellValue(i, "Monto Total")));
                     for (int i = 0; i < view.DataRowCount; i++)
                         view.SelectRow(i);
                     User.Find<SimpleButton>(f, "simpleButtonAceptar").PerformClick();
@@ -238,10 +241,11 @@ namespace ContaNET.Tests.UuidAssignment
                 User.Click(form, "Reporte de Pólizas");
                 Assert.Equal(new[] { "Operación finalizada.", "Operación finalizada." }, user.Messages);
             }
-            // Cancelado, known only from its partida, took that line's own RFC and total, the first of the report's "|"-joined ones.
-            Assert.Equal(Cancelado + "|" + Vigente, copied);
+            // The picker shows each UUID's own total; Cancelado, known only from its partida, took that line's own RFC and total.
+            Assert.Equal(Cancelado + " 58.00," + Vigente + " 116.00," + Ausente + " 116.00", listed);
+            Assert.Equal(Ausente + "|" + Cancelado + "|" + Vigente, copied);
             Assert.Equal(new[] { Cancelado + " XEXX010101000 58.00", Vigente + " XAXX010101000 116.00" }, copies.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
-            Assert.Equal("", deleted);
+            Assert.Equal(Ausente, deleted);
             Assert.Equal(0L, TestDatabase.Query("SELECT COUNT(*) FROM ContanetAMR_UUIDsSob WHERE OrigenInfo = 'CopiaUUID' AND AnioPoliza = 2019 AND MesPoliza = 11").Rows[0][0]);
         }
 

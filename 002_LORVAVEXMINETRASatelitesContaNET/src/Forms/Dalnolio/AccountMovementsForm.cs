@@ -245,7 +245,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
             try
             {
                 // Unlike the movements search, there is no finally block here. The flag stays
-                // false until a FINISHED or ERROR response sets it back to true.
+                // false until a FINISHED or ERROR response, or a failed check, sets it back to true.
                 if (bEnableEvents != true)
                 {
                     return;

@@ -78,6 +78,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                             ImportComboBoxEdit.Properties.Items.Clear();
                             DateComboBoxEdit.Properties.Items.Clear();
                             ColumnMarkComboBoxEdit.Properties.Items.Clear();
+                            GroupComboBoxEdit.Properties.Items.Clear();
                             ColumnMarkComboBoxEdit.Properties.Items.Add("Solo Fila");
 
                             MovementsGridView.Columns.Clear();
@@ -113,8 +114,6 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                             FieldMarkcomboBoxEdit.Properties.Items.AddRange(ListExcelColumns);
                             ImportComboBoxEdit.Properties.Items.AddRange(ListExcelColumns);
                             DateComboBoxEdit.Properties.Items.AddRange(ListExcelColumns);
-                            // GroupComboBoxEdit is not cleared above, so each Excel load adds the
-                            // column names to it again.
                             GroupComboBoxEdit.Properties.Items.AddRange(ListExcelColumns);
 
                             MovementsGridControl.DataSource = this.dtReport;
