@@ -379,7 +379,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
         /// them (Yes marks them deleted, No gives null).</summary>
         private CLS_BookDataset AbrirPeriodo(string bookName, string documento)
         {
-            CLS_BookDataset eTableSAT = new CLS_BookDataset(bookName, "MesPeriodo= " + Convert.ToInt32(MeslookUpEdit.EditValue) + " AND AnioPeriodo=" + Convert.ToInt32(AniolookUpEdit.EditValue) + " AND num_doc > 0");
+            CLS_BookDataset eTableSAT = new CLS_BookDataset(bookName, "MesPeriodo = @mes AND AnioPeriodo = @anio AND num_doc > 0",
+                "@mes", Convert.ToInt32(MeslookUpEdit.EditValue), "@anio", Convert.ToInt32(AniolookUpEdit.EditValue));
 
             if (eTableSAT.HeaderTable.Rows.Count > 0)
             {

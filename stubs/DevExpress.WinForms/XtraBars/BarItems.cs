@@ -281,7 +281,6 @@ namespace DevExpress.XtraBars
             menu.Show(screenPoint);
         }
 
-        public void HidePopup() { }
         public void BeginInit() { }
         public void EndInit() { }
     }

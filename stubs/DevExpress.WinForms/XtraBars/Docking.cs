@@ -68,14 +68,6 @@ namespace DevExpress.XtraBars.Docking
             return panel;
         }
 
-        public void RemovePanel(DockPanel panel)
-        {
-            if (panel == null) return;
-            panel.Undock();
-            Panels.Remove(panel);
-            panel.Dispose();
-        }
-
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void BeginInit() { }
@@ -177,7 +169,6 @@ namespace DevExpress.XtraBars.Docking
 
         public void Close() { Visible = false; if (splitter != null) splitter.Visible = false; }
         public void Show() { Visible = true; if (splitter != null) splitter.Visible = true; }
-        public void HideImmediately() { Close(); }
 
         private static System.Windows.Forms.DockStyle ToDock(DockingStyle style)
         {

@@ -87,12 +87,6 @@ namespace DevExpress.XtraBars.Navigation
             }
         }
 
-        public int SelectedPageIndex
-        {
-            get { return selectedPage == null ? -1 : Pages.IndexOf(selectedPage); }
-            set { SelectedPage = value >= 0 && value < Pages.Count ? Pages[value] : null; }
-        }
-
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);

@@ -302,14 +302,6 @@ namespace DevExpress.XtraEditors
             OnClick(new DXMouseEventArgs(buttons, 1, point.X, point.Y, 0));
         }
 
-        public bool DoValidate()
-        {
-            var args = new CancelEventArgs();
-            OnValidating(args);
-            if (!args.Cancel) OnValidated(EventArgs.Empty);
-            return !args.Cancel;
-        }
-
         public void SelectAll() { (InnerControl as TextBoxBase)?.SelectAll(); }
         public void Reset() { EditValue = DefaultEditValue; }
 

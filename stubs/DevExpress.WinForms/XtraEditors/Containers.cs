@@ -383,7 +383,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        public void SetPanelCollapsed(bool value) { Collapsed = value; }
 
         private int Extent { get { return horizontal ? ClientSize.Width : ClientSize.Height; } }
 

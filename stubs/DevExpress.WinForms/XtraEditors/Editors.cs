@@ -223,13 +223,6 @@ namespace DevExpress.XtraEditors
             DoShowPopup();
         }
 
-        public void ClosePopup()
-        {
-            if (!IsPopupOpen) return;
-            DoClosePopup();
-            OnPopupClosed();
-        }
-
         protected void OnPopupClosed()
         {
             if (!IsPopupOpen) return;
@@ -238,7 +231,6 @@ namespace DevExpress.XtraEditors
         }
 
         protected virtual void DoShowPopup() { OnPopupClosed(); }
-        protected virtual void DoClosePopup() { }
     }
 
     /// <summary>A combo box: EditValue is the chosen item (or the typed text); Properties.Items are the choices.</summary>
@@ -287,7 +279,6 @@ namespace DevExpress.XtraEditors
         protected override bool IsHandledByInner(EditorButton button) { return IsDropDownKind(button); }
 
         protected override void DoShowPopup() { if (ComboBox != null) ComboBox.DroppedDown = true; }
-        protected override void DoClosePopup() { if (ComboBox != null) ComboBox.DroppedDown = false; }
 
         /// <summary>The value an item stands for (the item itself for a combo box).</summary>
         protected virtual object GetItemValue(int index) { return Properties.Items[index]; }
@@ -454,7 +445,6 @@ namespace DevExpress.XtraEditors
             form.Show(FindForm());
         }
 
-        protected override void DoClosePopup() { popup?.Close(); }
 
         /// <summary>
         /// Mono's MonthCalendar makes a day cell Font.Height high and draws no day whose text is taller (DejaVu Sans
@@ -854,7 +844,6 @@ namespace DevExpress.XtraEditors
         }
 
         public void Increment(int value) { Position += value; }
-        public void PerformStep() { Position += Properties.Step; }
 
         protected override void ApplyProperties()
         {

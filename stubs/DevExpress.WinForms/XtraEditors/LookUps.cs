@@ -82,12 +82,6 @@ namespace DevExpress.XtraEditors.Repository
             return row == null ? null : GetRowKey(row);
         }
 
-        public object GetDisplayValueByKeyValue(object keyValue)
-        {
-            object row = GetDataSourceRowByKeyValue(keyValue);
-            return row == null ? null : GetMemberValue(row, string.IsNullOrEmpty(displayMember) ? valueMember : displayMember);
-        }
-
         protected override string FormatValue(object editValue)
         {
             if (editValue == null || editValue is DBNull) return NullText ?? string.Empty;
@@ -173,7 +167,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemLookUpEditBase Properties { get { return (RepositoryItemLookUpEditBase)base.Properties; } }
 
         /// <summary>The data-source row of the current value (a DataRowView for tables).</summary>
-        public object GetSelectedDataRow() { return Properties.GetDataSourceRowByKeyValue(EditValue); }
 
         protected override void SetEditorText(string value)
         {
@@ -215,7 +208,6 @@ namespace DevExpress.XtraEditors
 
         protected override bool IsHandledByInner(EditorButton button) { return IsDropDownKind(button); }
         protected override void DoShowPopup() { if (ComboBox != null) ComboBox.DroppedDown = true; }
-        protected override void DoClosePopup() { if (ComboBox != null) ComboBox.DroppedDown = false; }
 
         public int ItemIndex
         {
@@ -313,9 +305,7 @@ namespace DevExpress.XtraEditors
             popup.Show(FindForm());
         }
 
-        protected override void DoClosePopup() { popup?.Close(); }
 
-        public ColumnView GetPopupView() { return Properties.PopupView; }
     }
 
     public class GridLookUpEdit : GridLookUpEditBase

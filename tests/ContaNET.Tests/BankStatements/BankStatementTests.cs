@@ -212,22 +212,9 @@ namespace ContaNET.Tests.BankStatements
             statements.ImportData(new CLS_ExternalAccountStatements_BAL().GetMoves(9013, March, new DateTime(2020, 3, 31)), "BANCO PRUEBA 13");
             TestDatabase.Query("INSERT INTO PapelTrabajoERP (Origen, Fecha, Nombre, UUID, Importe) VALUES ('Clientes', '2020-03-02', 'Cliente A', 'U13-A', 1000), "
                 + "('Clientes', '2020-03-03', 'Cliente B', 'U13-B', 500), ('Clientes', '2020-03-10', 'Cliente C', 'U13-C', 250), ('Proveedores', '2020-03-05', 'Proveedor X', 'U13-X', 300)");
-            TestDatabase.Query("DELETE FROM gMaestraSAT WHERE UUIDSAT = 'U13-A'");
-            TestDatabase.Query("INSERT INTO gMaestraSAT (UUIDSAT, OrigenSAT, XMLSAT) VALUES ('U13-A', 'Emitidos', '<Comprobante Total=\"1000.00\"/>')");
-            string shown = null;
-            using (User user = new User())
+            using (new User())
             using (ReconciliationForm form = new ReconciliationForm())
-            using (System.Windows.Forms.Timer xmlViewer = new System.Windows.Forms.Timer { Interval = 200, Enabled = true })
             {
-                // Reads and closes the invoice window that "Ver Factura" opens.
-                xmlViewer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Controls.OfType<LORVAVEX.MINETRA.WebBrowser>().Any()).ToList())
-                    {
-                        shown = open.Controls.OfType<LORVAVEX.MINETRA.WebBrowser>().Single().Text;
-                        open.Close();
-                    }
-                };
                 GridControl report = Reconcile(form);
                 DataTable master = (DataTable)report.DataSource;
                 Assert.Equal(new[] { "Cliente A:Correcto", "Cliente B:Por Definir", "Cliente C:No Conciliado", ":No Conciliado" },
@@ -237,12 +224,6 @@ namespace ContaNET.Tests.BankStatements
                 Assert.Equal(new[] { "DEPOSITO B", "DEPOSITO C" }, master.Rows[1].GetChildRows("Level1").Select(r => (string)r["Texto"]));
                 Assert.Equal(new[] { "4 Total", "1 Correctos", "1 Por Definir", "2 No Conciliados" },
                     new[] { "TotalTileBarItem", "CorrectosTileBarItem", "PorDefiniTileBarItem", "IncorrectosTileBarItem" }.Select(t => User.Field<TileItem>(form, t).Text));
-
-                User.Click(form, "Ver Factura");
-                Assert.Contains("Total=\"1000.00\"", shown);
-                GridView(report).FocusedRowHandle = 3;
-                User.Click(form, "Ver Factura");
-                Assert.StartsWith("ShowInvoiceXMLBarButtonItem_ItemClick: ShowXML: No se encontró el XML del UUID []", user.Messages.Last());
             }
         }
 

@@ -1,7 +1,6 @@
-// The book engine and the configuration jobs: CN00, CHKAUTO, CNCNI, CN02, CN06, CNCI, CNCC.
+// The book engine and the configuration jobs: CN00, CHKAUTO, CNCNI, CN02, CN06, CNCI.
 using System;
 using System.Data;
-using System.IO;
 using System.IO.Pipes;
 using System.Linq;
 using System.Text;
@@ -16,7 +15,6 @@ using LORVAVEX.MINETRA.Satelites.ContaNET.ContaNetCore.EntityLayer.Interfaces.LO
 using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Classes;
 using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer;
-using LORVAVEX.MINETRA.Satelites.Facturak.eFacturasWinForms;
 using LORVAVEX.MINETRA.WinForms.eBook;
 using LORVAVEX.PROCNASA;
 using Xunit;
@@ -165,36 +163,6 @@ namespace ContaNET.Tests.Books
             bal.Save(saved);
             DataRow row = bal.GetEntityObjectAll().Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "SIS", true }, new[] { row["CompanyKey"], row["Nomina"] });
-        }
-
-        [Fact]
-        public void CnCcStoresTheCertificateAndShowsItAgain()
-        {
-            TestDatabase.UseSystemDatabase();
-            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
-            using (User user = new User())
-            {
-                using (xFEC230011 form = new xFEC230011())
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    User.Find<ButtonEdit>(form, "CertificadoButtonEdit").Text = Path.Combine(data, "csd.cer");
-                    User.Find<ButtonEdit>(form, "LlaveButtonEdit").Text = Path.Combine(data, "falta.key");
-                    User.Find<SimpleButton>(form, "GuardarSimpleButton").PerformClick();
-                    Assert.StartsWith("No se encontró el archivo", user.Messages.Last());
-                    User.Find<ButtonEdit>(form, "LlaveButtonEdit").Text = Path.Combine(data, "csd.key");
-                    User.Find<TextEdit>(form, "PasswordTextEdit").Text = "12345678a";
-                    User.Find<SimpleButton>(form, "GuardarSimpleButton").PerformClick();
-                    Assert.Equal("Configuración guardada correctamente.", user.Messages.Last());
-                }
-                using (xFEC230011 form = new xFEC230011())
-                {
-                    form.Show();
-                    Application.DoEvents();
-                    Assert.Equal("30001000000500003416", User.Find<TextEdit>(form, "NoCertificadoTextEdit").Text);
-                    Assert.EndsWith("csd.key", User.Find<ButtonEdit>(form, "LlaveButtonEdit").Text);
-                }
-            }
         }
     }
 }

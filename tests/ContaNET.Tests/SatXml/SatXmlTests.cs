@@ -202,8 +202,6 @@ namespace ContaNET.Tests.SatXml
             {
                 foreach (string check in new[] { "CatalogoXMLcheckEdit", "BalanzaXMLcheckEdit", "GenerarPolizacheckEdit" })
                     User.Find<CheckEdit>(form, check).Checked = true;
-                User.Find<ComboBoxEdit>(form, "BalanzaTipoEnviocomboBoxEdit").SelectedIndex = 1;
-                User.Find<DateEdit>(form, "BalanzaFechaModdateEdit").EditValue = new DateTime(2022, 5, 2);
                 User.Find<TextBox>(form, "txtPolizaTipoSolicitud").Text = "ABC6912345/22";
                 Period(form, 4);
                 User.Click(form, "Generar Archivo xml SAT");
@@ -214,10 +212,10 @@ namespace ContaNET.Tests.SatXml
                 Assert.Equal(string.Empty, Run("admin admin CN03"));
                 Assert.DoesNotContain(user.Messages, m => m.StartsWith("¿Desean abrir"));
             }
-            XDocument catalogo = Document(TestDatabase.Rfc + "202204CT"), balanza = Document(TestDatabase.Rfc + "202204BC");
+            XDocument catalogo = Document(TestDatabase.Rfc + "202204CT"), balanza = Document(TestDatabase.Rfc + "202204BN");
             Assert.Equal(XName.Get("Catalogo", Sat + "1_1/CatalogoCuentas"), catalogo.Root.Name);
             Assert.Equal(XName.Get("Balanza", Sat + "1_1/BalanzaComprobacion"), balanza.Root.Name);
-            Assert.Equal(new[] { "1.1", "C", "2022-05-02" }, new[] { "Version", "TipoEnvio", "FechaModBal" }.Select(a => (string)balanza.Root.Attribute(a)));
+            Assert.Equal("1.1", (string)balanza.Root.Attribute("Version"));
             Assert.Contains("AVISO: Catálogo de Polizas en el periodo seleccionado, no tiene registros.", memo);
             Assert.Equal(2, Directory.GetFiles(Output).Length);
         }

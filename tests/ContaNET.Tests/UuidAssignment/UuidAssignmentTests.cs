@@ -4,6 +4,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ContaNET.Tests.Launcher;
@@ -299,7 +300,7 @@ namespace ContaNET.Tests.UuidAssignment
         }
 
         [Fact]
-        public void XmlImportAddsNewCfdisMovesThemToProcessedAndSendsOnesAlreadyThereToErrors()
+        public void XmlImportFromAFolderAddsNewCfdisAndRefusesOnesAlreadyThere()
         {
             MakePeriod();
             string company = CompanyRfc();
@@ -310,18 +311,26 @@ namespace ContaNET.Tests.UuidAssignment
             File.WriteAllText(Path.Combine(import, "nueva.XML"), Cfdi("4.0", "12F20000-1111-4000-8000-000000000008", "PPA990101AB1", company, "2019-11-12T09:00:00"));
             File.WriteAllText(Path.Combine(import, "repetida.XML"), Cfdi("3.3", Vigente, company, "XAXX010101000", "2019-11-05T09:00:00"));
             TestDatabase.Configure(pathXml: root, pathImport: import);
-            using (User user = new User())
+            // "Directorio": the user picks the folder in the folder dialog and confirms the import.
+            using (User user = new User("Yes").On<Form>(f =>
+            {
+                if (f.GetType().Name == "DialogForm")
+                {
+                    ((FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).SelectedPath = import;
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+            }))
             using (ImportXmlForm form = new ImportXmlForm())
             {
                 form.Show();
                 Application.DoEvents();
-                User.Click(form, "Importar XML");
+                User.Click(form, "Directorio");
+                Assert.Equal("Desea Importar de la carpeta seleccionada?" + Environment.NewLine + import, user.Messages.First());
                 DataTable rows = (DataTable)User.Find<GridControl>(form, "ValidatedFilesGridControl").DataSource;
                 Assert.Equal(new[] { "Importado ok - Comprobante:  X-2F", "Ya existe el comprobante X-2A" },
                     rows.Rows.Cast<DataRow>().OrderBy(r => r["FileName"]).Select(r => r["ResultMessage"]).ToArray());
             }
-            Assert.True(File.Exists(Path.Combine(root, "ImportProcesed", "nueva_201911.XML")));
-            Assert.True(File.Exists(Path.Combine(root, "ImportError", "repetida.XML")));
+            Assert.Equal(2, Directory.GetFiles(import).Length);
             Assert.Equal(new object[] { "PPA990101AB1", 11, 2019, "Proveedores", "ImportXML" }, TestDatabase.Query("SELECT CompNalRFC, MesPeriodo, AnioPeriodo, OrigenDoc, OrigenInfo "
                 + "FROM ContanetAMR_UUIDsSob WHERE UUID_CFDI = '12F20000-1111-4000-8000-000000000008'").Rows.Cast<DataRow>().Single().ItemArray);
             Assert.Equal("Importado ok - Comprobante:  X-2F", TestDatabase.Query("SELECT Mensaje FROM eFact_Bitacora WHERE Archivo = @file ORDER BY Id DESC LIMIT 1",

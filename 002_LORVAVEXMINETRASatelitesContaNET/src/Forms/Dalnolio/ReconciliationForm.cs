@@ -277,7 +277,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
             }
             catch (Exception ex)
             {
-                MessageBox.Show("ShowInvoiceXMLBarButtonItem_ItemClick: " + ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                throw new Exception("ShowInvoiceXMLBarButtonItem_ItemClick: " + ex.Message);
             }
         }
 
@@ -1440,7 +1440,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
             this.ShowInvoiceXMLBarButtonItem.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("ShowInvoiceXMLBarButtonItem.ImageOptions.Image")));
             this.ShowInvoiceXMLBarButtonItem.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("ShowInvoiceXMLBarButtonItem.ImageOptions.LargeImage")));
             this.ShowInvoiceXMLBarButtonItem.Name = "ShowInvoiceXMLBarButtonItem";
-            this.ShowInvoiceXMLBarButtonItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+            this.ShowInvoiceXMLBarButtonItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.ShowInvoiceXMLBarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ShowInvoiceXMLBarButtonItem_ItemClick);
             // 
             // ShowPaymentBarButtonItem

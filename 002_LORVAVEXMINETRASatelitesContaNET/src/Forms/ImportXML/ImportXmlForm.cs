@@ -944,7 +944,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.ImportXML
             this.ImportXMLbarButtonItem.Id = 9;
             this.ImportXMLbarButtonItem.ImageOptions.LargeImageIndex = 3;
             this.ImportXMLbarButtonItem.Name = "ImportXMLbarButtonItem";
-            this.ImportXMLbarButtonItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
+            this.ImportXMLbarButtonItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.ImportXMLbarButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ImportXMLbarButtonItem_ItemClick);
             // 
             // ImportFromDirbarButtonItem

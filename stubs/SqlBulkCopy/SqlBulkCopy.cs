@@ -1,4 +1,4 @@
-// LORVAVEX business layer, data access: replacement for System.Data.SqlClient.SqlBulkCopy on MariaDB (MySqlConnector).
+// Stand-in for System.Data.SqlClient.SqlBulkCopy (outside code) on MariaDB (MySqlConnector).
 // Declared in LORVAVEX.MINETRA (an enclosing namespace of the forms) on purpose: CfdiAuditForm L1161 writes
 // "new SqlBulkCopy(CONFIG.SystemConnectionString)" with "using System.Data.SqlClient;", and a type in an
 // enclosing namespace is found before the using imports. Columns are matched by name; values go as parameters.
