@@ -6,6 +6,10 @@ cd "$(dirname "$0")"
 dotnet build ContaNET.sln -nologo -v q
 ./Database/start-mariadb.sh
 export MONO_IOMAP=all
+# Grid layouts that forms save go to a new application-data folder, not the user's.
+export XDG_CONFIG_HOME="$PWD/tests/ContaNET.Tests/bin/config"
+rm -rf "$XDG_CONFIG_HOME"
+mkdir -p "$XDG_CONFIG_HOME"
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
 cd tests/ContaNET.Tests/bin/Debug/net48

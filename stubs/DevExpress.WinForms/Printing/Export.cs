@@ -121,8 +121,6 @@ namespace DevExpress.XtraPrinting
                             cell.SetValue(t.Texts[r][c] ?? string.Empty);
                         }
                     }
-                try { ws.Columns().AdjustToContents(); }
-                catch (Exception ex) when (!(ex is OutOfMemoryException)) { }
                 wb.SaveAs(path);
             }
         }

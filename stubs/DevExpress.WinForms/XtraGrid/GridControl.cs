@@ -101,8 +101,18 @@ namespace DevExpress.XtraGrid
 
         public override void Refresh()
         {
-            mainView?.RefreshData();
+            if (!enabling) mainView?.RefreshData();
             base.Refresh();
+        }
+
+        private bool enabling;
+
+        /// <summary>Mono repaints a control whose Enabled changes (a modal window disables its owner) through Refresh: that repaint re-reads no rows.</summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            enabling = true;
+            try { base.OnEnabledChanged(e); }
+            finally { enabling = false; }
         }
 
         public void BeginInit() { initCount++; }

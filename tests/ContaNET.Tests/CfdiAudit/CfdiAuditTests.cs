@@ -78,7 +78,7 @@ namespace ContaNET.Tests.CfdiAudit
                 summary.ResumenENCGridView.FocusedRowHandle = 2;
                 MouseEventArgs indicator = new MouseEventArgs(MouseButtons.Left, 2, rows.Left + 5, rows.Top + rows.GetRowDisplayRectangle(2, false).Top + 5, 0);
                 form.GetType().GetMethod("GridControlMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { summary.ResumenGridControl, indicator });
-                Assert.Equal(1, grid.RowCount);
+                Assert.Equal(1, grid.DataRowCount);
                 Assert.Equal(SinFactura, grid.GetRowCellValue(0, "UUID"));
             }
         }
@@ -172,6 +172,8 @@ namespace ContaNET.Tests.CfdiAudit
                 TestDatabase.Query("UPDATE ContanetAMR_UUIDsSob SET NumUnIdenPol = '7', NumUnIdenParti = '1', MesPoliza = 3, AnioPoliza = 2023 WHERE UUID_CFDI = @uuid", "@uuid", NoContabilizada);
                 grid = Search(form, 2023);
                 User.WaitFor(() => grid.DataSource is DataView v && v.Table.Select("POLIZA = '7'").Length == 1 && !User.Field<LORVAVEX.PROCNASA.BackgroundTask.CLS_BackgroundCallBack>(form, "CallBack").ThreadToRun.IsAlive);
+                // The new search shows its groups closed: the user opens them to reach the row.
+                grid.ExpandAllGroups();
                 DataGridView rows = grid.GridControl.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<DataGridView>().First();
                 DataGridViewCell cell = rows.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Equals(c.Value, NoContabilizada));
                 System.Drawing.Rectangle bounds = rows.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
@@ -277,6 +279,27 @@ namespace ContaNET.Tests.CfdiAudit
         }
 
         [Fact]
+        public void Cn15ReopensGroupedAsItWasClosed()
+        {
+            Seed();
+            TestDatabase.Configure();
+            using (User user = new User())
+            {
+                foreach (bool reopened in new[] { false, true })
+                    using (CfdiAuditForm form = new CfdiAuditForm())
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        GridView grid = Search(form, 2023);
+                        User.WaitFor(() => !User.Field<LORVAVEX.PROCNASA.BackgroundTask.CLS_BackgroundCallBack>(form, "CallBack").ThreadToRun.IsAlive);
+                        Assert.Equal(2, grid.GroupCount);
+                        Assert.StartsWith("Origen: Clientes", grid.GetGroupRowDisplayText(-1));
+                        form.Close();
+                    }
+            }
+        }
+
+        [Fact]
         public void PermissionsRemoveAnOriginFromTheAudit()
         {
             Seed();
@@ -285,14 +308,21 @@ namespace ContaNET.Tests.CfdiAudit
             TestDatabase.Query("DELETE FROM Facturak_PermisosAuditaNET WHERE Login = 'auditor11'");
             TestDatabase.Query("INSERT INTO Facturak_PermisosAuditaNET (Login, Permiso) VALUES ('auditor11', 0), ('auditor11', 5)");
             GLOBAL.gUsuario = LORVAVEX.PROCNASA.BusinessLayer.CLS_USUARIO.GetUsuaurioByLogin_("auditor11");
-            using (User user = new User())
-            using (CfdiAuditForm form = new CfdiAuditForm())
+            try
             {
-                form.Show();
-                Application.DoEvents();
-                Assert.False(User.Find<CheckEdit>(form, "ProveedorescheckEdit").Enabled);
-                GridView grid = Search(form, 2023);
-                Assert.Equal(new[] { "Clientes", "Indefinido", "Recibos de Nómina" }, ((DataView)grid.DataSource).Table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["ORIGEN"])).Distinct());
+                using (User user = new User())
+                using (CfdiAuditForm form = new CfdiAuditForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.False(User.Find<CheckEdit>(form, "ProveedorescheckEdit").Enabled);
+                    GridView grid = Search(form, 2023);
+                    Assert.Equal(new[] { "Clientes", "Indefinido", "Recibos de Nómina" }, ((DataView)grid.DataSource).Table.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["ORIGEN"])).Distinct());
+                }
+            }
+            finally
+            {
+                GLOBAL.gUsuario = LORVAVEX.PROCNASA.BusinessLayer.CLS_USUARIO.GetUsuaurioByLogin_("admin");
             }
         }
 

@@ -41,6 +41,8 @@ namespace ContaNET.Tests.PdfMarking
         public void Dispose()
         {
             Directory.Delete(folder, true);
+            // PdfMarkingForm2's load turns this check on; a new start of the program has it off.
+            Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         /// <summary>A PDF 1.3 statement: a heading, then per page lines of date, concept, charge and credit at fixed X.</summary>
@@ -274,6 +276,8 @@ namespace ContaNET.Tests.PdfMarking
                     grid.FocusedColumn = grid.Columns["Format"];
                     grid.ShowEditor();
                     grid.ActiveEditor.EditValue = "dd-MM-yyyy";
+                    // A FECHA field previews today's date in the format picked.
+                    Assert.Equal(DateTime.Now.ToString("dd-MM-yyyy"), grid.GetRowCellValue(0, "Preview"));
                     // "Guardar" is clicked with the format's editor still open.
                     editor.Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(x => x.Caption == "Guardar").PerformClick();
                 }

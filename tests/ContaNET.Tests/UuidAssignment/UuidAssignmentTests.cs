@@ -68,8 +68,9 @@ namespace ContaNET.Tests.UuidAssignment
             User.Find<LookUpEdit>(form, "AñolookUpEdit").EditValue = 2019;
             User.Click(form, "Consultar asignación de UUIDs");
             GridView view = (GridView)User.Find<GridControl>(form, "gridControlUUIDsSinAsignar").MainView;
-            WaitFor(() => view.DataRowCount == rows);
+            // The grid may still show the previous search's rows until this one has ended.
             WaitForSearch(form);
+            Assert.Equal(rows, view.DataRowCount);
             return view;
         }
 

@@ -517,7 +517,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                 if (editor.Text != "Sin Formato")
                 {
                     string formatname = Convert.ToString(FieldsGridView.GetFocusedRowCellValue("Format"));
-                    string preview = (Convert.ToString(FieldsGridView.GetFocusedRowCellValue("Type")) == "Fecha") ?
+                    string preview = (Convert.ToString(FieldsGridView.GetFocusedRowCellValue("Type")) == "FECHA") ?
                         CLS_PDFUtility.GetDateToFormat(DateTime.Now.ToString("yyyy-MM-dd"), editor.Text):
                         CLS_PDFUtility.GetNumberToFormat(DateTime.Now.ToString("100000.50"), editor.Text);
                     FieldsGridView.SetFocusedRowCellValue("Preview", preview);

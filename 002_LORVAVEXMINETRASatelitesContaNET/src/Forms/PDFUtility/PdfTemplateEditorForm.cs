@@ -418,8 +418,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                     string Type = Convert.ToString(FieldsGridView.GetFocusedRowCellValue("Type"));
 
                     // The preview formats fixed sample values, today's date or 100000.50, with the
-                    // chosen format. Date formatting applies only when Type is exactly "Fecha".
-                    string Value = Type == "Fecha" ? GetDateToFormat(DateTime.Now.ToString("yyyy-MM-dd"), Format.Text) : GetNumberToFormat(DateTime.Now.ToString("100000.50"), Format.Text);
+                    // chosen format. Date formatting applies when Type is "FECHA", as FieldTypeData writes it.
+                    string Value = Type == "FECHA" ? GetDateToFormat(DateTime.Now.ToString("yyyy-MM-dd"), Format.Text) : GetNumberToFormat(DateTime.Now.ToString("100000.50"), Format.Text);
                     FieldsGridView.SetFocusedRowCellValue("Preview", Value);
                 }
             }

@@ -104,6 +104,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool dirty = true;
         private bool rebuildPosted;
         private int focusedRowHandle = GridControl.InvalidRowHandle;
+        /// <summary>The focused data row's item (its DataRow for tables), found again after a rebuild.</summary>
+        private object focusedKey;
         private GridColumn focusedColumn;
         private readonly HashSet<object> selection = new HashSet<object>();
         private readonly Dictionary<object, Dictionary<string, object>> unboundValues = new Dictionary<object, Dictionary<string, object>>();
@@ -197,6 +199,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (boundList != null) boundList.ListChanged += OnListChanged;
             selection.Clear();
             unboundValues.Clear();
+            groups.Clear();
             if (list != null && (Columns.Count == 0) && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
             dirty = true;
             EnsureRows();
@@ -433,6 +436,9 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!dirty) return;
             dirty = false;
+            // A rebuild keeps each group open or closed, by its values.
+            var expanded = new Dictionary<string, bool>();
+            foreach (var g in groups) expanded[GroupKey(g)] = g.Expanded;
             rows.Clear();
             display.Clear();
             groups.Clear();
@@ -483,7 +489,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 rows.Clear();
                 rows.AddRange(keyed.Select(k => k.listIndex));
             }
-            BuildDisplay();
+            BuildDisplay(expanded);
+            // The focused data row stays focused while it is still in the view.
+            if (focusedKey != null)
+            {
+                int h = rows.FindIndex(i => Equals(RowKey(list[i]), focusedKey));
+                if (h >= 0) focusedRowHandle = h;
+            }
             ComputeSummaries();
             RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -508,7 +520,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Group rows (negative handles) followed by their data rows when expanded.</summary>
-        private void BuildDisplay()
+        private void BuildDisplay(Dictionary<string, bool> expanded)
         {
             var groupCols = GetGroupColumns();
             var open = new GroupRowInfo[groupCols.Count];
@@ -520,7 +532,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     object value = GetItemValue(item, groupCols[level].FieldName);
                     if (open[level] == null || !CriteriaValues.AreEqual(open[level].Value, value))
                     {
-                        var g = new GroupRowInfo { Handle = -(groups.Count + 1), Level = level, Column = groupCols[level], Value = value, FirstRow = h, Parent = level > 0 ? open[level - 1] : null, Expanded = groupsExpanded };
+                        var g = new GroupRowInfo { Handle = -(groups.Count + 1), Level = level, Column = groupCols[level], Value = value, FirstRow = h, Parent = level > 0 ? open[level - 1] : null };
+                        g.Expanded = expanded.TryGetValue(GroupKey(g), out bool wasExpanded) ? wasExpanded : groupsExpanded;
                         groups.Add(g);
                         open[level] = g;
                         for (int l = level + 1; l < open.Length; l++) open[l] = null;
@@ -529,6 +542,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
             }
             RebuildDisplayFromGroups();
+        }
+
+        private static string GroupKey(GroupRowInfo g)
+        {
+            return (g.Parent == null ? string.Empty : GroupKey(g.Parent) + "\u001f") + g.Column.FieldName + "=" + Convert.ToString(g.Value, CultureInfo.InvariantCulture);
         }
 
         internal void RebuildDisplayFromGroups()
@@ -800,6 +818,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!IsValidRowHandle(handle)) handle = display.Count > 0 && handle != GridControl.InvalidRowHandle ? display[display.Count - 1] : GridControl.InvalidRowHandle;
             if (handle >= 0) ExpandGroupsOf(handle);
+            focusedKey = handle >= 0 ? RowKey(GetRow(handle)) : null;
             int prev = focusedRowHandle;
             if (prev == handle) return;
             // Leaving the row posts the value being edited.
@@ -1094,15 +1113,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ------------------------------------------------------------------ layout
 
-        /// <summary>Saves the columns' order, visibility, width, sorting and grouping, and the filter, as XML.</summary>
+        /// <summary>Saves the columns' order, visibility, width, sorting and grouping (the columns the view groups by, however set), and the filter, as XML.</summary>
         public override void SaveLayoutToStream(System.IO.Stream stream)
         {
+            var groupCols = GetGroupColumns();
             var root = new System.Xml.Linq.XElement("GridLayout", new System.Xml.Linq.XAttribute("Filter", activeFilterString ?? string.Empty));
             foreach (GridColumn c in Columns)
                 root.Add(new System.Xml.Linq.XElement("Column",
                     new System.Xml.Linq.XAttribute("FieldName", c.FieldName), new System.Xml.Linq.XAttribute("Name", c.Name ?? string.Empty),
                     new System.Xml.Linq.XAttribute("VisibleIndex", c.VisibleIndex), new System.Xml.Linq.XAttribute("Width", c.Width),
-                    new System.Xml.Linq.XAttribute("SortOrder", GetSortOrder(c)), new System.Xml.Linq.XAttribute("GroupIndex", c.GroupIndex)));
+                    new System.Xml.Linq.XAttribute("SortOrder", GetSortOrder(c)), new System.Xml.Linq.XAttribute("GroupIndex", groupCols.IndexOf(c))));
             root.Save(stream);
         }
 
@@ -1116,6 +1136,8 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 SortInfo.Clear();
+                // The layout's GroupIndex values are the whole grouping.
+                if (this is GridView grid) grid.GroupCount = 0;
                 foreach (var e in root.Elements("Column"))
                 {
                     var c = Columns.ColumnByFieldName((string)e.Attribute("FieldName"));
