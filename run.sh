@@ -10,4 +10,6 @@ if [ ! -f "$exe" ] || [ -n "$(find . -name '*.cs' -newer "$exe" -print -quit)" ]
 fi
 ./Database/start-mariadb.sh
 export MONO_IOMAP=all
+# Mono's X input method is not safe with a wait form's own UI thread (SIGSEGV in XFilterEvent).
+export MONO_WINFORMS_XIM_STYLE=disabled
 if [ -z "$DISPLAY" ]; then exec xvfb-run -a mono "$exe" "$@"; else exec mono "$exe" "$@"; fi

@@ -6,6 +6,8 @@ cd "$(dirname "$0")"
 dotnet build ContaNET.sln -nologo -v q
 ./Database/start-mariadb.sh
 export MONO_IOMAP=all
+# Mono's X input method is not safe with a wait form's own UI thread (SIGSEGV in XFilterEvent).
+export MONO_WINFORMS_XIM_STYLE=disabled
 # Grid layouts that forms save go to a new application-data folder, not the user's.
 export XDG_CONFIG_HOME="$PWD/tests/ContaNET.Tests/bin/config"
 rm -rf "$XDG_CONFIG_HOME"
