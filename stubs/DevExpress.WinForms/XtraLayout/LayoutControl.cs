@@ -350,7 +350,8 @@ namespace DevExpress.XtraLayout
                     {
                         var captionRect = new Rectangle(frame.X + 1, frame.Y + 1, frame.Width - 1, 18);
                         using (var brush = new SolidBrush(SystemColors.ControlLight)) e.Graphics.FillRectangle(brush, captionRect);
-                        TextRenderer.DrawText(e.Graphics, c.Text, new Font(font, FontStyle.Bold), new Rectangle(captionRect.X + 4, captionRect.Y, captionRect.Width - 4, captionRect.Height), color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                        using (var bold = new Font(font, FontStyle.Bold))
+                            TextRenderer.DrawText(e.Graphics, c.Text, bold, new Rectangle(captionRect.X + 4, captionRect.Y, captionRect.Width - 4, captionRect.Height), color, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
                     }
                     continue;
                 }

@@ -322,6 +322,16 @@ namespace DevExpress.XtraGrid.Views.Base
             return null;
         }
 
+        /// <summary>The group rows' bold font, made once: a font a painted cell left Mono's finalizer thread freeing
+        /// fonts while the grid drew, and libgdiplus crashed the process (a double free in GdipDeleteFont).</summary>
+        private Font groupFont;
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing) groupFont?.Dispose();
+        }
+
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             int handle = HandleAt(e.RowIndex);
@@ -329,7 +339,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (handle < 0)
             {
                 e.CellStyle.BackColor = Color.Gainsboro;
-                e.CellStyle.Font = new Font(grid.Font, FontStyle.Bold);
+                e.CellStyle.Font = groupFont ?? (groupFont = new Font(grid.Font, FontStyle.Bold));
                 e.CellStyle.WrapMode = DataGridViewTriState.False;
                 return;
             }
