@@ -328,6 +328,30 @@ namespace ContaNET.Tests.PdfMarking
         }
 
         [Fact]
+        public void TheStatementsDialogActsOnTheReportsRowOnceTheFocusedRowAddedByHandIsRemoved()
+        {
+            CLS_MarkingPDF marking = new CLS_MarkingPDF();
+            marking.CreateTableFilesExcel();
+            marking.dtFiles.Rows.Add("1001", 2, Path.Combine(folder, "1001.pdf"), null, null);
+            using (User user = new User())
+            using (PdfStatementsForm form = new PdfStatementsForm { DataTableFiles = marking.dtFiles, SearchTemplates = new List<string> { "Banco Demo" } })
+            {
+                form.Show();
+                Application.DoEvents();
+                GridView grid = (GridView)User.Find<GridControl>(form, "FilesGridControl").MainView;
+                // "Agregar PDF" adds a row to the table; the user focuses it and removes it.
+                marking.dtFiles.Rows.Add(null, null, Path.Combine(folder, "otro.pdf"), "Banco Demo", null);
+                Application.DoEvents();
+                grid.FocusedRowHandle = 1;
+                User.Click(form, "Quitar PDF");
+                Application.DoEvents();
+                User.Click(form, "Quitar PDF");
+                Assert.Empty(user.Messages);
+                Assert.Equal(new object[] { "1001", "" }, marking.dtFiles.Rows.Cast<DataRow>().SelectMany(x => new[] { x["NumeroCuenta"], x["FilePath"] }));
+            }
+        }
+
+        [Fact]
         public void TheResolverKeepsThePickedHitRenumbersPerFileAndClosesThroughTheCallback()
         {
             CLS_MarkingPDF marking = new CLS_MarkingPDF();

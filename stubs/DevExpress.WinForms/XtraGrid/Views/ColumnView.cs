@@ -238,7 +238,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!rebuildPosted)
                 {
                     rebuildPosted = true;
-                    surface.BeginInvoke(new Action(() => { rebuildPosted = false; if (dirty) { EnsureRows(); surface?.Rebind(); } }));
+                    // A focused row that went from the list hands the focus on to one that is still there.
+                    surface.BeginInvoke(new Action(() => { rebuildPosted = false; if (dirty) { EnsureRows(); surface?.Rebind(); } ClampFocus(); }));
                 }
             }
         }

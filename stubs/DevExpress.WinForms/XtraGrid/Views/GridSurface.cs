@@ -636,6 +636,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 view.SetRowExpanded(handle, !view.GetRowExpanded(handle));
                 return;
             }
+            // A click focuses its data row, also when the row already is the grid's current cell.
+            view.FocusedRowHandle = handle;
             if (tag == ExpanderTag)
             {
                 if (GridView.GetMasterRowExpanded(handle)) GridView.CollapseMasterRow(handle);
