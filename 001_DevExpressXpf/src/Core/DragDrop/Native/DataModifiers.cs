@@ -71,20 +71,28 @@ namespace DevExpress.Xpf.Core.DragDrop.Native {
                 insertIndex -= targetListIndexGroup.Count(i => i < insertIndex);
             }
             IList<object[]> insertedStack = new List<object[]>();
+            int syncTargetListIndex = targetListIndex;
             foreach(var group in listIndexGroups) {
                 DataControlBase sourceDataControl = group.Key;
                 IList sourceListSource = GetItemsSource(sourceDataControl);
                 int[] listIndexes = group.ToArray();
-                // Sort and parent values are copied while the list indexes still point at the
-                // dragged rows, before they are removed.
-                SyncItemsHierarchyProperties(targetDataControl, listIndexes, targetListIndex, pointer.Position, actions);
+                // For rows from the target control, sort and parent values are copied while the
+                // list indexes still point at the dragged rows, before they are removed.
+                if(sourceDataControl == targetDataControl)
+                    SyncItemsHierarchyProperties(targetDataControl, listIndexes, targetListIndex, pointer.Position, actions);
                 // Row objects are read before removal, because removal shifts the list indexes.
                 object[] objects = listIndexes.Select(index => CloneDragRowIfNeeded(sourceDataControl.DataProviderBase.GetRowByListIndex(index), sourceDataControl)).ToArray();
                 actions.RemoveMultiple(sourceListSource, listIndexes);
+                if(sourceDataControl == targetDataControl)
+                    syncTargetListIndex -= listIndexes.Count(i => i < syncTargetListIndex);
                 // Pending changes are committed before the insert, so the provider sees the
                 // removal first.
                 actions.AcceptChanges(RootView.DataControl);
                 actions.InsertMultiple(targetListSource, objects, insertIndex);
+                if(syncTargetListIndex >= insertIndex)
+                    syncTargetListIndex += objects.Length;
+                if(sourceDataControl != targetDataControl)
+                    SyncItemsHierarchyProperties(targetDataControl, Enumerable.Range(insertIndex, objects.Length).ToArray(), syncTargetListIndex, pointer.Position, actions);
                 insertedStack.Add(objects);
             }
             // Selection only happens when the update ends successfully. All moved rows go to the
