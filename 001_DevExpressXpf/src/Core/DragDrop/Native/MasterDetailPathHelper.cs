@@ -18,13 +18,14 @@ namespace DevExpress.Xpf.Core.DragDrop.Native {
             return grid;
         }
         /// <summary>
-        /// Builds the path from the detail upward, so the first entry belongs to the innermost
-        /// level. It assumes the detail sits below the root.
+        /// Builds the path from the detail upward, then reverses it so the first entry belongs to
+        /// the outermost level. It assumes the detail sits below the root.
         /// </summary>
         public static int[] GetPath(DataControlBase root, DataControlBase detail) {
             List<int> list = new List<int>();
             for(var temp = detail; temp != root; temp = temp.GetMasterGridCore())
                 list.Add(temp.GetMasterRowHandleInternal());
+            list.Reverse();
             return list.ToArray();
         }
     }
