@@ -506,7 +506,7 @@ namespace DevExpress.Xpf.Core.FilteringUI.Native
                         {
                             var newRightDate = right.AsValue(x => (DateTime)x);
                             if(newRightDate == DateTime.MinValue)
-                                return FilteringPanelCriteria.Value(true);
+                                return FilteringPanelCriteria.Value(false);
                             newRightDate -= TimeSpan.FromDays(1);
                             return FilteringPanelCriteria.BinaryOperator(left, FilteringPanelOperator.LessOrEqual, FilteringPanelCriteria.Value(newRightDate));
                         }
@@ -536,9 +536,9 @@ namespace DevExpress.Xpf.Core.FilteringUI.Native
                 (arg1, function, arg2, arg3) =>
                 {
                     // Between with equal bounds matches only that value, so "x between 3 and 3"
-                    // becomes "x = 3". The operator kind is not checked here.
+                    // becomes "x = 3". NotBetween with equal bounds becomes "<>" instead.
                     if(arg2 == arg3)
-                        return FilteringPanelCriteria.BinaryOperator(arg1, FilteringPanelOperator.Equal, arg2);
+                        return FilteringPanelCriteria.BinaryOperator(arg1, function == TernaryFunction.NotBetween ? FilteringPanelOperator.NotEqual : FilteringPanelOperator.Equal, arg2);
                     return criteria; // Do not recurse into function parameters: they may not be used in visitors.
                 },
                 (function, arguments) =>
