@@ -293,9 +293,8 @@ namespace DevExpress.Xpf.Core.FilteringUI.Native {
 
         void AssociatedObject_SelectionChanged(object sender, TabControlSelectionChangedEventArgs e) {
             var model = AssociatedObject.DataContext as ExcelStyleFilterModel;
-            // With no model, no selected filter model, or no selected tab, the control is forced
-            // back to the tab at index 1.
-            if((model == null) || (model.SelectedFilterModel == null) || (e.NewSelectedIndex == -1)) {
+            // With no model or no selected tab, the control is forced back to the tab at index 1.
+            if((model == null) || (e.NewSelectedIndex == -1)) {
                 AssociatedObject.SelectedIndex = 1;
                 return;
             }
