@@ -206,7 +206,7 @@ namespace DevExpress.Xpf.Data {
         protected override void PutLastGroupsIntoScrollableIndexes(List<GroupInfoVisibleIndexPair> lastGroups, int tillLevel) {
             // With fixed rows, one level fewer is put into the scrollable indexes. Since the
             // decrement runs only when tillLevel > 0, it never goes below zero.
-            if(tillLevel > 0 && Owner.HasFixedRows)
+            if(tillLevel > 0 && Owner != null && Owner.HasFixedRows)
                 tillLevel--;
             base.PutLastGroupsIntoScrollableIndexes(lastGroups, tillLevel);
         }
