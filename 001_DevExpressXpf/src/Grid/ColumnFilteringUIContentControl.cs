@@ -57,16 +57,22 @@ namespace DevExpress.Xpf.Grid {
             });
         }
 
+        ExcelStyleFilterElement valuesTabElement;
+        ColumnFilteringUIDataContext valuesTabContext;
         void SetupExcelStyleFilterElement(ExcelStyleFilterElement excelStyleFilterElement, ColumnFilteringUIDataContext filteringUIDataContext) {
             // Only an ExcelStyleFilterElement gets this setup. Other elements arrive here as null
             // and return.
             if(excelStyleFilterElement == null || filteringUIDataContext == null) return;
             excelStyleFilterElement.ShowAllLookUpFilterValues = filteringUIDataContext.IncludeFilteredOut;
+            valuesTabContext = filteringUIDataContext;
+            if(valuesTabElement == excelStyleFilterElement) return;
+            valuesTabElement = excelStyleFilterElement;
             excelStyleFilterElement.ProcessUniqueValuesForValuesTab += (d, e) => {
                 // The values tab list goes through the context's transform only when one is set;
                 // otherwise it stays as is.
-                if(filteringUIDataContext.GetUniqueValuesForValuesTab != null)
-                    e.FilterValues = filteringUIDataContext.GetUniqueValuesForValuesTab(e.FilterValues);
+                var currentContext = valuesTabContext;
+                if(currentContext?.GetUniqueValuesForValuesTab != null)
+                    e.FilterValues = currentContext.GetUniqueValuesForValuesTab(e.FilterValues);
             };
         }
     }
