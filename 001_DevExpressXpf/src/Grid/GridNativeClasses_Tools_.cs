@@ -135,7 +135,7 @@ namespace DevExpress.Xpf.Grid {
 					return;
 				if(!ViewBase.IsMultiSelection) {
 					// Single selection keeps only the last pasted row selected.
-					ViewBase.SelectRowCore(DataControl.DataProviderBase.GetRowHandleByListIndex(updatedRows.Last().LogicalPosition));
+					ViewBase.SelectRowCore(updatedRows.Last().LogicalPosition);
 				} else {
 					ViewBase.ClearSelectionCore();
 					ViewBase.BeginSelectionCore();
