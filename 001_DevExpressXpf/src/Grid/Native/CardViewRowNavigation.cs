@@ -58,7 +58,7 @@ namespace DevExpress.Xpf.Grid.Native {
                 if(ShouldCollapseRow()) {
                     CardView.CollapseFocusedRow();
                 } else if(View.IsExpandableRowFocused()) {
-                    CardView.MovePrevRow();
+                    CardView.MoveNextRow();
                 } else {
                     CardView.MoveNextColumnCard();
                 }
