@@ -51,7 +51,7 @@ namespace DevExpress.Xpf.Grid.Printing
         public XlCellFormatting GetCellAppearance(RowBaseWrapper row, ColumnWrapper col) {
             if(ClipboardFormatted == null)
             {
-                if (col != null && row != null && provider.IsCellSelected(row.LogicalPosition, col.Column))
+                if (col != null && row != null && ((View.IsMultiRowSelection && View.IsRowSelected(row.LogicalPosition)) || provider.IsCellSelected(row.LogicalPosition, col.Column)))
                     return AppearanceHelper.GetCellAppearance(row.LogicalPosition, col.Column, View, FormatConditionsCore);
             }
             else
