@@ -1007,6 +1007,11 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
         //*Metodos
         private void LoadUUIDsSinAsignarInfo()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(LoadUUIDsSinAsignarInfo));
+                return;
+            }
             // The grid is unbound first, so it never shows the table while it is being replaced.
             gridControlUUIDsSinAsignar.DataSource = null;
             dtUUIDsSinAsignar = null;
@@ -1580,8 +1585,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                 if (FormIsValid())
                 {
                     CallBack.FireEvent(new CLS_BackgroundResponseInfo() { StepCustom = "WAITPROCESS", StrValue = "Consultando información" });
-                    // It reads the lookups and loads the data table on this thread. Binding the
-                    // table to the grid happens only in the SIINFO step.
+                    // The lookups are read and the data table is loaded on the UI thread. Binding
+                    // the table to the grid happens only in the SIINFO step.
                     LoadUUIDsSinAsignarInfo();
                     if (dtUUIDsSinAsignar != null && dtUUIDsSinAsignar.Rows.Count > 0)
                     {
