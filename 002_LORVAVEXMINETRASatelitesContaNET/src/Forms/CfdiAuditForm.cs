@@ -588,7 +588,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
         #endregion 
         /// <summary>
         /// Loads the audit table for one year and month from the stored procedure. It is run from a
-        /// worker (search) and directly at load. All UI work goes through FireEvent steps.
+        /// worker (search) and directly at load. UI work goes through FireEvent steps or Invoke.
         /// </summary>
         private void LoadCFDIs(int anio, int mes, string _origen, string TipoFecha )
         {
@@ -625,16 +625,19 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                         // ESTATUSEMPRESA.
                         c.ColumnName = c.ColumnName.ToUpper().TrimEnd();
 
-                        if (this.gridView1.Columns.ColumnByFieldName(c.ColumnName.ToUpper().Trim()) == null)
+                        this.Invoke((MethodInvoker)(() =>
                         {
-                            DevExpress.XtraGrid.Columns.GridColumn col = new DevExpress.XtraGrid.Columns.GridColumn();
-                            col.FieldName = c.ColumnName;
-                            col.Caption = c.Caption;
-                            // Extra columns from the query are added hidden; a restored layout can
-                            // show them.
-                            col.Visible = false;
-                            this.gridView1.Columns.Add(col);
-                        }
+                            if (this.gridView1.Columns.ColumnByFieldName(c.ColumnName.ToUpper().Trim()) == null)
+                            {
+                                DevExpress.XtraGrid.Columns.GridColumn col = new DevExpress.XtraGrid.Columns.GridColumn();
+                                col.FieldName = c.ColumnName;
+                                col.Caption = c.Caption;
+                                // Extra columns from the query are added hidden; a restored layout
+                                // can show them.
+                                col.Visible = false;
+                                this.gridView1.Columns.Add(col);
+                            }
+                        }));
                     }
                 }
 
