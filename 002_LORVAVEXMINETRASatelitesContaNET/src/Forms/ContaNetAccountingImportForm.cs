@@ -402,9 +402,10 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                         msjeCatalogo += MensajeValidacion(reng, "Columna VersionDocumentoSAT no coincide con: " + VersionXML);
                                     if (insRow["RFCcontribuyente"].ToString().Trim() != RFCcliente)
                                         msjeCatalogo += MensajeValidacion(reng, "Columna RFCcontribuyente no coincide con: " + RFCcliente);   
-                                    // This compares text, not numbers, so a file month of "03"
-                                    // does not match a selected month of "3".
-                                    if (insRow["MesPeriodo"].ToString().Trim() != MeslookUpEdit.EditValue.ToString().Trim())
+                                    // The month is compared as a number, so a file month of "03"
+                                    // matches a selected month of "3".
+                                    int mesArchivo;
+                                    if (!int.TryParse(insRow["MesPeriodo"].ToString().Trim(), out mesArchivo) || mesArchivo != Convert.ToInt32(MeslookUpEdit.EditValue.ToString().Trim()))
                                         msjeCatalogo += MensajeValidacion(reng, "Columna MesPeriodo no coincide con: " + MeslookUpEdit.EditValue?.ToString());
                                     if (insRow["AnioPeriodo"].ToString().Trim() != AniolookUpEdit.EditValue.ToString().Trim())
                                         msjeCatalogo += MensajeValidacion(reng, "Columna AnioPeriodo no coincide con: " + AniolookUpEdit.EditValue?.ToString());
@@ -584,8 +585,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                         msjeBalanza += MensajeValidacion(reng, "Columna RFCcontribuyente no coincide con: " + RFCcliente);
 
                                     // The month is compared as an integer here, so "03" in the
-                                    // file matches month 3. The catalog compares the trimmed text
-                                    // instead, so there "03" fails against "3".
+                                    // file matches month 3. The catalog compares the month
+                                    // numerically as well.
                                     if (Convert.ToInt32(insRow["MesPeriodo"].ToString().Trim()) != Convert.ToInt32(MeslookUpEdit.EditValue.ToString().Trim()))
                                         msjeBalanza += MensajeValidacion(reng, "Columna MesPeriodo no coincide con: " + MeslookUpEdit.EditValue?.ToString() + " " + insRow["MesPeriodo"].ToString().Trim());
 
@@ -624,14 +625,12 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                     if (string.IsNullOrEmpty(insRow["Creditos"].ToString().Trim()))
                                         msjeBalanza += MensajeValidacion(reng, "Columna Creditos no debe estar vacío.");
 
-                                    // The totals add the raw cell values rounded to 2 decimals.
-                                    // Convert.ToDecimal throws on a value in parentheses such as
-                                    // "(150.00)", so that notation reaches the
-                                    // parenthesis-to-minus replacement below only when it is not
-                                    // summed here first. A throw aborts the whole balance import
-                                    // through the outer catch.
-                                    sumTotalCargos += (string.IsNullOrEmpty(insRow["Cargos"].ToString()) ? 0 : Math.Round(Convert.ToDecimal(insRow["Cargos"].ToString()), 2));
-                                    sumTotalCreditos += (string.IsNullOrEmpty(insRow["Creditos"].ToString()) ? 0 : Math.Round(Convert.ToDecimal(insRow["Creditos"].ToString()), 2));
+                                    // The totals add the cell values rounded to 2 decimals. A
+                                    // value in parentheses such as "(150.00)" is summed as a
+                                    // negative, using the same replacement as below. A throw
+                                    // aborts the whole balance import through the outer catch.
+                                    sumTotalCargos += (string.IsNullOrEmpty(insRow["Cargos"].ToString()) ? 0 : Math.Round(Convert.ToDecimal(insRow["Cargos"].ToString().Trim().Replace("(", "-").Replace(")", "")), 2));
+                                    sumTotalCreditos += (string.IsNullOrEmpty(insRow["Creditos"].ToString()) ? 0 : Math.Round(Convert.ToDecimal(insRow["Creditos"].ToString().Trim().Replace("(", "-").Replace(")", "")), 2));
 
 
                                     reng++;
