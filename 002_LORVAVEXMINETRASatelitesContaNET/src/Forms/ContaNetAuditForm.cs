@@ -112,14 +112,17 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                     foreach (DataColumn dr in dtComprobantes.Columns)
                     {
                         dr.ColumnName = dr.ColumnName.ToUpper().TrimEnd();
-                        if (gridView1.Columns.ColumnByFieldName(dr.ColumnName.ToUpper().Trim()) == null)
+                        gridControl1.Invoke((MethodInvoker)delegate ()
                         {
-                            DevExpress.XtraGrid.Columns.GridColumn gridCol = new DevExpress.XtraGrid.Columns.GridColumn();
-                            gridCol.FieldName = dr.ColumnName;
-                            gridCol.Caption = dr.Caption;
-                            gridCol.Visible = false;
-                            gridView1.Columns.Add(gridCol);
-                        }
+                            if (gridView1.Columns.ColumnByFieldName(dr.ColumnName.ToUpper().Trim()) == null)
+                            {
+                                DevExpress.XtraGrid.Columns.GridColumn gridCol = new DevExpress.XtraGrid.Columns.GridColumn();
+                                gridCol.FieldName = dr.ColumnName;
+                                gridCol.Caption = dr.Caption;
+                                gridCol.Visible = false;
+                                gridView1.Columns.Add(gridCol);
+                            }
+                        });
                     }                    
                 }
 
@@ -135,6 +138,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
             {
                 // Only the message text reaches the user. The grid stays cleared by the earlier
                 // LOADGRID step.
+                CallBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "NOWAITGRID"});
                 CallBack.FireEvent(new CLS_BackgroundResponseInfo { StepCustom = "SHOWMSSG", MssgGral = ex.Message });
             }
             finally
@@ -419,9 +423,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                     // The month list is "Enero" to "Diciembre" at indexes 0 to 11, so adding 1
                     // gives the calendar month, e.g. index 0 becomes 1.
                     int mes = Convert.ToInt32(MonthComboBoxEdit.SelectedIndex + 1);
-                    // All three named origins are always requested. The origin boxes only filter
-                    // on the client.
-                    string origen = "'Clientes','Proveedores','Recibos de Nómina'";
+                    // Only the origins the user is permitted are requested. The origin boxes then
+                    // filter on the client.
+                    string origen = OrigenLabelControl.Text;
                     string tipoFecha = "Fecha de Facturación";
                     CallBack.RunMethod(new System.Threading.Thread(delegate () { LoadCFDIs(anio, mes, origen, tipoFecha); }));
                 }
