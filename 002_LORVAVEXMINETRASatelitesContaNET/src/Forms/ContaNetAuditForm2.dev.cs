@@ -128,7 +128,6 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
 
                 // Obtener la configuración de AuditaNET
                 CLS_ProjectInfo audinetInfo = null;
-                ConfigInfo.IdProyectoAuditaNET = 0;
 
                 if (ConfigInfo.IdProyectoAuditaNET > 0)
                 {
@@ -534,29 +533,32 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                 // Timbrado" selects the stamping date.
                 var auditanetTable = Conciliar(anio, mes, _origen, TipoFecha == "Fecha de Timbrado");
 
-                ResumeUserControl1.Source = CreateDataSetForUserControl(auditanetTable, anio, mes).Tables[0];
-                ResumeUserControl1.LoadGridData();
-
-                if (auditanetTable != null && auditanetTable.Columns.Count > 0)
+                this.Invoke(new MethodInvoker(() =>
                 {
-                    foreach (DataColumn dataColumn in auditanetTable.Columns)
-                    {
-                        // Column names are upper-cased so they match the upper-cased grid field
-                        // names and the filter strings.
-                        dataColumn.ColumnName = dataColumn.ColumnName.ToUpper().TrimEnd();
+                    ResumeUserControl1.Source = CreateDataSetForUserControl(auditanetTable, anio, mes).Tables[0];
+                    ResumeUserControl1.LoadGridData();
 
-                        // Columns the designer does not know are added hidden. They stay bound, so
-                        // the user can show them from the column chooser.
-                        if (gridView1.Columns.ColumnByFieldName(dataColumn.ColumnName.ToUpper().Trim()) == null)
+                    if (auditanetTable != null && auditanetTable.Columns.Count > 0)
+                    {
+                        foreach (DataColumn dataColumn in auditanetTable.Columns)
                         {
-                            GridColumn gridColumn = new GridColumn();
-                            gridColumn.FieldName = dataColumn.ColumnName;
-                            gridColumn.Caption = dataColumn.Caption;
-                            gridColumn.Visible = false;
-                            gridView1.Columns.Add(gridColumn);
+                            // Column names are upper-cased so they match the upper-cased grid field
+                            // names and the filter strings.
+                            dataColumn.ColumnName = dataColumn.ColumnName.ToUpper().TrimEnd();
+
+                            // Columns the designer does not know are added hidden. They stay bound, so
+                            // the user can show them from the column chooser.
+                            if (gridView1.Columns.ColumnByFieldName(dataColumn.ColumnName.ToUpper().Trim()) == null)
+                            {
+                                GridColumn gridColumn = new GridColumn();
+                                gridColumn.FieldName = dataColumn.ColumnName;
+                                gridColumn.Caption = dataColumn.Caption;
+                                gridColumn.Visible = false;
+                                gridView1.Columns.Add(gridColumn);
+                            }
                         }
                     }
-                }
+                }));
 
                 CallBack.FireEvent(new PROCNASA.BackgroundTask.CLS_BackgroundResponseInfo
                 {
@@ -582,7 +584,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
             {
                 CallBack.FireEvent(new PROCNASA.BackgroundTask.CLS_BackgroundResponseInfo
                 {
-                    StepCustom = "PROGRAMMESSAGE",
+                    StepCustom = "FINALLY",
                     MssgGral = string.Empty
                 });
             }
@@ -1266,7 +1268,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                     int _mes = MonthComboBoxEdit.SelectedIndex + 1;
 
                     // The origin list is passed as quoted, comma-separated values.
-                    string _origen = "'Clientes','Proveedores','Recibos de Nómina'";
+                    string _origen = OrigenLabelControl.Text;
                     string tipoFecha = "Fecha de Facturación";
                     CallBack.RunMethod(new Thread(() =>
                     {
