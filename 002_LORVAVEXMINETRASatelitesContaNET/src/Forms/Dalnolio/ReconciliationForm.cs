@@ -313,6 +313,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
                 fileName = Path.Combine(Application.StartupPath, fileName);
                 xmlDoc.Save(fileName);
                 wbExportHTML.Navigate(fileName);
+                ShowXMLForm.ShowDialog();
                 try
                 {
                     File.Delete(fileName);
@@ -321,7 +322,6 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
                 {
 
                 }
-                ShowXMLForm.ShowDialog();
             }
             catch (Exception ex)
             {
