@@ -155,9 +155,16 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
                 // through to the "select a valid file" message.
                 if (FileOpenFileDialog.FileNames != null && FileOpenFileDialog.FileNames.Length > 0)
                 {
-                    foreach (string sFileName in FileOpenFileDialog.FileNames)
+                    try
                     {
-                        movimientosECERP.AddFile(sFileName);
+                        foreach (string sFileName in FileOpenFileDialog.FileNames)
+                        {
+                            movimientosECERP.AddFile(sFileName);
+                        }
+                    }
+                    catch (Exception f)
+                    {
+                        MessageBox.Show("FilebarButtonItem_ItemClick: " + f.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                     // The view is grouped by file, so new rows stay collapsed under their group
@@ -170,8 +177,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.Dalnolio
                 }
 
 
-                // The flag is reset only on this path. An exception from AddFile would leave it
-                // false and block every button.
+                // The flag is reset here. An exception from AddFile is shown to the user and
+                // does not leave it false.
                 bEnableEvents = true;
             }
         }
