@@ -673,16 +673,16 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                     ds = new CLS_BookDataset("ContaNET_NewPolizasSAT", " 1 > 2");
 
                     var bal = new CLS_PolizasSAT_BAL();
+                    bool vaciarTabla = false;
                     // An ActualFolio above 1 means the book has already received a bulk load.
                     // Answering No leaves the stored data untouched and imports nothing.
                     if (objBookInfo != null && objBookInfo.ActualFolio > 1)//SI YA SE HIZO EL BULK Y EL USUARIO NO DESEA CONTINUAR SALIMOS DE INMEDIATO
                     {
                         if (MessageBox.Show("PÓLIZAS: Ya existe información previamente importada. ¿Desea continuar?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                         {
-                            // This empties the table before any row of the new file is validated.
-                            // If the file then fails validation, nothing is committed and the
-                            // table stays empty.
-                            bal.VaciarTabla();
+                            // The table is emptied only after the new file has passed validation,
+                            // just before its rows are committed.
+                            vaciarTabla = true;
                         }
                         else
                         {
@@ -879,6 +879,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                     // stored.
                     if (string.IsNullOrEmpty(msjePolizas))
                     {
+                        if (vaciarTabla)
+                            bal.VaciarTabla();
                         ds.Update();
                         // Queued rows reach the book only here.
                         bulk.Commit();
