@@ -680,7 +680,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
 
                     if (dtInfo.Rows.Count > 0)
                     {
-                        row["RFCcontribuyente"] = dtInfo.Rows[2][1].ToString();
+                        row["RFCcontribuyente"] = string.Equals(dtInfo.Rows[2][1].ToString().Trim(), RFCcliente.Trim(), StringComparison.OrdinalIgnoreCase) ? dtInfo.Rows[2][1].ToString() : string.Empty;
                         // Parsing the month as an integer normalises "03" to "3" so it matches the
                         // lookup values. A value that is not numeric throws, and the whole load
                         // stops.
