@@ -115,7 +115,7 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer
                 if (CLS_SatData.Text(row, "MetPagoPol").Length > 0)
                     transaccion.OtrMetodoPago.Add(new CLS_PLZ_OtrMetodoPago
                     {
-                        MetPagoPol = CLS_SatData.Text(row, "MetPagoPol"), Fecha = poliza.Fecha, Benef = CLS_SatData.Text(row, "MetBenef"), RFC = CLS_SatData.Text(row, "MetRFC"),
+                        MetPagoPol = CLS_SatData.Text(row, "MetPagoPol"), Fecha = row["MetFecha"] as DateTime? ?? poliza.Fecha, Benef = CLS_SatData.Text(row, "MetBenef"), RFC = CLS_SatData.Text(row, "MetRFC"),
                         Monto = CLS_SatData.Number(row, "MetMonto"), Moneda = CLS_SatData.Text(row, "MetMoneda"), TipCamb = CLS_SatData.Text(row, "MetTipCamb")
                     });
             }

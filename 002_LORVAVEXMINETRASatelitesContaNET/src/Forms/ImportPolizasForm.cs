@@ -619,9 +619,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                 dr["MetTipCamb"] = _tipoCambio;
 
 
-                                if (!string.IsNullOrWhiteSpace(Convert.ToString(drLine["TransfFecha"])))
+                                if (!string.IsNullOrWhiteSpace(Convert.ToString(drLine["MetFecha"])))
                                 {
-                                    dr["TransfFecha"] = CLS_DateTime.ParseExact(Convert.ToString(drLine["TransfFecha"]));
+                                    dr["MetFecha"] = CLS_DateTime.ParseExact(Convert.ToString(drLine["MetFecha"]));
                                 }
 
                             }

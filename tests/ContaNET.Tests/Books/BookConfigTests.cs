@@ -40,7 +40,7 @@ namespace ContaNET.Tests.Books
             Assert.Equal(100, percent);
             Assert.Equal(books, check.ProgressTable.Rows.Count);
             Assert.All(check.ProgressTable.Rows.Cast<DataRow>(), r => Assert.Equal("Creado", r["Estatus"]));
-            Assert.Equal(64L, TestDatabase.Query("SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'ContaNET_NewPolizasSAT'").Rows[0][0]);
+            Assert.Equal(65L, TestDatabase.Query("SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'ContaNET_NewPolizasSAT'").Rows[0][0]);
             Assert.Equal(1, new CLS_Book().GetBook("ContaNET_BalanzaSAT").ActualFolio);
 
             TestDatabase.Query("ALTER TABLE ContaNET_BalanzaSAT DROP COLUMN Cargos");
