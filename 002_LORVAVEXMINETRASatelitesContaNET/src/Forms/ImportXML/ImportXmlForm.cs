@@ -109,6 +109,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.ImportXML
         private void ImportXmlForm_Load(object sender, EventArgs e)
         {
             LoadCompanyConfig();
+            if (this.IsDisposed) return;
             try
             {
                 this.FormNameBarStaticItem.Caption = this.Name;
@@ -551,9 +552,10 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.ImportXML
                         }
                         catch (Exception ex)
                         {
-                            // After a mapping failure the partly filled row is still added and
-                            // saved below.
+                            // After a mapping failure nothing is saved; the outer catch records
+                            // the error on the row.
                             MessageBox.Show(ex.Message + " No se generó ninguna información.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            throw;
                         }
 
                         objBookDataset.HeaderTable.Rows.Add(objDataRow);
@@ -571,7 +573,6 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.ImportXML
                     Row["ResultMessage"] = string.Format("Ya existe el comprobante {0}-{1}", Row["Serie"], Row["Folio"]);
                     Row["IsValid"] = 2;
                     BitacoraInfo.Message = Row["ResultMessage"].ToString();
-                    CLS_IoXMLBAL.Movexml(Row["FullFileName"].ToString(), ErrorPath, "");
 
                 }                
             }
@@ -580,7 +581,6 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.ImportXML
                 Row["ResultMessage"] = ex.Message;
                 Row["IsValid"] = 2;
                 BitacoraInfo.Message = Row["ResultMessage"].ToString();
-                CLS_IoXMLBAL.Movexml(Row["FullFileName"].ToString(), ErrorPath, "");
             }
             finally
             {
