@@ -425,7 +425,14 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         }
         private void ResolveBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Resolve(null);
+            try
+            {
+                Resolve(null);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
         private void ApplyBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -768,7 +775,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                             // Single quotes in the value are doubled so the DataTable filter
                             // expression stays a valid string literal; without it a value such as
                             // O'Brien would break the Select.
-                            DataTable dtsort = dtLocal.Select(FieldMarkcomboBoxEdit.Text + "= '" + item.Replace("'", "''") + "' AND ENCONTRADO = 1 ").CopyToDataTable();
+                            DataRow[] foundRows = dtLocal.Select(FieldMarkcomboBoxEdit.Text + "= '" + item.Replace("'", "''") + "' AND ENCONTRADO = 1 ");
+                            if (foundRows.Length == 0) continue;
+                            DataTable dtsort = foundRows.CopyToDataTable();
 
                             dtsort.DefaultView.Sort = "OrdenDeBusqueda ASC";
                             // ToTable(true) keeps only distinct rows, and the sort on
@@ -789,7 +798,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                                 String.Format("{0} {1}", Convert.ToString(dtReport.Rows[(Convert.ToInt32(sr["No"])) - 1][FieldMarkcomboBoxEdit.Text]),
                                 Order);
 
-                                ListMarkingConfigurationInfo.Find(x => x.Id == index).Text = String.Format("{0} {1}", Convert.ToString(dtReport.Rows[(Convert.ToInt32(sr["No"])) - 1][FieldMarkcomboBoxEdit.Text]),
+                                CLS_MarkingConfiguration_Info markConfig = ListMarkingConfigurationInfo.Find(x => x.Id == index);
+                                if (markConfig != null)
+                                    markConfig.Text = String.Format("{0} {1}", Convert.ToString(dtReport.Rows[(Convert.ToInt32(sr["No"])) - 1][FieldMarkcomboBoxEdit.Text]),
                                 Order);
                                 Order++;
                             }
@@ -952,11 +963,11 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                 if (bEnableEvents)
                 {
                     bEnableEvents = false;
-                    // RowStyle runs for every painted row; the cast to bool fails on a DBNull
-                    // "Encontrado", and the error is shown as a message box.
+                    // RowStyle runs for every painted row; a DBNull or empty "Encontrado" is
+                    // not coloured.
                     if (
                             (dtReport != null && dtReport.Rows.Count > 0) && e.RowHandle >=0 &&
-                            (bool)MovementsGridView.GetRowCellValue(e.RowHandle, "Encontrado") == false
+                            (MovementsGridView.GetRowCellValue(e.RowHandle, "Encontrado") as bool?) == false
                         )
                     {
                         e.Appearance.BackColor = Color.Salmon;
