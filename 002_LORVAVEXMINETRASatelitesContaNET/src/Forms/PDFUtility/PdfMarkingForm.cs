@@ -303,6 +303,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         /// </summary>
         private void ApplyConfigSimpleButton_Click(object sender, EventArgs e)
         { 
+            bool ownsEvents = bEnableEvents;
             try
             {
                 if (bEnableEvents)
@@ -407,9 +408,10 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             }
             finally
             {
-                // Re-enables events on every exit path, including the early returns inside the
-                // try.
-                bEnableEvents = true; 
+                // Re-enables events on every exit path of a run that disabled them, including the
+                // early returns inside the try.
+                if (ownsEvents)
+                    bEnableEvents = true; 
             }
         }
 
@@ -540,6 +542,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         /// </summary>
         private void ResolveBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
+            bool ownsEvents = bEnableEvents;
             try
             {
                 if (bEnableEvents)
@@ -582,7 +585,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             }
             finally
             {
-                bEnableEvents = true; 
+                if (ownsEvents)
+                    bEnableEvents = true; 
             }
 }
 
@@ -664,6 +668,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         /// </summary>
         private void ExcelBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
+            bool ownsEvents = bEnableEvents;
 
             try
             {
@@ -722,7 +727,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             }
             finally
             {
-                bEnableEvents = true;
+                if (ownsEvents)
+                    bEnableEvents = true;
                 this.Cursor = Cursors.Default;
             }
         }
