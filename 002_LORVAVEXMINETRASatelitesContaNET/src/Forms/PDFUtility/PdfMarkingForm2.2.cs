@@ -421,7 +421,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                 {
                     MessageBox.Show("No ha diseñado la Marca", "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                TempListTemplates = CLS_PDFUtility.LoadConfig<CLS_PDFUtility.TemplatesPDFInfo>(CLS_PDFUtility.FileNameConfigTemplateExcel);
+                TempListTemplates = CLS_PDFUtility.LoadConfig<CLS_PDFUtility.TemplatesPDFInfo>(CLS_PDFUtility.FileNameConfigTemplateExcel) ?? new CLS_PDFUtility.TemplatesPDFInfo();
                 foreach (CLS_PDFUtility.TemplatePDFInfo template in TempListTemplates.Templates)
                 {
                     foreach (CLS_PDFUtility.Field field in template.Fields)
