@@ -28,8 +28,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
     {
         /// <summary>
         /// Dispatches one background-task response by its StepCustom tag. Any exception inside is
-        /// caught and only written to the console, so a failing step leaves the form as it was
-        /// without telling the user.
+        /// caught; events are re-enabled, the splash is hidden and the error is shown to the user.
         /// </summary>
         private void EventCallBackGral(object sender, CLS_BackgroundResponse e)
         {
@@ -291,6 +290,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                bEnableEvents = true;
+                if (LoadingSplash != null && LoadingSplash.Visible) LoadingSplash.Hide();
+                MessageBox.Show(ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
