@@ -330,6 +330,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                             ChangeColumnsValue(idSelected, column, value, typeOrder, typeMark);
                         }));
                     }
+                    else { bEnableEvents = true; }
                 }
             }
             catch (Exception ex)
