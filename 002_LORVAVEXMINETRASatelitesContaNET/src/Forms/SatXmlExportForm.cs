@@ -397,7 +397,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
         /// </summary>
         private void BalanzaTipoEnviocomboBoxEdit_EditValueChanged(object sender, EventArgs e)
         {
-            if (BalanzaTipoEnviocomboBoxEdit.SelectedText == "C")
+            if (Convert.ToString(BalanzaTipoEnviocomboBoxEdit.SelectedItem) == "C")
             {
                 labelControl2.Visible = true;
                 BalanzaFechaModdateEdit.Visible = true;
@@ -578,6 +578,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
             }
             catch (Exception)
             {
+                throw;
             }
             SetMessage("Se genero el archivo de balanza");
             innerProcessOk = 1;
@@ -1817,7 +1818,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                         // below can append to the current directory.
                         if (XMLOutDirectory.Length > 1)
                         {
-                            if (string.Equals(XMLOutDirectory.Substring(0, 1), @"\"))
+                            if (string.Equals(XMLOutDirectory.Substring(0, 1), @"\") && !XMLOutDirectory.StartsWith(@"\\"))
                                 XMLOutDirectory = XMLOutDirectory.Substring(1, XMLOutDirectory.Length - 1);
                         }
 
