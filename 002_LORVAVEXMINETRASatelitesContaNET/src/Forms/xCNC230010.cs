@@ -551,6 +551,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                     }
                                     catch (Exception)
                                     {
+                                        throw;
                                     }
                                     //Guardar registro de UUID (Header).
                                     clsBookdDataSetBase.HeaderTable.Rows.Add(drModificar);
