@@ -149,9 +149,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                 // folios.
                 FolioPoliza = FolioPartida = string.Empty;
 
-                // Counts the grid's own selection, which the SelectionChanged handler limits to
-                // one row.
-                if (gridViewPolizaHelp.SelectedRowsCount == 0)
+                // Counts the check marks, which hold the rows the user picked.
+                if (TempGridCheckMarksSelector.SelectedCount == 0)
                 {
                     MessageBox.Show(string.Format("Es necesario realizar al menos una selección"), "Información");
                     return;
@@ -220,7 +219,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                     // The period is reloaded only when month or year differs from the last loaded
                     // one. Until a query succeeds, the period passed in by the caller (the Help
                     // values) counts as the loaded one.
-                    if(Convert.ToInt32(string.IsNullOrWhiteSpace(MesPoliza) ? MesPolizaHelp : MesPoliza) != Convert.ToInt32(MesPolizaTemp) || Convert.ToInt32(string.IsNullOrWhiteSpace(AnioPoliza) ? AnioPolizaHelp : AnioPoliza) != Convert.ToInt32(AnioPolizaTemp))
+                    if(string.IsNullOrWhiteSpace(string.IsNullOrWhiteSpace(MesPoliza) ? MesPolizaHelp : MesPoliza) || string.IsNullOrWhiteSpace(string.IsNullOrWhiteSpace(AnioPoliza) ? AnioPolizaHelp : AnioPoliza) || Convert.ToInt32(string.IsNullOrWhiteSpace(MesPoliza) ? MesPolizaHelp : MesPoliza) != Convert.ToInt32(MesPolizaTemp) || Convert.ToInt32(string.IsNullOrWhiteSpace(AnioPoliza) ? AnioPolizaHelp : AnioPoliza) != Convert.ToInt32(AnioPolizaTemp))
                     { 
                         DataTable DTHelpSource = new DataTable();
                         DTHelpSource = null;
