@@ -255,27 +255,33 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                         string NombreArchivo = Path.GetFileNameWithoutExtension(ExcelPath);
 
                         SplashScreenManager.ShowForm(this, typeof(WaitForm1));
-                        SplashScreenManager.Default.SetWaitFormCaption("Cargando Datos");
-
-                        string origen = OrigenFiltro();
-                        // Index 1 is "Fecha timbrado". The bool passed to the query is true for
-                        // stamping date and false for invoicing date.
-                        bool tipofecha = TipoFecha_comboBox.SelectedIndex == 1;
-                        int anio = Convert.ToInt32(AnioSpinEdit.EditValue);
-
-                        // Page numbers start at 1, matching the numbers LoadPages hands to the
-                        // spin editor.
-                        for (int ContadorPagina = 1; ContadorPagina <= TotalPaginas; ContadorPagina++)
+                        try
                         {
-                            ds.Tables.Add(FacturasNoContabilizadasBAL.ObtenerFacturasNoContabilizadas(anio, NumeroMes, tipofecha, origen, RegistrosxPagina, ContadorPagina));
-                            SplashScreenManager.Default.SetWaitFormDescription(string.Format("Pagina {0} de {1}", ContadorPagina, TotalPaginas));
+                            SplashScreenManager.Default.SetWaitFormCaption("Cargando Datos");
 
+                            string origen = OrigenFiltro();
+                            // Index 1 is "Fecha timbrado". The bool passed to the query is true for
+                            // stamping date and false for invoicing date.
+                            bool tipofecha = TipoFecha_comboBox.SelectedIndex == 1;
+                            int anio = Convert.ToInt32(AnioSpinEdit.EditValue);
+
+                            // Page numbers start at 1, matching the numbers LoadPages hands to the
+                            // spin editor.
+                            for (int ContadorPagina = 1; ContadorPagina <= TotalPaginas; ContadorPagina++)
+                            {
+                                ds.Tables.Add(FacturasNoContabilizadasBAL.ObtenerFacturasNoContabilizadas(anio, NumeroMes, tipofecha, origen, RegistrosxPagina, ContadorPagina));
+                                SplashScreenManager.Default.SetWaitFormDescription(string.Format("Pagina {0} de {1}", ContadorPagina, TotalPaginas));
+
+                            }
+
+                            SplashScreenManager.Default.SetWaitFormCaption("Exportando Datos");
+                            SplashScreenManager.Default.SetWaitFormDescription("Generando archivo Excel");
+                            CLS_Excel.Save2ExcelFile(ds, Directorio, NombreArchivo);
                         }
-
-                        SplashScreenManager.Default.SetWaitFormCaption("Exportando Datos");
-                        SplashScreenManager.Default.SetWaitFormDescription("Generando archivo Excel");
-                        CLS_Excel.Save2ExcelFile(ds, Directorio, NombreArchivo);
-                        SplashScreenManager.CloseForm();
+                        finally
+                        {
+                            SplashScreenManager.CloseForm();
+                        }
                         MessageBox.Show("Al exportar se aplican los filtros activos,\nlo cual puede afectar la cantidad de registros\ny numero total de paginas", "Archivo generado correctamente", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     }
