@@ -710,6 +710,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                                 {
                                                     cell.StyleIndex = 2;
                                                 }
+                                                cellValue = ((double)dr[item]).ToString(CultureInfo.InvariantCulture);
                                                 writer.WriteStartElement(cell);
                                                 writer.WriteElement(new CellValue(cellValue));
                                             }
