@@ -97,11 +97,12 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                         // Selected rows are read after AcceptChanges, so the saved edits can no
                         // longer be undone with Restore. Each row's mark is copied to the
                         // configuration with the same Id.
-                        foreach (DataRow row in dtReport.Select("Seleccion = true").CopyToDataTable().Rows)
+                        foreach (DataRow row in dtReport.Select("Seleccion = true"))
                         {
-                            // Find returns null when a selected row has no configuration yet.
-                            // Setting Text then throws, and the catch shows the error.
-                            ListMarkingConfigurationInfo.Find(x => x.Id == Convert.ToInt32(row["No"])).Text = Convert.ToString(row["MarcaEnPDF"]);
+                            // A selected row with no configuration yet is skipped.
+                            CLS_MarkingConfiguration_Info config = ListMarkingConfigurationInfo.Find(x => x.Id == Convert.ToInt32(row["No"]));
+                            if (config != null)
+                                config.Text = Convert.ToString(row["MarcaEnPDF"]);
                         }
                     }
 
