@@ -30,9 +30,15 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Properties {
             }
         }
         
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string LastSelectedProject {
-            get;
-            internal set;
+            get {
+                return ((string)(this["LastSelectedProject"]));
+            }
+            internal set {
+                this["LastSelectedProject"] = value;
+            }
         }
     }
 }
