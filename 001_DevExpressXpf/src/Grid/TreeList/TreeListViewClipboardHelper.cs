@@ -42,9 +42,7 @@ namespace DevExpress.Xpf.Grid.TreeList {
         }
         public XlCellFormatting GetCellAppearance(TreeListNodeWrapper row, ColumnWrapper col) {
             if(ClipboardFormatted == null) {
-                // Only cell selection is checked here, so a whole selected row in multi-row mode
-                // gets formatting only where the provider reports the cell as selected.
-                if(col != null && row != null && provider.IsCellSelected(row.LogicalPosition, col.Column))
+                if(col != null && row != null && (View.IsMultiRowSelection && View.IsRowSelected(row.LogicalPosition) || provider.IsCellSelected(row.LogicalPosition, col.Column)))
                     return AppearanceHelper.GetCellAppearance(row.LogicalPosition, col.Column, View, FormatConditionsCore);
             } else {
                 if(col != null && row != null && ClipboardFormatted.IsSelect(row.LogicalPosition, col.Column, DataControl))
