@@ -348,10 +348,10 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                 msjeCatalogo += MensajeValidacion(renglon, "Columna VersionDocumentoSAT no coincide con: " + VersionXML);
                             if (dr["RFCcontribuyente"].ToString().Trim() != RFCcliente)
                                 msjeCatalogo += MensajeValidacion(renglon, "Columna RFCcontribuyente no coincide con: " + RFCcliente);
-                            // Month is compared as text, so it must be written exactly as the
-                            // selector value, with no leading zero unless the selector value has
-                            // one.
-                            if (dr["MesPeriodo"].ToString().Trim() != MeslookUpEdit.EditValue.ToString().Trim())
+                            // The month is compared as a number, so a file month of "03" matches
+                            // a selected month of "3".
+                            int mesArchivo;
+                            if (!int.TryParse(dr["MesPeriodo"].ToString().Trim(), out mesArchivo) || mesArchivo != Convert.ToInt32(MeslookUpEdit.EditValue.ToString().Trim()))
                                 msjeCatalogo += MensajeValidacion(renglon, "Columna MesPeriodo no coincide con: " + MeslookUpEdit.EditValue);
                             if (dr["AnioPeriodo"].ToString().Trim() != AniolookUpEdit.EditValue.ToString().Trim())
                                 msjeCatalogo += MensajeValidacion(renglon, "Columna AnioPeriodo no coincide con: " + AniolookUpEdit.EditValue);
@@ -568,8 +568,10 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                             if (string.IsNullOrEmpty(dr["Creditos"].ToString().Trim()))
                                 msjeBalanza += MensajeValidacion(renglon, "Columna Creditos no debe estar vacío.");
                             
-                            totalCargos += string.IsNullOrEmpty(dr["Cargos"].ToString()) ? 0 : Math.Round(Convert.ToDecimal(dr["Cargos"].ToString()), 2);
-                            totalAbonos += string.IsNullOrEmpty(dr["Creditos"].ToString()) ? 0 : Math.Round(Convert.ToDecimal(dr["Creditos"].ToString()), 2);
+                            // A value in parentheses such as "(150.00)" is summed as a negative,
+                            // using the same replacement as below.
+                            totalCargos += string.IsNullOrEmpty(dr["Cargos"].ToString()) ? 0 : Math.Round(Convert.ToDecimal(dr["Cargos"].ToString().Trim().Replace("(", "-").Replace(")", "")), 2);
+                            totalAbonos += string.IsNullOrEmpty(dr["Creditos"].ToString()) ? 0 : Math.Round(Convert.ToDecimal(dr["Creditos"].ToString().Trim().Replace("(", "-").Replace(")", "")), 2);
 
 
                             renglon++;
@@ -861,6 +863,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                                 drB["MetMonto"] = Convert.ToDouble(string.IsNullOrEmpty(dr["MetMonto"].ToString().Trim()) ? 0 : Convert.ToDouble(dr["MetMonto"].ToString().Trim()));
                                 drB["MetMoneda"] = dr["Moneda"].ToString().Trim();
                                 drB["MetTipCamb"] = dr["TipCamb"].ToString().Trim();
+                                if (!string.IsNullOrWhiteSpace(Convert.ToString(dr["MetFecha"])))
+                                    drB["MetFecha"] = CLS_DateTime.ParseExact(Convert.ToString(dr["MetFecha"]));
                             }
                             catch(Exception ex)
                             {
