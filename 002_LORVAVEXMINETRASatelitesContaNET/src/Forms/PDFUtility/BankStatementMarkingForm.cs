@@ -485,6 +485,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         }
         private void ExcelBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
+            bool ownsEvents = bEnableEvents;
             try
             {
                 if (bEnableEvents)
@@ -512,7 +513,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             }
             finally
             {
-                bEnableEvents = true;
+                if (ownsEvents)
+                    bEnableEvents = true;
                 this.Cursor = Cursors.Default;
             }
         }

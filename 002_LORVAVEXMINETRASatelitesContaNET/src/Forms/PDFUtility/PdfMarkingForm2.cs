@@ -515,6 +515,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         }
         private void ResolveBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            bool ownsEvents = bEnableEvents;
             try
             {
                 if (bEnableEvents)
@@ -563,7 +564,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             {
                 MessageBox.Show("ResolveBarButtonItem_ItemClick: " + ex.Message, "Información", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            finally { bEnableEvents = true; }
+            finally { if (ownsEvents) bEnableEvents = true; }
         }
         private void ApplyBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -615,6 +616,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
         }
         private void ExcelBarButtonItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            bool ownsEvents = bEnableEvents;
             try
             {
                 if (bEnableEvents)
@@ -646,7 +648,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             }
             finally
             {
-                bEnableEvents = true;
+                if (ownsEvents)
+                    bEnableEvents = true;
                 Cursor = Cursors.Default;
             }
         }
