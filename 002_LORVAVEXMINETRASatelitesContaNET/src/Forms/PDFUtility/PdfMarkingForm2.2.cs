@@ -81,13 +81,12 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                     dtReport.AcceptChanges();
                     if (ListMarkingConfigurationInfo != null && ListMarkingConfigurationInfo.Count > 0)
                     {
-                        // Throws when nothing is selected, and the exception is only shown in a
-                        // message. Each selected "No" has to exist in
-                        // ListMarkingConfigurationInfo, otherwise Find returns null and setting
-                        // Text throws.
-                        foreach (DataRow row in dtReport.Select("Seleccion = true").CopyToDataTable().Rows)
+                        // A selected row with no configuration yet is skipped.
+                        foreach (DataRow row in dtReport.Select("Seleccion = true"))
                         {
-                            ListMarkingConfigurationInfo.Find(x => x.Id == Convert.ToInt32(row["No"])).Text = Convert.ToString(row["MarcaEnPDF"]);
+                            CLS_MarkingConfiguration_Info config = ListMarkingConfigurationInfo.Find(x => x.Id == Convert.ToInt32(row["No"]));
+                            if (config != null)
+                                config.Text = Convert.ToString(row["MarcaEnPDF"]);
                         }
                     }
                     SaveChangesGridSimpleButton.Enabled = false;
