@@ -310,8 +310,10 @@ namespace ContaNET.Tests.CfdiAudit
             GLOBAL.gUsuario = LORVAVEX.PROCNASA.BusinessLayer.CLS_USUARIO.GetUsuaurioByLogin_("auditor11");
             try
             {
+                // CN15, CN08 and CN08_OLD ask only for the origins the user may see.
+                foreach (Func<Form> open in new Func<Form>[] { () => new CfdiAuditForm(), () => new ContaNetAuditForm2(), () => new ContaNetAuditForm() })
                 using (User user = new User())
-                using (CfdiAuditForm form = new CfdiAuditForm())
+                using (Form form = open())
                 {
                     form.Show();
                     Application.DoEvents();

@@ -81,7 +81,8 @@ namespace ContaNET.Tests.Imports
                 foreach (var value in new Dictionary<string, string> { { "VersionDocumentoSAT", "1.3" }, { "RFCcontribuyente", Rfc }, { "MesPeriodo", mes.ToString() },
                     { "AnioPeriodo", "2021" }, { "NumUnIdenPol", "P1" }, { "NumUnIdenParti", (i + 1).ToString() }, { "Fecha", "2021-" + mes.ToString("00") + "-10" },
                     { "Concepto", "Venta" }, { "NumCuenta", p[0] }, { "Cargos", p[1] }, { "Creditos", p[2] }, { "Moneda", "MXN" }, { "TipCamb", "1" },
-                    { "TransfMonto", "580.50" }, { "TransfFecha", "2021-" + mes.ToString("00") + "-15" }, { "MetMonto", "1160.00" } })
+                    { "TransfMonto", "580.50" }, { "TransfFecha", "2021-" + mes.ToString("00") + "-15" }, { "MetMonto", "1160.00" },
+                    { "MetFecha", "2021-" + mes.ToString("00") + "-20" } })
                     row[Array.IndexOf(layout, value.Key)] = value.Value;
                 return row;
             });
@@ -146,8 +147,8 @@ namespace ContaNET.Tests.Imports
                     Assert.Equal(answer == "Yes" ? "Archivo de PÓLIZAS procesado correctamente." : "", polizas);
                 }
             }
-            DataTable rows = TestDatabase.Query("SELECT NumCuenta, Cargos, Fecha FROM ContaNET_NewPolizasSAT WHERE AnioPeriodo = 2021 AND MesPeriodo = 12 ORDER BY NUM_DOC");
-            Assert.Equal(new object[] { "1000", 1160.00m, new DateTime(2021, 12, 10) }, rows.Rows[0].ItemArray);
+            DataTable rows = TestDatabase.Query("SELECT NumCuenta, Cargos, Fecha, MetFecha FROM ContaNET_NewPolizasSAT WHERE AnioPeriodo = 2021 AND MesPeriodo = 12 ORDER BY NUM_DOC");
+            Assert.Equal(new object[] { "1000", 1160.00m, new DateTime(2021, 12, 10), new DateTime(2021, 12, 20) }, rows.Rows[0].ItemArray);
             Assert.Equal(3, rows.Rows.Count);
         }
 
@@ -161,19 +162,26 @@ namespace ContaNET.Tests.Imports
             TestDatabase.Query("INSERT INTO ContaNET_NewPolizasSAT (MesPeriodo, AnioPeriodo, NumCuenta) VALUES (1, 2020, 'VIEJA')");
             string file = Path.Combine(folder, "polizas.txt");
             WriteLines(file, '|', Polizas(3));
+            // Another taxpayer's file is refused after the overwrite is confirmed: the book keeps its rows.
+            string other = Path.Combine(folder, "otro_rfc.txt");
+            WriteLines(other, '|', Polizas(3).Select(r => r.Select(v => v == Rfc ? "XAXX010101000" : v).ToArray()));
+            foreach (string polizas in new[] { other, file })
             using (User user = new User("Yes"))
             using (ElectronicAccountingImportForm form = new ElectronicAccountingImportForm())
             {
                 form.Show();
                 Application.DoEvents();
-                User.Find<ButtonEdit>(form, "PolizasbuttonEdit").Text = file;
+                User.Find<ButtonEdit>(form, "PolizasbuttonEdit").Text = polizas;
                 User.Click(form, "Importar Archivo TXT");
                 Assert.Equal("PÓLIZAS: Ya existe información previamente importada. ¿Desea continuar?", user.Messages.Single());
-                Assert.Equal("Archivo de PÓLIZAS procesado correctamente.", User.Find<MemoEdit>(form, "memoEdit1").Text);
+                if (polizas == other)
+                    Assert.Equal("VIEJA", TestDatabase.Query("SELECT GROUP_CONCAT(NumCuenta) FROM ContaNET_NewPolizasSAT").Rows[0][0]);
+                else
+                    Assert.Equal("Archivo de PÓLIZAS procesado correctamente.", User.Find<MemoEdit>(form, "memoEdit1").Text);
             }
             Assert.Equal("1000/1,4000/2,2080/3", TestDatabase.Query("SELECT GROUP_CONCAT(CONCAT(NumCuenta, '/', NumUnIdenParti) ORDER BY NUM_DOC) FROM ContaNET_NewPolizasSAT").Rows[0][0]);
-            Assert.Equal(new object[] { new DateTime(2021, 3, 10), 580.50m, new DateTime(2021, 3, 15), 1160.00m },
-                TestDatabase.Query("SELECT Fecha, TransfMonto, TransfFecha, MetMonto FROM ContaNET_NewPolizasSAT ORDER BY NUM_DOC LIMIT 1").Rows[0].ItemArray);
+            Assert.Equal(new object[] { new DateTime(2021, 3, 10), 580.50m, new DateTime(2021, 3, 15), 1160.00m, new DateTime(2021, 3, 20) },
+                TestDatabase.Query("SELECT Fecha, TransfMonto, TransfFecha, MetMonto, MetFecha FROM ContaNET_NewPolizasSAT ORDER BY NUM_DOC LIMIT 1").Rows[0].ItemArray);
         }
 
         [Fact]
