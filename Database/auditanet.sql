@@ -39,7 +39,7 @@ INSERT INTO eBook_Books (BookName, HeaderTableName)
     WHERE NOT EXISTS (SELECT 1 FROM eBook_Books WHERE BookName = b.name);
 UPDATE eBook_Books SET TemplateId = Id WHERE BookName IN ('gMaestraSAT', 'gOrigen', 'gTipoComprobante');
 
--- Issue 11 (CFDI audits CN08, CN08_OLD, CN15, CNCU, CNE2E, CN21, CN16) --------------------------------
+-- CFDI audits (CN08, CN08_OLD, CN15, CNCU, CNE2E, CN21, CN16) --------------------------------
 
 -- The CFDI data AuditaNET keeps for each UUID: type (SAT key I, E, T, N, P), serie and folio, the
 -- counterpart's RFC and name (the receiver for Clientes, the issuer otherwise), issue and stamping

@@ -12,7 +12,7 @@ CREATE TABLE IF NOT EXISTS Empresas (
     Nombre VARCHAR(300) NOT NULL
 );
 
--- CNAC (issue 10): the accounts and the trial balance per company and period. CLS_BalanzaSAT_BAL.LoadBalanzaINNSISTNiv3
+-- CNAC: the accounts and the trial balance per company and period. CLS_BalanzaSAT_BAL.LoadBalanzaINNSISTNiv3
 -- takes the balance of the level-3 accounts into ContaNET_BalanzaSAT; CLS_CatalogoSAT_BAL.LoadCtasEnBalanzaINNSIST takes
 -- the description, level and nature of the balance's accounts into ContaNET_CatalogoSAT.
 CREATE TABLE IF NOT EXISTS Cuentas (
@@ -35,7 +35,7 @@ CREATE TABLE IF NOT EXISTS Balanza (
     PRIMARY KEY (CompanyKey, Anio, Mes, NumCuenta)
 );
 
--- UUID assignment (issue 12): the CFDIs of each company and period that INNSIST holds without a
+-- UUID assignment: the CFDIs of each company and period that INNSIST holds without a
 -- póliza (Periodo zero-padded, "03"), which CNAU's "Traer UUIDs de INNSIST" copies
 -- (CLS_UUIDsSinAsignar_BAL.LoadUUIDsSinAsignarfromINNSIST).
 CREATE TABLE IF NOT EXISTS BwG_UUIDsSinAsignados (

@@ -68,7 +68,7 @@ CREATE TABLE IF NOT EXISTS eFact_Certificado (
     ValidoHasta DATETIME NOT NULL
 );
 
--- UUID assignment (issue 12), Facturak's tables for the XML import: the company databases the
+-- UUID assignment, Facturak's tables for the XML import: the company databases the
 -- import also writes to (CLS_ComConBAL: RFC, SQL Server-form connection string) and the import log
 -- (CLS_BitacoraBAL).
 CREATE TABLE IF NOT EXISTS eFact_ComCon (
