@@ -1,6 +1,6 @@
 // LORVAVEX business layer: namespaces that the ContaNET forms import but from which nothing is used
 // (or whose types come later from the UI layer). Each needs one type to exist; the placeholder is internal.
-// Not declared on purpose: LORVAVEX.MINETRA.Graphics.Reporting (imported only by AssignUuidsForm.2.cs) -
+// Not declared on purpose: LORVAVEX.MINETRA.Graphics.Reporting (imported only by AssignUuidsForm.Logic.cs) -
 // a namespace LORVAVEX.MINETRA.Graphics would hide System.Drawing.Graphics in every form under
 // LORVAVEX.MINETRA (PdfTemplateEditorForm L492 "Graphics graphic = e.Graphics;" would fail with CS0118).
 namespace LORVAVEX.EFactura.XMLValidacionAPI { internal static class NamespacePlaceholder { } }
