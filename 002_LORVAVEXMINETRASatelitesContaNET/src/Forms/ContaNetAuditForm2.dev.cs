@@ -458,17 +458,17 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                     foreach (DataRow drPolizaContaNet in dataSource.Rows)
                     {
                         var uuidContanet = drPolizaContaNet["UUID"].ToString();
-                        var aaa = poliElements.Select($"UUID = '{uuidContanet}'");
+                        var poliElementRows = poliElements.Select($"UUID = '{uuidContanet}'");
 
-                        if (aaa.Length > 0)
+                        if (poliElementRows.Length > 0)
                         {
                             // DateTime.MinValue marks an invoice with no voucher, which is set in
                             // the loop above.
-                            var d = DateTime.Parse(aaa[0]["FECHACONTABILIZACION"].ToString());
+                            var d = DateTime.Parse(poliElementRows[0]["FECHACONTABILIZACION"].ToString());
                             drPolizaContaNet["FECHACONTABILIZACION"] = d == DateTime.MinValue ? DBNull.Value : (object)d;
 
-                            var periodoFactura = aaa[0]["PERIODOFACTURA"].ToString();
-                            var periodoPoliza = aaa[0]["PERIODOPOLIZA"].ToString();
+                            var periodoFactura = poliElementRows[0]["PERIODOFACTURA"].ToString();
+                            var periodoPoliza = poliElementRows[0]["PERIODOPOLIZA"].ToString();
 
                             drPolizaContaNet["FECHACONTABILIZACION"] = d;
                             drPolizaContaNet["PERIODOFACTURA"] = periodoFactura;
