@@ -219,6 +219,12 @@ namespace LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.EntityLayer.PDFUtilit
         public float LeftPositionPDF { get; set; }
         public CLS_PDFUtility.Posicion Position { get; set; }
         public bool isRow { get; set; }
+
+        /// <summary>A copy of this style, for a movement whose mark keeps its settings when the form's mark changes.</summary>
+        public MarkStyle Clone()
+        {
+            return (MarkStyle)MemberwiseClone();
+        }
     }
 
     /// <summary>Style of the row of a marked movement.</summary>

@@ -227,9 +227,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
         }
 
         /// <summary>
-        /// Re-queries every page from 1 to TotalPaginas with the current year, month, date kind,
-        /// origins and page size, and puts each page in its own table. Filters changed since the
-        /// last search apply to the export, but the page count does not change.
+        /// Re-queries every page with the current year, month, date kind, origins and page size,
+        /// and puts each page in its own table. Filters changed since the last search apply to the
+        /// export; the pages are the last search's rows counted in the current page size.
         /// </summary>
         private void ExportarDataSetExcel()
         {
@@ -266,11 +266,13 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms
                             int anio = Convert.ToInt32(AnioSpinEdit.EditValue);
 
                             // Page numbers start at 1, matching the numbers LoadPages hands to the
-                            // spin editor.
-                            for (int ContadorPagina = 1; ContadorPagina <= TotalPaginas; ContadorPagina++)
+                            // spin editor. The page size picked since the search sets RegistrosxPagina
+                            // at once, so the pages are counted again in that size.
+                            int paginas = Convert.ToInt32(Math.Ceiling(TotalRegistrosFiltro / (double)RegistrosxPagina));
+                            for (int ContadorPagina = 1; ContadorPagina <= paginas; ContadorPagina++)
                             {
                                 ds.Tables.Add(FacturasNoContabilizadasBAL.ObtenerFacturasNoContabilizadas(anio, NumeroMes, tipofecha, origen, RegistrosxPagina, ContadorPagina));
-                                SplashScreenManager.Default.SetWaitFormDescription(string.Format("Pagina {0} de {1}", ContadorPagina, TotalPaginas));
+                                SplashScreenManager.Default.SetWaitFormDescription(string.Format("Pagina {0} de {1}", ContadorPagina, paginas));
 
                             }
 

@@ -16,6 +16,7 @@ using LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.UserControls;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetCore.BusinessLayer;
 using LORVAVEX.MINETRA.Satelites.ConteNET.ContaNetForms;
 using LORVAVEX.PROCNASA;
+using LORVAVEX.PROCNASA.BusinessLayer;
 using LORVAVEX.PROCNASA.Classes;
 using Xunit;
 using static ContaNET.Tests.CfdiAudit.AuditData;
@@ -33,6 +34,11 @@ namespace ContaNET.Tests.CfdiAudit
             GridView view = User.Field<GridView>(form, "gridView1");
             User.WaitFor(() => anio < 2011 || view.DataRowCount > 0);
             return view;
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         private static string Cell(GridView view, string uuid, string column)
@@ -254,6 +260,38 @@ namespace ContaNET.Tests.CfdiAudit
                 DataTable summary = User.Field<ResumeGridUserControl2>(form, "ResumeUserControl2").Source;
                 Assert.Equal("2 2", summary.Rows[2]["Contador"] + " " + summary.Rows[12]["Contador"]);
                 Assert.Equal(new[] { NoContabilizada, PorLlave }, Enumerable.Range(0, grid.DataRowCount).Select(h => grid.GetRowCellValue(h, "UUID")).OrderBy(u => u));
+
+                // 150 more of June: searched at 500 a page (one page), then 100 a page is picked and the year exported.
+                TestDatabase.Query("INSERT INTO gMaestraSAT (UUIDSAT, OrigenSAT, FechaEmisionSAT, FechaTimbradoSAT, TotalSAT) "
+                    + "SELECT CONCAT('2023A000-0000-4000-8000-1', LPAD(seq, 11, '0')), 'Clientes', '2023-06-01', '2023-06-01', 1 FROM seq_1_to_150");
+                ComboBox pageSize = User.Find<ComboBox>(form, "RegistrosxPag_comboBox");
+                pageSize.SelectedItem = 500;
+                form.SearchSimpleButton_Click(null, EventArgs.Empty);
+                User.WaitFor(() => grid.DataRowCount == 152);
+                pageSize.SelectedItem = 100;
+                string export = Path.Combine(Path.GetTempPath(), "cn21-" + Guid.NewGuid().ToString("N"));
+                Timer dialog = new Timer { Interval = 200 };
+                dialog.Tick += (sender, args) =>
+                {
+                    Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                    if (save == null)
+                        return;
+                    dialog.Dispose();
+                    Control[] controls = Descendants(save).ToArray();
+                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = export + ".xls";
+                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                };
+                dialog.Start();
+                User.Click(form, "Exportar a Excel");
+                try
+                {
+                    Assert.Equal(152, CLS_Excel.GetExcelData(export + ".xls").Tables.Cast<DataTable>().Sum(t => t.Rows.Count));
+                }
+                finally
+                {
+                    dialog.Dispose();
+                    File.Delete(export + ".xls");
+                }
             }
             DataTable page = new CLS_FacturasNoContabilizadasBAL().ObtenerFacturasNoContabilizadas(2023, 3, false, "'Clientes', 'Proveedores', 'Recibos de Nómina'", 1, 2);
             Assert.Equal(PorLlave, page.Rows.Cast<DataRow>().Single()["UUID"]);

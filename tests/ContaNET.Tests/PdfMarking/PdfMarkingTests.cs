@@ -242,6 +242,45 @@ namespace ContaNET.Tests.PdfMarking
         }
 
         [Fact]
+        public void Cn14MarkingKeepsTheMarkPositionOfRowsAppliedBeforeAnother()
+        {
+            string configuration = CLS_MarkingConfiguration.FileNameConfig;
+            CLS_MarkingConfiguration.FileNameConfig = Path.Combine(folder, "MarkingConfiguration.xml");
+            try
+            {
+                CLS_MarkingConfiguration saved = new CLS_MarkingConfiguration();
+                saved.Configurations.Add(new CLS_MarkingConfiguration_Info { Id = 1, Name = "Azul" });
+                CLS_PDFUtility.SaveConfig(CLS_MarkingConfiguration.FileNameConfig, saved);
+                TestDatabase.UseSystemDatabase();
+                // The statements dialog opens once the form is configured: the user closes it.
+                using (new User().On<PdfStatementsForm>(statements => statements.Close()))
+                using (PdfMarkingForm marking = new PdfMarkingForm { dtReport = Movements(new[] { "7", "04/03/2024", "1,500.00" }, new[] { "8", "09/03/2024", "80.00" }) })
+                {
+                    marking.Show();
+                    GridView grid = (GridView)User.Find<GridControl>(marking, "MovementsGridControl").MainView;
+                    User.WaitFor(() => grid.DataRowCount == 2);
+                    User.Find<SearchLookUpEdit>(marking, "MarkSearchLookUpEdit").EditValue = 1;
+                    // The first movement's mark goes left of the column, then the second one's right.
+                    foreach (int row in new[] { 0, 1 })
+                    {
+                        User.Find<ComboBoxEdit>(marking, "PositionMarkcomboBoxEdit").SelectedIndex = (int)CLS_PDFUtility.Posicion.Izquierda + row;
+                        User.Find<ComboBoxEdit>(marking, "ColumnMarkComboBoxEdit").SelectedIndex = 0;
+                        grid.ClearSelection();
+                        grid.SelectRow(row);
+                        User.Find<SimpleButton>(marking, "ApplyConfigSimpleButton").PerformClick();
+                    }
+                    List<CLS_MarkingConfiguration_Info> marks = (List<CLS_MarkingConfiguration_Info>)typeof(PdfMarkingForm)
+                        .GetProperty("ListMarkingConfigurationInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(marking);
+                    Assert.Equal(new[] { "1 Izquierda", "2 Derecha" }, marks.Select(x => x.Id + " " + x.Mark.Position));
+                }
+            }
+            finally
+            {
+                CLS_MarkingConfiguration.FileNameConfig = configuration;
+            }
+        }
+
+        [Fact]
         public void TemplateFormatsWriteTheReportValuesAsTheStatementDoes()
         {
             string pdf = Path.Combine(folder, "formatos.pdf");
@@ -259,7 +298,7 @@ namespace ContaNET.Tests.PdfMarking
         }
 
         [Fact]
-        public void TheTemplateEditorSavesTheFormatJustPickedInItsGrid()
+        public void TheTemplateEditorSavesTheFormatJustPickedInItsGridAndAClearedMarkPosition()
         {
             string templates = CLS_PDFUtility.FileNameConfigTemplate;
             CLS_PDFUtility.FileNameConfigTemplate = Path.Combine(folder, "PDFTemplates.xml");
@@ -282,10 +321,60 @@ namespace ContaNET.Tests.PdfMarking
                     editor.Ribbon.Items.Cast<BarItem>().OfType<BarButtonItem>().Single(x => x.Caption == "Guardar").PerformClick();
                 }
                 Assert.Equal("dd-MM-yyyy", CLS_PDFUtility.LoadConfig<CLS_PDFUtility.TemplatesPDFInfo>(CLS_PDFUtility.FileNameConfigTemplate).Templates.Single().Fields.Single().Format);
+
+                // Reopened with a stored mark position, which the user clears with the field's button and saves.
+                CLS_PDFUtility.TemplatesPDFInfo saved = CLS_PDFUtility.LoadConfig<CLS_PDFUtility.TemplatesPDFInfo>(CLS_PDFUtility.FileNameConfigTemplate);
+                saved.Templates.Single().LeftPositionPDF = 500;
+                CLS_PDFUtility.SaveConfig(CLS_PDFUtility.FileNameConfigTemplate, saved);
+                using (new User())
+                using (PdfTemplateEditorForm editor = new PdfTemplateEditorForm { Fields = fields, TemplateId = 1 })
+                {
+                    editor.Show();
+                    Application.DoEvents();
+                    ButtonEdit position = User.Find<ButtonEdit>(editor, "PositionXbuttonEdit");
+                    Assert.Equal("500", position.Text);
+                    position.PerformClick(position.Properties.Buttons[0]);
+                    User.Click(editor, "Guardar");
+                }
+                Assert.Equal(0, CLS_PDFUtility.LoadConfig<CLS_PDFUtility.TemplatesPDFInfo>(CLS_PDFUtility.FileNameConfigTemplate).Templates.Single().LeftPositionPDF);
             }
             finally
             {
                 CLS_PDFUtility.FileNameConfigTemplate = templates;
+            }
+        }
+
+        [Fact]
+        public void TheMarkDesignerShowsTheSavedRowUnderlineColourOnReopening()
+        {
+            string configuration = CLS_MarkingConfiguration.FileNameConfig, images = CLS_MarkingConfiguration.DirectoryNameImages;
+            CLS_MarkingConfiguration.FileNameConfig = Path.Combine(folder, "MarkingConfiguration.xml");
+            CLS_MarkingConfiguration.DirectoryNameImages = folder;
+            try
+            {
+                using (new User("Yes"))
+                {
+                    using (PdfMarkingStyleForm style = new PdfMarkingStyleForm())
+                    {
+                        style.Show();
+                        Application.DoEvents();
+                        User.Find<TextEdit>(style, "NameTextEdit").Text = "Subrayada";
+                        User.Find<ColorPickEdit>(style, "RowUnderlineColorPickEdit").Color = System.Drawing.Color.Red;
+                        User.Click(style, "Guardar");
+                    }
+                    using (PdfMarkingStyleForm style = new PdfMarkingStyleForm { MarkId = 1 })
+                    {
+                        style.Show();
+                        Application.DoEvents();
+                        Assert.Equal("Subrayada", User.Find<TextEdit>(style, "NameTextEdit").Text);
+                        Assert.Equal(System.Drawing.Color.Red.ToArgb(), User.Find<ColorPickEdit>(style, "RowUnderlineColorPickEdit").Color.ToArgb());
+                    }
+                }
+            }
+            finally
+            {
+                CLS_MarkingConfiguration.FileNameConfig = configuration;
+                CLS_MarkingConfiguration.DirectoryNameImages = images;
             }
         }
 

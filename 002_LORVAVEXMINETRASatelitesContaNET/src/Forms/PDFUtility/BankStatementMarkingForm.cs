@@ -186,10 +186,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                                 foreach (var config in List)
                                 {
                                     MarkingConfigurationInfo.Mark.isRow = ColumnMarkComboBoxEdit.Text == "Solo Fila" ? true : false;
-                                    // Every configuration shares the same Mark object, so later
-                                    // changes to isRow or Position on MarkingConfigurationInfo
-                                    // also change marks already applied.
-                                    config.Mark = MarkingConfigurationInfo.Mark;
+                                    // Each configuration gets its own copy of the Mark, so later
+                                    // changes to isRow or Position leave marks already applied.
+                                    config.Mark = MarkingConfigurationInfo.Mark.Clone();
                                     config.Row = MarkingConfigurationInfo.Row;
                                 }
                             }
@@ -201,7 +200,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                                     Id = IdMovement,
                                     Text = currenttext,
                                     Row = MarkingConfigurationInfo.Row,
-                                    Mark = MarkingConfigurationInfo.Mark
+                                    Mark = MarkingConfigurationInfo.Mark.Clone()
                                 };
                                 ListMarkingConfigurationInfo.Add(ConfInfo);
                             }

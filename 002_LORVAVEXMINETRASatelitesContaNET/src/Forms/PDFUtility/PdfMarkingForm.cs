@@ -372,7 +372,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                                         MarkingConfigurationInfo.Mark.isRow = ColumnMarkComboBoxEdit.Text == "Solo Fila";
                                         ConfigurationInfo.Text = strMark;
                                         ConfigurationInfo.Prefix = textMarkTextEdit.Text;
-                                        ConfigurationInfo.Mark = MarkingConfigurationInfo.Mark;
+                                        // A copy: a later Apply with another position or column
+                                        // leaves this row's mark as it is.
+                                        ConfigurationInfo.Mark = MarkingConfigurationInfo.Mark.Clone();
                                         ConfigurationInfo.Row = MarkingConfigurationInfo.Row;
                                     }
                                 }
@@ -385,7 +387,7 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                                         Text = strMark,
                                         Prefix = textMarkTextEdit.Text,
                                         Row = MarkingConfigurationInfo.Row,
-                                        Mark = MarkingConfigurationInfo.Mark
+                                        Mark = MarkingConfigurationInfo.Mark.Clone()
                                     };
                                     ListMarkingConfigurationInfo.Add(Info);
                                 }

@@ -231,6 +231,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
 
         private void RowUnderlineColorPickEdit_EditValueChanged(object sender, EventArgs e)
         {
+            // A picked underline colour gives the row the Underline style, which LoadConfig needs
+            // to restore the colour.
+            rowFontStyle |= FontStyle.Underline;
             SetStyle();
         }
 
@@ -244,6 +247,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
             // This converts the clicked client point into a page number and a point in PDF page
             // coordinates. Only the X value is kept, as LeftPositionPDF.
             DevExpress.Pdf.PdfDocumentPosition pdfPosition = FilePDFViewer.GetDocumentPosition(e.Location);
+            // A click off every page has no position and captures nothing.
+            if (pdfPosition == null)
+                return;
             var docPosition = FilePDFViewer.GetClientPoint(pdfPosition);
             positionPDFX = (float)pdfPosition.Point.X;
             Console.WriteLine("Pagina:" + pdfPosition.PageNumber);
@@ -318,8 +324,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                         LeftPositionPDF = positionPDFX
                     };
 
-                    // rowFontStyle is only set by LoadConfig, so a new template saves the row
-                    // style as its default value.
+                    // rowFontStyle has Underline once an underline colour was picked or loaded;
+                    // otherwise the row style is saved as its default value.
                     RowStyle Row = new RowStyle
                     {
                         BackgroundColor = BackgroundcolorPickEdit.Color.ToArgb(),

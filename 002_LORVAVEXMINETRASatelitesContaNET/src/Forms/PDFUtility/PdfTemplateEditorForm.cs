@@ -267,9 +267,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                         TemplateInfo.Id = TemplatesPDF.Templates.Count + 1;
                     }
 
-                    // positionPDFX starts at -1 and the clear button sets it to 0. Only a captured
-                    // positive X replaces the stored LeftPositionPDF.
-                    if (positionPDFX > 0)
+                    // positionPDFX starts at -1 and the clear button sets it to 0. A captured X,
+                    // or the 0 of a cleared position, replaces the stored LeftPositionPDF.
+                    if (positionPDFX >= 0)
                     {
                         TemplateInfo.LeftPositionPDF = positionPDFX;
                     }
@@ -441,6 +441,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                 // The position is in page coordinates, so the captured X does not depend on zoom
                 // or scroll.
                 PdfDocumentPosition Postion = PDFViewer.GetDocumentPosition(e.Location);
+                // A click off every page has no position: the capture stays armed.
+                if (Postion == null)
+                    return;
                 PDFViewer.GetClientPoint(Postion);
                 positionPDFX = (float)Postion.Point.X;
 
@@ -481,7 +484,8 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                 // The end point follows the pointer for as long as the drag is armed. Invalidate
                 // repaints the shaded span on every move.
                 endPosition = PDFViewer.GetDocumentPosition(e.Location);
-                CurrentField.EndPositionX = (float)endPosition.Point.X;
+                if (endPosition != null)
+                    CurrentField.EndPositionX = (float)endPosition.Point.X;
                 PDFViewer.Invalidate();
             }
         }
@@ -510,6 +514,9 @@ namespace LORVAVEX.MINETRA.Satelites.ContaNET.WinForms.Forms.PDFUtility
                 if (e.Button == MouseButtons.Left)
                 {
                     startPosition = PDFViewer.GetDocumentPosition(e.Location);
+                    // A press off every page starts no span.
+                    if (startPosition == null)
+                        return;
                     CurrentField.StartPositionX = (float)startPosition.Point.X;
                     // Clearing the end point hides the previous rectangle until the pointer moves.
                     endPosition = null;
