@@ -36,11 +36,6 @@ namespace ContaNET.Tests.CfdiAudit
             return view;
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-        }
-
         private static string Cell(GridView view, string uuid, string column)
         {
             DataRow row = ((DataView)view.DataSource).Table.Rows.Cast<DataRow>().Single(r => Convert.ToString(r["UUID"]) == uuid);
@@ -270,18 +265,7 @@ namespace ContaNET.Tests.CfdiAudit
                 User.WaitFor(() => grid.DataRowCount == 152);
                 pageSize.SelectedItem = 100;
                 string export = Path.Combine(Path.GetTempPath(), "cn21-" + Guid.NewGuid().ToString("N"));
-                Timer dialog = new Timer { Interval = 200 };
-                dialog.Tick += (sender, args) =>
-                {
-                    Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
-                    if (save == null)
-                        return;
-                    dialog.Dispose();
-                    Control[] controls = Descendants(save).ToArray();
-                    controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = export + ".xls";
-                    controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-                };
-                dialog.Start();
+                User.ChooseFile(export + ".xls");
                 User.Click(form, "Exportar a Excel");
                 try
                 {
@@ -289,7 +273,6 @@ namespace ContaNET.Tests.CfdiAudit
                 }
                 finally
                 {
-                    dialog.Dispose();
                     File.Delete(export + ".xls");
                 }
             }

@@ -1,7 +1,7 @@
 // Test helper: plays the user at the screen. It answers each message box the program shows (Mono's
 // MessageBoxForm) with the button its answer function names ("Yes", "No", "OK"), keeping the texts,
 // and runs once the action given for the first form of a type that opens (to fill and close it).
-// It also gives the tests the clicks, waits and field reads they share.
+// It also gives the tests the clicks, waits, file choices and field reads they share.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -87,6 +87,39 @@ namespace ContaNET.Tests.Launcher
         public static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Runs the action once on the next form that matches and is shown (the forms and dialogs
+        /// that a form opens while the User helper is busy with it).</summary>
+        public static void OnNext(Func<Form, bool> match, Action<Form> action)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => match(f) && f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                action(form);
+            };
+            timer.Start();
+        }
+
+        /// <summary>Types the file name in the next open- or save-file dialog and accepts it (cancels when null).</summary>
+        public static void ChooseFile(string fileName)
+        {
+            OnNext(f => f.GetType().Name == "DialogForm", dialog =>
+            {
+                Control[] all = Descendants(dialog).ToArray();
+                if (fileName != null)
+                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+                all.OfType<Button>().First(b => fileName == null ? b.Text.Replace("&", "") == "Cancel" : new[] { "Open", "Save" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+            });
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         /// <summary>The control of that name in the form.</summary>

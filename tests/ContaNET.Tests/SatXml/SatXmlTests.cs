@@ -102,49 +102,16 @@ namespace ContaNET.Tests.SatXml
             return new User(text => text.StartsWith("¿Desean abrir") ? "No" : "OK");
         }
 
-        /// <summary>Runs the action once on the next form that matches and is shown (the forms and dialogs
-        /// that a form opens while the User helper is busy with it).</summary>
-        private static void OnNext(Func<Form, bool> match, Action<Form> action)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => match(f) && f.Visible);
-                if (form == null)
-                    return;
-                timer.Dispose();
-                action(form);
-            };
-            timer.Start();
-        }
-
-        /// <summary>Chooses the file (cancels when null) in the next open-file dialog.</summary>
-        private static void ChooseFile(string fileName)
-        {
-            OnNext(f => f.GetType().Name == "DialogForm", dialog =>
-            {
-                Control[] all = Descendants(dialog).ToArray();
-                if (fileName != null)
-                    all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
-                all.OfType<Button>().First(b => b.Text.Replace("&", "") == (fileName == null ? "Cancel" : "Open")).PerformClick();
-            });
-        }
-
         /// <summary>The rows that the next report window shows; it is closed.</summary>
         private static Func<int> ReportRows()
         {
             int rows = -1;
-            OnNext(f => f is AuxiliarFoliosReportForm, report =>
+            User.OnNext(f => f is AuxiliarFoliosReportForm, report =>
             {
                 rows = ((DataView)User.Find<GridControl>(report, "ReportgridControl").DataSource).Count;
                 report.Close();
             });
             return () => rows;
-        }
-
-        private static IEnumerable<Control> Descendants(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         [Fact]
@@ -337,7 +304,7 @@ namespace ContaNET.Tests.SatXml
                 foreach (string file in new[] { "folios", "cuentas", "otro" })
                 {
                     User.Find<ComboBoxEdit>(form, "comboBoxEdit1").SelectedIndex = file == "cuentas" ? 1 : 0;
-                    ChooseFile(Path.Combine(Output, file + ".xls"));
+                    User.ChooseFile(Path.Combine(Output, file + ".xls"));
                     User.Find<ButtonEdit>(form, "buttonEdit1").PerformClick(null);
                     memos.Add(User.Find<MemoEdit>(form, "memoEdit2").Text);
                 }
@@ -368,9 +335,9 @@ namespace ContaNET.Tests.SatXml
             using (User user = new User().On<AuxiliarFoliosImportForm>(form =>
             {
                 Period(form, 9);
-                ChooseFile(null);
+                User.ChooseFile(null);
                 User.Click(form, "Archivo a Importar");
-                ChooseFile(Path.Combine(Output, "nomina.xls"));
+                User.ChooseFile(Path.Combine(Output, "nomina.xls"));
                 User.Click(form, "Archivo a Importar");
                 memo = User.Find<MemoEdit>(form, "InformacionmemoEdit").Text;
                 reportRows = ReportRows();
